@@ -1,0 +1,305 @@
+using pelraVik;
+using calneTor;
+using System;
+using System.Data.SqlClient;
+using System.Data.SqlTypes;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace FIBU_Light
+{
+    public partial class Login : Form
+    {
+        private string pfadusersettings;
+        private string aktuellerbenutzername;
+        private int akutellebenutzerid;
+
+        private SqlConnection verstring;
+
+        private Color hintergrundfarbe;
+        private Font schriftart;
+
+        private Form aususgangsform;
+
+        private bool superuser;
+
+        private bool erfolgreicherlogin;
+
+        public string PfadUserSettings
+        {
+            get { return pfadusersettings; }
+            set { pfadusersettings = value; }
+        }
+        public string AktuellerBenutzername
+        {
+            get { return aktuellerbenutzername; }
+            set { aktuellerbenutzername = value; }
+        }
+        public int AktuelleBenutzerID
+        {
+            get { return akutellebenutzerid; }
+            set { akutellebenutzerid = value; }
+        }
+        public SqlConnection verString
+        {
+            get { return verstring; }
+            set { verstring = value; }
+        }
+        public Color Hintergrundfarbe
+        {
+            get { return hintergrundfarbe; }
+            set { hintergrundfarbe = value; }
+        }
+        public Font Schriftart
+        {
+            get { return schriftart; }
+            set { schriftart = value; }
+        }
+        public Form AusgangsForm
+        {
+            get { return aususgangsform; }
+            set { aususgangsform = value; }
+        }
+        public bool SuperUser
+        {
+            get { return superuser; }
+            set { superuser = value; }
+        }
+        public bool ErfolgreicherLogin
+        {
+            get { return erfolgreicherlogin; }
+            set { erfolgreicherlogin = value; }
+        }
+
+        public Login(Form Forminstanz)
+        {
+            InitializeComponent();
+            AusgangsForm = Forminstanz;
+
+            ErfolgreicherLogin = false;
+        }
+
+        //Maskiert Hochkommas für die Verwendung in SQL-Zeichenketten
+        private static string SqlWert(string wert)
+        {
+            return wert == null ? null : wert.Replace("'", "''");
+        }
+
+        private void Login_Load(object sender, EventArgs e)
+        {
+        }
+
+        private void ButtonSpeichern_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                //Mit Login anmelden
+                AktuellerBenutzername = this.textBoxBenutzername.Text;
+
+                if (AktuellerBenutzername != null)
+                {
+                    if (new pelraVik_Abfrage().prüfen_ausführen_ReturnBool(@"SELECT Inaktiv AS Inaktiv FROM bsrBenutzerverwaltung WHERE Benutzername = '" + SqlWert(AktuellerBenutzername) + @"'", verString, @"Systemuser") == true)
+                    {
+                        MessageBox.Show(@"Der von Ihnen gewählte Benutzer: " + AktuellerBenutzername + @" ist inaktiv." + Environment.NewLine + Environment.NewLine + @"Bitte schalten Sie Ihren Benutzer frei oder melden Sie sich mit einem anderen aktiven Benutzer an! ", @"Benutzer inaktiv", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        return;
+                    }
+                }
+
+                bool benutzer = new pelraVik_Abfrage().prüfen_ausführen_ReturnInt("SELECT COUNT_BIG(ID) AS Anzahl FROM bsrBenutzerverwaltung WHERE Benutzername = '" + SqlWert(AktuellerBenutzername) + @"' ", verString, @"Systemuser") == 0;
+                if (benutzer)
+                {
+                    MessageBox.Show(@"Der aktuelle Benutzer: " + AktuellerBenutzername + @" ist nicht berechtigt das Programm zu starten! ", @"Keine Berechtigung", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                }
+                else
+                {
+                    string passwortverschlüsselt = null;
+                    string gespeichertesPasswort = null;
+                    try
+                    {
+                        gespeichertesPasswort = new pelraVik_Abfrage().prüfen_ausführen_ReturnString("SELECT Passwort FROM bsrBenutzerverwaltung WHERE Benutzername = '" + SqlWert(AktuellerBenutzername) + @"' ", verString, @"Systemuser");
+                    }
+                    catch
+                    {
+                    }
+                    if (!string.IsNullOrEmpty(gespeichertesPasswort))
+                    {
+                        passwortverschlüsselt = new calneTor_Schlüsselung().entschlüsseln(gespeichertesPasswort);
+                    }
+
+                    if (passwortverschlüsselt == null)
+                    {
+                        MessageBox.Show(@"Für den angegebenen Benutzer: " + AktuellerBenutzername + @" ist wurde noch kein Paswwort vergeben bzw. das Passwort wurde durch den Administrator zurück gesetzt. Bitte vergeben Sie nun ein Passwort. ", @"Kein Passwort vergeben oder zurückgesetzt", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        (AusgangsForm as MainForm).AktuellerBenutzername = AktuellerBenutzername;
+                        (AusgangsForm as MainForm).AktuelleBenutzerID = new pelraVik_Abfrage().prüfen_ausführen_ReturnInt("SELECT ID AS ID FROM bsrBenutzerverwaltung WHERE Benutzername = '" + SqlWert(AktuellerBenutzername) + @"' ", verString, @"Systemuser");
+                        (AusgangsForm as MainForm).SuperUser = new pelraVik_Abfrage().prüfen_ausführen_ReturnBool("SELECT Superuser AS Superuser FROM bsrBenutzerverwaltung WHERE Benutzername = '" + SqlWert(AktuellerBenutzername) + @"'", verString, @"Systemuser");
+
+                        System.IO.File.WriteAllText(this.PfadUserSettings, this.textBoxBenutzername.Text);
+
+                        (AusgangsForm as MainForm).StandardDesign_laden();
+                        (AusgangsForm as MainForm).InformationenUndBerechtigungen_laden();
+
+                        (AusgangsForm as MainForm).Formular_Öffnen(@"Kennwort", DockStyle.None, FormBorderStyle.FixedToolWindow);
+                    }
+                    else
+                    {
+                        if (passwortverschlüsselt != this.textBoxPasswort.Text)
+                        {
+                            //Passwortanmeldung war nicht erfolgreich
+                            MessageBox.Show(@"Das angegebene Passwort für den Benutzer: " + AktuellerBenutzername + @" ist nicht korrekt! Die Anmeldung ist fehlgeschlagen. ", @"Anmeldung fehlgeschlagen", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        }
+                        else
+                        {
+                            //Programm ohne eine Passwortänderung starten
+                            (AusgangsForm as MainForm).AktuellerBenutzername = AktuellerBenutzername;
+                            (AusgangsForm as MainForm).AktuelleBenutzerID = new pelraVik_Abfrage().prüfen_ausführen_ReturnInt("SELECT ID AS ID FROM bsrBenutzerverwaltung WHERE Benutzername = '" + SqlWert(AktuellerBenutzername) + @"' ", verString, @"Systemuser");
+                            (AusgangsForm as MainForm).SuperUser = new pelraVik_Abfrage().prüfen_ausführen_ReturnBool("SELECT Superuser AS Superuser FROM bsrBenutzerverwaltung WHERE Benutzername = '" + SqlWert(AktuellerBenutzername) + @"'", verString, @"Systemuser");
+
+                            System.IO.File.WriteAllText(this.PfadUserSettings, this.textBoxBenutzername.Text);
+
+                            (AusgangsForm as MainForm).StandardDesign_laden();
+                            (AusgangsForm as MainForm).InformationenUndBerechtigungen_laden();
+                            (AusgangsForm as MainForm).Vereine_Laden();
+
+                            (AusgangsForm as MainForm).Berechtigung_prüfen();
+
+                            ErfolgreicherLogin = true;
+
+                            (AusgangsForm as MainForm).Formular_Öffnen("Cockpit", DockStyle.Fill, FormBorderStyle.None);
+                        }
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(@"Fehlermeldung: " + Environment.NewLine + ex.Message, @"Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void ButtonVerbindungTesten_Click(object sender, EventArgs e)
+        {
+            try
+            {
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(@"Fehlermeldung: " + Environment.NewLine + ex.Message, @"Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void Login_Shown(object sender, EventArgs e)
+        {
+            this.verString = (AusgangsForm as MainForm).verString;
+            this.PfadUserSettings = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\FIBU_Light_User_Settings.txt";
+
+            //Auslesen des letzten Benutzers
+            try
+            {
+                this.textBoxBenutzername.Text = System.IO.File.ReadAllText(this.PfadUserSettings);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(@"Fehlermeldung: " + Environment.NewLine + ex.Message, @"Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            this.AktuellerBenutzername = this.textBoxBenutzername.Text;
+
+            //Prüfung ob der Benutzer existiert
+            string benutzer = null;
+            try
+            {
+                benutzer = new pelraVik_Abfrage().prüfen_ausführen_ReturnString("SELECT Benutzername FROM bsrBenutzerverwaltung WHERE Benutzername = '" + SqlWert(AktuellerBenutzername) + @"' ", verString, @"Systemuser");
+            }
+            catch
+            {
+            }
+
+            //Setzen des Fokuses
+            if (this.textBoxBenutzername.Text == "")
+            {
+                this.textBoxBenutzername.Focus();
+                this.textBoxBenutzername.SelectAll();
+            }
+            else
+            {
+                this.textBoxPasswort.Focus();
+                this.textBoxPasswort.SelectAll();
+            }
+        }
+
+        private void ButtonSchließen_Click(object sender, EventArgs e)
+        {
+            Application.Exit();
+        }
+
+        private void textBoxBenutzername_Leave(object sender, EventArgs e)
+        {
+            //Setzt den Text wenn der Text leer ist und wenn die Datei einen Benutzernamen beinhaltet.
+            try
+            {
+                if (System.IO.File.ReadAllText(this.PfadUserSettings) != @"" && (this.textBoxBenutzername.Text == @"" || this.textBoxBenutzername.Text == null))
+                {
+                    this.textBoxBenutzername.Text = System.IO.File.ReadAllText(this.PfadUserSettings);
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(@"Fehlermeldung: " + Environment.NewLine + ex.Message, @"Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+
+            //Prüfung ob der Benutzer existiert
+            AktuellerBenutzername = this.textBoxBenutzername.Text;
+            string benutzer = null;
+            string passwortverschlüsselt = null;
+            try
+            {
+                benutzer = new pelraVik_Abfrage().prüfen_ausführen_ReturnString("SELECT Benutzername FROM bsrBenutzerverwaltung WHERE Benutzername = '" + SqlWert(AktuellerBenutzername) + @"' ", verString, @"Systemuser");
+            }
+            catch
+            {
+            }
+            string gespeichertesPasswort = null;
+            try
+            {
+                gespeichertesPasswort = new pelraVik_Abfrage().prüfen_ausführen_ReturnString("SELECT Passwort FROM bsrBenutzerverwaltung WHERE Benutzername = '" + SqlWert(AktuellerBenutzername) + @"' ", verString, @"Systemuser");
+            }
+            catch
+            {
+            }
+            if (!string.IsNullOrEmpty(gespeichertesPasswort))
+            {
+                try
+                {
+                    passwortverschlüsselt = new calneTor_Schlüsselung().entschlüsseln(gespeichertesPasswort);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(@"Fehlermeldung: " + Environment.NewLine + ex.Message, @"Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+            }
+
+            if (passwortverschlüsselt == null && (benutzer != null && benutzer != ""))
+            {
+                //Screen öffnen in den ein neues Password eigegeben werden kann
+                (AusgangsForm as MainForm).AktuellerBenutzername = AktuellerBenutzername;
+                (AusgangsForm as MainForm).AktuelleBenutzerID = new pelraVik_Abfrage().prüfen_ausführen_ReturnInt("SELECT ID AS ID FROM bsrBenutzerverwaltung WHERE Benutzername = '" + SqlWert(AktuellerBenutzername) + @"' ", verString, @"Systemuser");
+                (AusgangsForm as MainForm).SuperUser = new pelraVik_Abfrage().prüfen_ausführen_ReturnBool("SELECT Superuser AS Superuser FROM bsrBenutzerverwaltung WHERE Benutzername = '" + SqlWert(AktuellerBenutzername) + @"'", verString, @"Systemuser");
+
+                System.IO.File.WriteAllText(this.PfadUserSettings, AktuellerBenutzername);
+
+                (AusgangsForm as MainForm).StandardDesign_laden();
+                (AusgangsForm as MainForm).InformationenUndBerechtigungen_laden();
+
+                (AusgangsForm as MainForm).Formular_Öffnen(@"Kennwort", DockStyle.None, FormBorderStyle.FixedToolWindow);
+                (AusgangsForm as MainForm).VonLoginGeöffnet = true;
+            }
+        }
+
+        private void Login_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            if (!this.ErfolgreicherLogin)
+            {
+                Application.Exit();
+            }
+        }
+    }
+}

@@ -1,0 +1,345 @@
+using System;
+using System.Data.SqlClient;
+using System.IO;
+using System.Net;
+using System.Windows.Forms;
+using pelraVik;
+using calneTor;
+using System.IO.Compression;
+
+namespace FIBU_Light
+{
+    internal static class Program
+    {
+        /// <summary>
+        /// Der Haupteinstiegspunkt für die Anwendung.
+        /// </summary>
+        [STAThread]
+        private static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+
+            //Variablen
+            var mandantenstamm_erzeugen_wert = false;
+            var config_öffnen = false;
+            var login_öffnen = false;
+            var update_wird_installiert = false;
+            SqlConnection verString = null;
+            string bnr = null;
+            var bid = 0;
+            var superuser = false;
+            var programmname = System.Reflection.Assembly.GetExecutingAssembly().GetName().Name;
+            var programmversion = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString();
+
+
+
+            try
+            {
+                verString = new pelraVik_Verbindung().prüfen_erstellen("203.0.113.10\\HNOE", "FIBU_Light", false, "app_user", new calneTor_Schlüsselung().entschlüsseln(""));
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(@"Es konnte keine Verbindung zur Datenbank aufgebaut werden. Bitte Prüfen Sie Ihre Internetverbindung! " + "\r\n\r\n\r\n" + ex.Message, @"Keine Verbindung zur Datenbank", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+
+                return;
+            }
+
+            //FIBU_Light_User_Settings.txt erstellen
+
+            string UserSettingsPfad = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\FIBU_Light_User_Settings.txt";
+
+            if (!File.Exists(UserSettingsPfad))
+            {
+                File.WriteAllText(UserSettingsPfad, "");
+            }
+
+
+            //Verarbeitung
+            try
+            {
+                string tabellenname = null;
+                tabellenname = "bsrBenutzerverwaltung";
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Passwort", "nvarchar(500)", true, verString);
+
+                tabellenname = "Periodensperre";
+                new pelraVik_Tabelle().erzeugen(tabellenname, false, verString);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Periode", "bigint", true, verString);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Monat", "nvarchar(255)", true, verString);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Abgeschlossen", "bit", true, verString);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Freigabe", "bit", true, verString);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "IDVerein", "bigint", true, verString);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Wirtschaftsjahr", "bigint", true, verString);
+
+                tabellenname = "Buchungsjournal";
+                new pelraVik_Tabelle().erzeugen(tabellenname, false, verString);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Datum", "datetime", true, verString);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Periode", "bigint", true, verString);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Zahlungsmittelkonto", "nvarchar(500)", true, verString);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Aufwand/Erfolg-Konto", "nvarchar(500)", true, verString);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Betrag", "float", true, verString);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Belegnummer", "nvarchar(500)", true, verString);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Buchungstext", "nvarchar(max)", true, verString);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "IDVerein", "bigint", true, verString);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Wirtschaftsjahr", "bigint", true, verString);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "IDBenutzer", "bigint", true, verString);
+
+                tabellenname = "Sachkontengruppenstamm";
+                new pelraVik_Tabelle().erzeugen(tabellenname, false, verString);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Bezeichnung", "nvarchar(500)", true, verString);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "+/-", "nvarchar(500)", true, verString);
+                new pelraVik_Abfrage().prüfen_ausführen(@"
+                                                       IF NOT EXISTS ( 
+                                                      SELECT Bezeichnung FROM Sachkontengruppenstamm WHERE Bezeichnung = 'EINNAHMEN')
+                                                        INSERT INTO Sachkontengruppenstamm 
+                                                        (Bezeichnung,[+/-]) VALUES ('EINNAHMEN','+')
+                                                       ", verString, bnr);
+                new pelraVik_Abfrage().prüfen_ausführen(@"
+                                                       IF NOT EXISTS ( 
+                                                      SELECT Bezeichnung FROM Sachkontengruppenstamm WHERE Bezeichnung = 'AUSGABEN')
+                                                        INSERT INTO Sachkontengruppenstamm 
+                                                        (Bezeichnung,[+/-]) VALUES ('AUSGABEN','-')
+                                                       ", verString, bnr);
+                new pelraVik_Abfrage().prüfen_ausführen(@"
+                                                       IF NOT EXISTS ( 
+                                                      SELECT Bezeichnung FROM Sachkontengruppenstamm WHERE Bezeichnung = 'VERMÖGEN')
+                                                        INSERT INTO Sachkontengruppenstamm 
+                                                        (Bezeichnung,[+/-]) VALUES ('VERMÖGEN','+')
+                                                       ", verString, bnr);
+                new pelraVik_Abfrage().prüfen_ausführen(@"
+                                                       IF NOT EXISTS ( 
+                                                      SELECT Bezeichnung FROM Sachkontengruppenstamm WHERE Bezeichnung = 'FORDERUNGEN')
+                                                        INSERT INTO Sachkontengruppenstamm 
+                                                        (Bezeichnung,[+/-]) VALUES ('FORDERUNGEN','+')
+                                                       ", verString, bnr);
+                new pelraVik_Abfrage().prüfen_ausführen(@"
+                                                       IF NOT EXISTS ( 
+                                                      SELECT Bezeichnung FROM Sachkontengruppenstamm WHERE Bezeichnung = 'VERBINDLICHKEITEN')
+                                                        INSERT INTO Sachkontengruppenstamm 
+                                                        (Bezeichnung,[+/-]) VALUES ('VERBINDLICHKEITEN','-')
+                                                       ", verString, bnr);
+                new pelraVik_Abfrage().prüfen_ausführen(@"
+                                                       IF NOT EXISTS ( 
+                                                      SELECT Bezeichnung FROM Sachkontengruppenstamm WHERE Bezeichnung = 'EB-GUTHABEN')
+                                                        INSERT INTO Sachkontengruppenstamm 
+                                                        (Bezeichnung,[+/-]) VALUES ('EB-GUTHABEN','+')
+                                                       ", verString, bnr);
+                new pelraVik_Abfrage().prüfen_ausführen(@"
+                                                       IF NOT EXISTS ( 
+                                                      SELECT Bezeichnung FROM Sachkontengruppenstamm WHERE Bezeichnung = 'EB-VERLUST')
+                                                        INSERT INTO Sachkontengruppenstamm 
+                                                        (Bezeichnung,[+/-]) VALUES ('EB-VERLUST','-')
+                                                       ", verString, bnr);
+
+                tabellenname = "Sachkontenstamm";
+                new pelraVik_Tabelle().erzeugen(tabellenname, false, verString);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Kontonummer", "nvarchar(500)", true, verString);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Bezeichnung", "nvarchar(500)", true, verString);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "inaktiv", "bit", true, verString);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "IDSachkontengruppen", "bigint", true, verString);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Zahlungsmittelkonto", "bit", true, verString);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "IDVerein", "bigint", true, verString);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Wirtschaftsjahr", "bigint", true, verString);
+
+                tabellenname = "Vereinsstamm";
+                new pelraVik_Tabelle().erzeugen(tabellenname, false, verString);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Kurzbezeichnung", "nvarchar(500)", true, verString);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "inaktiv", "bit", true, verString);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "IDBenutzer", "bigint", true, verString);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "IDKontrolleur", "bigint", true, verString);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Vorsitzender", "nvarchar(500)", true, verString);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Wirtschaftsjahr", "bigint", true, verString);
+
+                tabellenname = "Benutzer";
+                new pelraVik_Tabelle().erzeugen(tabellenname, false, verString);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "IDBenutzer", "bigint", true, verString);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "IDVerein", "bigint", true, verString);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Wirtschaftsjahr", "bigint", true, verString);
+
+                tabellenname = "Kontrolleure";
+                new pelraVik_Tabelle().erzeugen(tabellenname, false, verString);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "IDBenutzer", "bigint", true, verString);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "IDVerein", "bigint", true, verString);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Wirtschaftsjahr", "bigint", true, verString);
+
+                tabellenname = "Wirtschaftsjahre";
+                new pelraVik_Tabelle().erzeugen(tabellenname, false, verString);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Wirtschaftsjahr", "bigint", true, verString);
+                new pelraVik_Abfrage().prüfen_ausführen(@"
+                                                       IF NOT EXISTS ( 
+                                                      SELECT Wirtschaftsjahr FROM Wirtschaftsjahre WHERE Wirtschaftsjahr = 2019)
+                                                        INSERT INTO Wirtschaftsjahre
+                                                        (Wirtschaftsjahr) VALUES        (2019)
+                                                       ", verString, bnr);
+
+                tabellenname = "Monate";
+                new pelraVik_Tabelle().erzeugen(tabellenname, false, verString);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Monat", "bigint", true, verString);
+                new pelraVik_Abfrage().prüfen_ausführen(@"
+                                                       IF NOT EXISTS ( 
+                                                      SELECT Monat FROM Monate WHERE Monat = 1)
+                                                        INSERT INTO Monate
+                                                        (Monat) VALUES        (1)
+                                                       ", verString, bnr);
+                new pelraVik_Abfrage().prüfen_ausführen(@"
+                                                       IF NOT EXISTS ( 
+                                                      SELECT Monat FROM Monate WHERE Monat = 2)
+                                                        INSERT INTO Monate
+                                                        (Monat) VALUES        (2)
+                                                       ", verString, bnr);
+                new pelraVik_Abfrage().prüfen_ausführen(@"
+                                                       IF NOT EXISTS ( 
+                                                      SELECT Monat FROM Monate WHERE Monat = 3)
+                                                        INSERT INTO Monate
+                                                        (Monat) VALUES        (3)
+                                                       ", verString, bnr);
+                new pelraVik_Abfrage().prüfen_ausführen(@"
+                                                       IF NOT EXISTS ( 
+                                                      SELECT Monat FROM Monate WHERE Monat = 4)
+                                                        INSERT INTO Monate
+                                                        (Monat) VALUES        (4)
+                                                       ", verString, bnr);
+                new pelraVik_Abfrage().prüfen_ausführen(@"
+                                                       IF NOT EXISTS ( 
+                                                      SELECT Monat FROM Monate WHERE Monat = 5)
+                                                        INSERT INTO Monate
+                                                        (Monat) VALUES        (5)
+                                                       ", verString, bnr);
+                new pelraVik_Abfrage().prüfen_ausführen(@"
+                                                       IF NOT EXISTS ( 
+                                                      SELECT Monat FROM Monate WHERE Monat = 6)
+                                                        INSERT INTO Monate
+                                                        (Monat) VALUES        (6)
+                                                       ", verString, bnr);
+                new pelraVik_Abfrage().prüfen_ausführen(@"
+                                                       IF NOT EXISTS ( 
+                                                      SELECT Monat FROM Monate WHERE Monat = 7)
+                                                        INSERT INTO Monate
+                                                        (Monat) VALUES        (7)
+                                                       ", verString, bnr);
+                new pelraVik_Abfrage().prüfen_ausführen(@"
+                                                       IF NOT EXISTS ( 
+                                                      SELECT Monat FROM Monate WHERE Monat = 8)
+                                                        INSERT INTO Monate
+                                                        (Monat) VALUES        (8)
+                                                       ", verString, bnr);
+                new pelraVik_Abfrage().prüfen_ausführen(@"
+                                                       IF NOT EXISTS ( 
+                                                      SELECT Monat FROM Monate WHERE Monat = 9)
+                                                        INSERT INTO Monate
+                                                        (Monat) VALUES        (9)
+                                                       ", verString, bnr);
+                new pelraVik_Abfrage().prüfen_ausführen(@"
+                                                       IF NOT EXISTS ( 
+                                                      SELECT Monat FROM Monate WHERE Monat = 10)
+                                                        INSERT INTO Monate
+                                                        (Monat) VALUES        (10)
+                                                       ", verString, bnr);
+                new pelraVik_Abfrage().prüfen_ausführen(@"
+                                                       IF NOT EXISTS ( 
+                                                      SELECT Monat FROM Monate WHERE Monat = 11)
+                                                        INSERT INTO Monate
+                                                        (Monat) VALUES        (11)
+                                                       ", verString, bnr);
+                new pelraVik_Abfrage().prüfen_ausführen(@"
+                                                       IF NOT EXISTS ( 
+                                                      SELECT Monat FROM Monate WHERE Monat = 12)
+                                                        INSERT INTO Monate
+                                                        (Monat) VALUES        (12)
+                                                       ", verString, bnr);
+
+                tabellenname = "Systeminformationen";
+                new pelraVik_Tabelle().erzeugen(tabellenname, false, verString);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Programmversion", "nvarchar(255)", true, verString);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "DownloadUri", "nvarchar(2000)", true, verString);
+                
+                var version_aktuell = Convert.ToInt32(programmversion.Replace(".", ""));
+                var version_datenbank = Convert.ToInt32(new pelraVik_Abfrage().prüfen_ausführen_ReturnInt(@"
+                                                       SELECT TOP(1) REPLACE(Programmversion,'.','')
+                                                        FROM Systeminformationen
+                                                       ", verString, bnr));
+
+
+                //Alte Update Dateien löschen falls noch vorhanden
+
+                try { File.Delete(Application.StartupPath + @"\FIBULightUpdate.zip"); }
+                catch (Exception) { }
+                try { Directory.Delete(Application.StartupPath + @"\TEMP_Update", true); }
+                catch (Exception) { }
+
+                if (version_datenbank == 0)
+                {
+                    new pelraVik_Abfrage().prüfen_ausführen(@"INSERT INTO Systeminformationen (Programmversion) VALUES ('" + programmversion + @"')
+                                                       ", verString, bnr);
+                }
+
+                //Programm updaten, wenn die Datenbank eine neuere Version kennt und nicht aus dem Entwicklungsverzeichnis gestartet wurde
+                if (version_datenbank > version_aktuell && !Application.StartupPath.ToString().Contains("Musterfirma Werkstatt"))
+                {
+                    //DownloadURI auslesen
+                    var DownloadUri = Convert.ToString(new pelraVik_Abfrage().prüfen_ausführen_ReturnString(@"
+                                                       SELECT TOP(1) DownloadUri
+                                                        FROM Systeminformationen
+                                                       ", verString, bnr));
+
+                    if (DownloadUri != "")
+                    {
+                        //Neue Programmdateien als ZIP-Datei downloaden
+                        using (WebClient client = new WebClient())
+                        {
+                            client.Headers.Add("user-agent", "Musterfirma Header");
+                            client.DownloadFile(DownloadUri, Application.StartupPath + @"\FIBULightUpdate.zip");
+                        }
+
+                        //Entpacken der ZIP-Datei an einen anderen  Ort 
+                        string zipPath = Application.StartupPath + @"\FIBULightUpdate.zip";
+                        string extractPath = Application.StartupPath + @"\TEMP_Update";
+                        try
+                        {
+                            ZipFile.ExtractToDirectory(zipPath, extractPath);
+                        }
+                        catch (Exception e)
+                        {
+                            MessageBox.Show(e.Message);
+                        }
+
+                        System.Diagnostics.Process.Start(Application.StartupPath + @"\MusterfirmaFIBULightUpdate.exe");
+
+                        //Variable, falls Update durchgeführt wird, um Programm nicht fortzuführen
+                        update_wird_installiert = true;
+                    }
+                }
+
+                if (version_datenbank < version_aktuell)
+                {
+                    new pelraVik_Abfrage().prüfen_ausführen(@"UPDATE Systeminformationen SET Programmversion = '" + programmversion + @"'
+                                                       ", verString, bnr);
+                    MessageBox.Show("Achtung!!! Bitte den Download-Pfad in der Tabelle Systeminformationen nach dem Hochladen updaten!!!");
+                }
+
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+            finally
+            {
+                if (!update_wird_installiert)
+                {
+                    if (bnr == null)
+                    {
+                        login_öffnen = true;
+                    }
+                    else
+                    {
+                        // Systemmeldung
+                        new calneTor_pelraVik().Login_Journaleintrag_setzen(true, bnr);
+                    }
+
+                    var newForm = new MainForm {verString = verString, AktuellerBenutzername = bnr, AktuelleBenutzerID = bid, LoginÖffnen = login_öffnen, ConfigÖffnen = config_öffnen, SuperUser = superuser, MandantenstammErzeugen = mandantenstamm_erzeugen_wert};
+                    newForm.ShowDialog();
+                }
+            }
+        }
+    }
+}
