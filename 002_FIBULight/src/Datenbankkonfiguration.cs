@@ -5,12 +5,8 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
 
-using bsrInterface;
-using bsrMessageBox;
-using bsrNachricht;
 using pelraVik;
 using calneTor;
-using bsrTextbox;
 
 namespace FIBU_Light
 {
@@ -162,10 +158,9 @@ namespace FIBU_Light
 
                 if (checkBoxBenutzeranlage.Checked)
                 {
-                    // Only the name is stored here, and no Save() call follows in this method.
-                    // Whatever reads it after the restart depends on the setting surviving
-                    // Application.Restart.
+                    // Saved, so that the start after Application.Restart creates the user.
                     Properties.Settings.Default.anzulegenderBenutzer = AktuellerBenutzername;
+                    Properties.Settings.Default.Save();
                 }
 
                 MessageBox.Show("Die Verbindung zum SQL-Server " + TextBoxServerbezeichnung.Text + " wurde erfolgreich gespeichert. Das Programm wird neu gestartet!", "Verbindung erfolgreich gespeichert", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Data.Common;
-using bsrToolbox;
 using pelraVik;
 using System.IO.Compression;
 using System.Media;

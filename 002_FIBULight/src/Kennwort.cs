@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using bsrToolbox;
 using pelraVik;
 using calneTor;
 

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using System.Data.SqlClient;
 using pelraVik;
-using evtadorToolbox;
 
 namespace FIBU_Light
 { 
@@ -136,7 +135,7 @@ namespace FIBU_Light
                                    WHEN (VSK.ID IS NOT NULL OR KT.ID IS NOT NULL)  THEN 1
                                    WHEN (VSK.ID IS  NULL OR KT.ID IS  NULL) THEN 0
                                    ELSE 0 END) AS Kontrolleur
-                                   FROM evtadorBenutzerverwaltung AS BV
+                                   FROM bsrBenutzerverwaltung AS BV
                                    LEFT JOIN Vereinsstamm VSB ON BV.ID = VSB.IDBenutzer AND VSB.Wirtschaftsjahr = " + this.Wirtschaftsjahr + " AND VSB.ID = " + this.IDVerein + @"
                                    LEFT JOIN Vereinsstamm VSK ON BV.ID = VSK.IDKontrolleur AND VSK.Wirtschaftsjahr = " + this.Wirtschaftsjahr + " AND VSK.ID = " + this.IDVerein + @"
 								   LEFT JOIN Benutzer BN ON BN.IDVerein = " + this.IDVerein + " AND BN.Wirtschaftsjahr =" + this.Wirtschaftsjahr + @"

@@ -21,7 +21,7 @@ namespace FIBU_Light
             Application.SetCompatibleTextRenderingDefault(false);
 
             //Variablen
-            var mandantenstamm_erzeugen_wert = false;
+            var mandantenstamm_erzeugen_wert = true;
             var config_öffnen = false;
             var login_öffnen = false;
             var update_wird_installiert = false;
@@ -36,7 +36,15 @@ namespace FIBU_Light
 
             try
             {
-                verString = new pelraVik_Verbindung().prüfen_erstellen("203.0.113.10\\HNOE", "FIBU_Light", false, "app_user", new calneTor_Schlüsselung().entschlüsseln(""));
+                //Verbindung aus der config.xml, ohne vollständige Werte zuerst die Datenbankkonfiguration öffnen
+                if (new calneTor_Config().Config_Werte_vorhanden())
+                {
+                    verString = new calneTor_Config().SystemDB_Verbindung_auslesen();
+                }
+                else
+                {
+                    config_öffnen = true;
+                }
             }
             catch (Exception ex)
             {
@@ -58,9 +66,32 @@ namespace FIBU_Light
             //Verarbeitung
             try
             {
+                //Ohne Verbindung gleich zum Hauptfenster (finally), das die Datenbankkonfiguration öffnet
+                if (config_öffnen)
+                {
+                    return;
+                }
+
+                new calneTor_pelraVik().calneTorStruktur_prüfen_erzeugen(mandantenstamm_erzeugen_wert);
+
                 string tabellenname = null;
                 tabellenname = "bsrBenutzerverwaltung";
                 new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Passwort", "nvarchar(500)", true, verString);
+
+                //Den in der Datenbankkonfiguration vorgemerkten Benutzer als Superuser anlegen
+                if (!string.IsNullOrEmpty(Properties.Settings.Default.anzulegenderBenutzer))
+                {
+                    SqlCommand benutzeranlage = new SqlCommand(@"IF NOT EXISTS (SELECT ID FROM bsrBenutzerverwaltung WHERE Benutzername = @Benutzername)
+                                                        INSERT INTO bsrBenutzerverwaltung (Benutzername, Nachname, Inaktiv, Superuser, Typ, ZugehörigeGruppenID)
+                                                        VALUES (@Benutzername, @Benutzername, 0, 1, N'Benutzer', 0)", verString);
+                    benutzeranlage.Parameters.AddWithValue("@Benutzername", Properties.Settings.Default.anzulegenderBenutzer);
+                    verString.Open();
+                    benutzeranlage.ExecuteNonQuery();
+                    verString.Close();
+
+                    Properties.Settings.Default.anzulegenderBenutzer = "";
+                    Properties.Settings.Default.Save();
+                }
 
                 tabellenname = "Periodensperre";
                 new pelraVik_Tabelle().erzeugen(tabellenname, false, verString);

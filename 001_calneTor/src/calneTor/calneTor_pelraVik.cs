@@ -100,7 +100,7 @@ namespace calneTor
                     new pelraVik.pelraVik_Tabelle().spalte_anfügen(tabellenname, "Benutzername", "nvarchar (255)", false, VerbindungzurDB);
 
                     //Tabelle: Benutzerverwaltung
-                    tabellenname = "evtadorBenutzerverwaltung";
+                    tabellenname = "bsrBenutzerverwaltung";
 
                     //Prüfen ob existent 
                     new pelraVik.pelraVik_Tabelle().erzeugen(tabellenname, false, VerbindungzurDB);
@@ -133,7 +133,7 @@ namespace calneTor
                     new pelraVik.pelraVik_Tabelle().spalte_anfügen(tabellenname, "Hintergrundfarbe", "bigint", true, VerbindungzurDB);
 
                     //Erfasse Gruppenbenutzer
-                    new pelraVik.pelraVik_Abfrage().prüfen_ausführen("IF NOT EXISTS ( SELECT * FROM evtadorBenutzerverwaltung WHERE Benutzername = 'evtadorAdminGruppe') INSERT INTO evtadorBenutzerverwaltung (Benutzername, Vorname, Nachname, Email, Inaktiv, Superuser, Typ, ZugehörigeGruppenID) VALUES\t\t\t\t\t(N'evtadorAdminGruppe', null, N'Administration', null, 0, 1, N'Gruppe',0)", VerbindungzurDB, "Systembenutzer");
+                    new pelraVik.pelraVik_Abfrage().prüfen_ausführen("IF NOT EXISTS ( SELECT * FROM bsrBenutzerverwaltung WHERE Benutzername = 'evtadorAdminGruppe') INSERT INTO bsrBenutzerverwaltung (Benutzername, Vorname, Nachname, Email, Inaktiv, Superuser, Typ, ZugehörigeGruppenID) VALUES\t\t\t\t\t(N'evtadorAdminGruppe', null, N'Administration', null, 0, 1, N'Gruppe',0)", VerbindungzurDB, "Systembenutzer");
 
                     //Tabelle: Login Journal
                     tabellenname = "evtadorLoginJournal";
@@ -156,7 +156,7 @@ namespace calneTor
                     {
 
                         //MandantenstammTabelle...exisitiert, wenn nicht, fehlende Spalten anfügen
-                        tabellenname = "evtadorMandantenstamm";
+                        tabellenname = "bsrMandantenstamm";
 
                         //Prüfen ob existent 
                         new pelraVik.pelraVik_Tabelle().erzeugen(tabellenname, false, VerbindungzurDB);
