@@ -14,7 +14,7 @@ if ! (exec 3<>"/dev/tcp/127.0.0.1/$port") 2>/dev/null; then
   for i in $(seq 100); do grep -q listening daten/server.log && break; sleep 0.2; done
 fi
 cd 002_FIBULight/bin/Release/net48
-export MONO_IOMAP=all
+export MONO_IOMAP=all LANG=de_AT.UTF-8
 if [ -z "${DISPLAY:-}" ]; then
   export DISPLAY=:99
   pgrep -f "Xvfb :99" >/dev/null || { Xvfb :99 -screen 0 1600x1000x24 >/dev/null 2>&1 & sleep 1; }

@@ -13,5 +13,5 @@ trap 'kill $server 2>/dev/null || true; rm -rf "$daten"' EXIT
 for i in $(seq 100); do grep -q listening "$daten/server.log" && break; sleep 0.2; done
 cd tests/FIBULight.Tests/bin/Release/net48
 rm -f config.xml Lizenz.xml save.evtador
-FIBU_TEST_PORT=$port MONO_IOMAP=all xvfb-run -a -s "-screen 0 1600x1000x24" \
+FIBU_TEST_PORT=$port MONO_IOMAP=all LANG=de_AT.UTF-8 xvfb-run -a -s "-screen 0 1600x1000x24" \
   mono xunit.console.exe FIBULight.Tests.dll -noappdomain -parallel none "$@"

@@ -1,5 +1,10 @@
+using System;
+using System.IO;
+using System.Linq;
 using System.Windows.Forms;
+using calneTor;
 using FIBU_Light;
+using pelraVik;
 using Xunit;
 using static FIBULight.Tests.Testumgebung;
 
@@ -8,13 +13,178 @@ namespace FIBULight.Tests
     public class StartTests
     {
         [Fact]
-        public void Hauptfenster_öffnet_ohne_Konfiguration_die_Datenbankkonfiguration()
+        public void Start_legt_Tabellen_und_Stammdaten_an_den_vorgemerkten_Superuser_und_öffnet_das_Login()
         {
+            Datenbank("FIBU_Start");
+            FIBU_Light.Properties.Settings.Default.anzulegenderBenutzer = "erster";
+
+            var start = Programmstart();
+
+            Assert.IsType<Login>(start.Aktiv);
+            foreach (string tabelle in new[] { "pelraVikAudit", "bsrBenutzerverwaltung", "bsrMandantenstamm", "evtadorLoginJournal", "Periodensperre", "Buchungsjournal", "Sachkontenstamm", "Vereinsstamm", "Benutzer", "Kontrolleure", "Systeminformationen" })
+                Assert.True(new pelraVik_Tabelle().existiert(tabelle, Verbindung()), tabelle);
+            Assert.Equal("True", Wert("SELECT Superuser FROM bsrBenutzerverwaltung WHERE Benutzername = N'erster'"));
+            Assert.Equal("False", Wert("SELECT Inaktiv FROM bsrBenutzerverwaltung WHERE Benutzername = N'erster'"));
+            Assert.Equal("Benutzer", Wert("SELECT Typ FROM bsrBenutzerverwaltung WHERE Benutzername = N'erster'"));
+            Assert.Equal("", FIBU_Light.Properties.Settings.Default.anzulegenderBenutzer);
+            Assert.Equal("1.0.0.0", Wert("SELECT Programmversion FROM Systeminformationen"));
+
+            // a second start adds nothing twice
+            FIBU_Light.Properties.Settings.Default.anzulegenderBenutzer = "erster";
+            Programmstart();
+            Assert.Equal("7", Wert("SELECT COUNT_BIG(ID) FROM Sachkontengruppenstamm"));
+            Assert.Equal("12", Wert("SELECT COUNT_BIG(ID) FROM Monate"));
+            Assert.Equal("2", Wert("SELECT COUNT_BIG(ID) FROM bsrBenutzerverwaltung"));
+            Assert.Equal("1", Wert("SELECT COUNT_BIG(ID) FROM Systeminformationen"));
+        }
+
+        [Fact]
+        public void Ohne_vollständige_config_öffnet_der_Start_die_Datenbankkonfiguration()
+        {
+            File.Delete(Application.StartupPath + "/config.xml");
+
+            var start = Programmstart();
+
+            Assert.IsType<Datenbankkonfiguration>(start.Aktiv);
+            Assert.Empty(start.Meldungen);
+        }
+
+        [Fact]
+        public void Datenbankkonfiguration_prüft_die_Verbindung_und_lehnt_einen_ungültigen_Timeout_ab()
+        {
+            Datenbank("FIBU_Konfiguration");
             var haupt = new MainForm { ConfigÖffnen = true };
             haupt.Show();
-            Warten(300);
-            Assert.IsType<Datenbankkonfiguration>(haupt.AktivesForm);
+            Warten(200);
+            var konfiguration = (Datenbankkonfiguration)haupt.AktivesForm;
+            Assert.Equal(Server, Element<TextBox>(konfiguration, "TextBoxServerbezeichnung").Text);
+
+            var gut = Meldungen(() => Klicken(konfiguration, "ButtonVerbindungTesten"));
+            Element<TextBox>(konfiguration, "TextBoxServerbezeichnung").Text = "127.0.0.1,1";
+            var schlecht = Meldungen(() => Klicken(konfiguration, "ButtonVerbindungTesten"));
+            Element<TextBox>(konfiguration, "TextBoxServerbezeichnung").Text = Server;
+            Element<TextBox>(konfiguration, "TextboxDatenbankbezeichnung").Text = "FIBU_Anderswo";
+            Element<TextBox>(konfiguration, "TextBoxAbfragetimeout").Text = "dreißig";
+            var timeout = Meldungen(() => Klicken(konfiguration, "ButtonSpeichern"));
             haupt.Close();
+
+            Assert.StartsWith("Verbindung erfolgreich", Assert.Single(gut));
+            Assert.StartsWith("Fehler", Assert.Single(schlecht));
+            Assert.StartsWith("Fehler", Assert.Single(timeout));
+            Assert.Equal("FIBU_Konfiguration", new calneTor_Config().Datenbank_auslesen());
+        }
+
+        [Fact]
+        public void Login_meldet_unbekannte_inaktive_und_falsche_Anmeldungen_und_öffnet_mit_dem_richtigen_Passwort_das_Cockpit()
+        {
+            Datenbank("FIBU_Login");
+            Programmstart();
+            Benutzer("aktiv", "geheim");
+            Benutzer("ruhend", "geheim", Inaktiv: true);
+
+            string Anmelden(MainForm haupt, string name, string passwort)
+            {
+                var login = (Login)haupt.AktivesForm;
+                Element<TextBox>(login, "textBoxBenutzername").Text = name;
+                Element<TextBox>(login, "textBoxPasswort").Text = passwort;
+                return string.Join("|", Meldungen(() => Klicken(login, "ButtonSpeichern")));
+            }
+
+            var haupt = new MainForm { verString = Verbindung(), LoginÖffnen = true };
+            haupt.Show();
+            Warten(200);
+            Assert.StartsWith("Keine Berechtigung", Anmelden(haupt, "niemand", "x"));
+            Assert.StartsWith("Benutzer inaktiv", Anmelden(haupt, "ruhend", "geheim"));
+            Assert.StartsWith("Anmeldung fehlgeschlagen", Anmelden(haupt, "aktiv", "falsch"));
+            Assert.IsType<Login>(haupt.AktivesForm);
+            Assert.Equal("", Anmelden(haupt, "aktiv", "geheim"));
+            Assert.IsType<Cockpit>(haupt.AktivesForm);
+            Assert.Equal("aktiv", haupt.AktuellerBenutzername);
+            haupt.Close();
+
+            // the next start offers the last user name
+            haupt = new MainForm { verString = Verbindung(), LoginÖffnen = true };
+            haupt.Show();
+            Warten(200);
+            Assert.Equal("aktiv", Element<TextBox>(haupt.AktivesForm, "textBoxBenutzername").Text);
+            haupt.Close();
+        }
+
+        [Fact]
+        public void Ohne_Passwort_öffnet_das_Login_Kennwort_das_bei_Abweichung_warnt_und_sonst_verschlüsselt_speichert()
+        {
+            Datenbank("FIBU_Kennwort");
+            Programmstart();
+            int id = Benutzer("neu", null);
+            var haupt = new MainForm { verString = Verbindung(), LoginÖffnen = true };
+            haupt.Show();
+            Warten(200);
+            Element<TextBox>(haupt.AktivesForm, "textBoxBenutzername").Text = "neu";
+            var hinweis = Meldungen(() => Klicken(haupt.AktivesForm, "ButtonSpeichern"));
+            var kennwort = Fenster<Kennwort>();
+            Assert.StartsWith("Kein Passwort vergeben", Assert.Single(hinweis));
+
+            Element<TextBox>(kennwort, "textBoxNeuesPasswort").Text = "eins";
+            Element<TextBox>(kennwort, "textBoxPasswort").Text = "zwei";
+            Klicken(kennwort, "ButtonSpeichern");
+            Assert.True(Element<Label>(kennwort, "labelWarnmeldung").Visible);
+            Assert.Equal("", Wert("SELECT Passwort FROM bsrBenutzerverwaltung WHERE ID = " + id));
+
+            Element<TextBox>(kennwort, "textBoxPasswort").Text = "eins";
+            Assert.Empty(Meldungen(() => Klicken(kennwort, "ButtonSpeichern")));
+            string gespeichert = Wert("SELECT Passwort FROM bsrBenutzerverwaltung WHERE ID = " + id);
+            Assert.NotEqual("eins", gespeichert);
+            Assert.Equal("eins", new calneTor_Schlüsselung().entschlüsseln(gespeichert));
+            Assert.IsType<Cockpit>(haupt.AktivesForm);
+            kennwort.Close();
+            haupt.Close();
+        }
+
+        [Fact]
+        public void Hauptfenster_zeigt_die_Vereine_des_Benutzers_und_gibt_die_Verwaltung_nur_Superusern()
+        {
+            Datenbank("FIBU_Vereine");
+            Programmstart();
+            int benutzer = Benutzer("kassier", "k");
+            int anderer = Benutzer("anderer", "a");
+            Benutzer("chef", "c", Superuser: true);
+            Sql("INSERT INTO Vereinsstamm (Kurzbezeichnung, inaktiv, IDBenutzer, IDKontrolleur, Wirtschaftsjahr) VALUES (N'Chor', 0, " + benutzer + ", " + anderer + ", 2025)");
+            Sql("INSERT INTO Vereinsstamm (Kurzbezeichnung, inaktiv, IDBenutzer, IDKontrolleur, Wirtschaftsjahr) VALUES (N'Chor', 0, " + anderer + ", " + benutzer + ", 2026)");
+            Sql("INSERT INTO Vereinsstamm (Kurzbezeichnung, inaktiv, IDBenutzer, IDKontrolleur, Wirtschaftsjahr) VALUES (N'Turnen', 0, " + anderer + ", " + anderer + ", 2026)");
+            Sql("INSERT INTO Vereinsstamm (Kurzbezeichnung, inaktiv, IDBenutzer, IDKontrolleur, Wirtschaftsjahr) VALUES (N'Schach', 0, " + anderer + ", " + anderer + ", 2026)");
+            Sql("INSERT INTO Vereinsstamm (Kurzbezeichnung, inaktiv, IDBenutzer, IDKontrolleur, Wirtschaftsjahr) VALUES (N'Alt', 1, " + benutzer + ", " + benutzer + ", 2026)");
+            Sql("INSERT INTO Benutzer (IDBenutzer, IDVerein, Wirtschaftsjahr) VALUES (" + benutzer + ", 3, 2026)");
+
+            MainForm Anmelden(string name, string passwort)
+            {
+                var haupt = new MainForm { verString = Verbindung(), LoginÖffnen = true };
+                haupt.Show();
+                Warten(200);
+                Element<TextBox>(haupt.AktivesForm, "textBoxBenutzername").Text = name;
+                Element<TextBox>(haupt.AktivesForm, "textBoxPasswort").Text = passwort;
+                Klicken(haupt.AktivesForm, "ButtonSpeichern");
+                Warten(100);
+                return haupt;
+            }
+
+            var kassier = Anmelden("kassier", "k");
+            var liste = Element<ComboBox>(kassier, "comboBoxVerein");
+            Assert.Equal(new[] { "Chor - 2026", "Chor - 2025", "Turnen - 2026" }, liste.Items.Cast<System.Data.DataRowView>().Select(v => v["Anzeige"].ToString()));
+            liste.SelectedIndex = 1;
+            Assert.Equal((1, 2025), (kassier.IDVerein, kassier.Wirtschaftjahr));
+            var menü = Element<MenuStrip>(kassier, "menuStripHauptmenü");
+            var verwaltung = ((ToolStripMenuItem)menü.Items[0]).DropDownItems.Cast<ToolStripItem>().Where(i => i.Enabled).Select(i => i.Tag.ToString()).ToList();
+            Assert.DoesNotContain("Benutzerverwaltung", verwaltung);
+            Assert.DoesNotContain("Mandantenstamm", verwaltung);
+            Assert.DoesNotContain("Datenbankkonfiguration", verwaltung);
+            Assert.Contains("Buchungsjournal", verwaltung);
+            Assert.Contains("angemeldet: kassier", Element<Label>(kassier, "labelBenutzerinformation").Text);
+            kassier.Close();
+
+            var chef = Anmelden("chef", "c");
+            Assert.Equal(4, Element<ComboBox>(chef, "comboBoxVerein").Items.Count);
+            Assert.True(((ToolStripMenuItem)Element<MenuStrip>(chef, "menuStripHauptmenü").Items[0]).DropDownItems.Cast<ToolStripItem>().All(i => i.Enabled));
+            chef.Close();
         }
     }
 }

@@ -4,7 +4,10 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using System.Data.SqlClient;
 using calneTor;
+using FIBU_Light;
+using pelraVik;
 
 namespace FIBULight.Tests
 {
@@ -21,6 +24,53 @@ namespace FIBULight.Tests
         {
             new calneTor_Config().Config_speichern(Server, Name, "sa", "geheim", 30, 10000);
             new calneTor_pelraVik().Datenbank_prüfen_erzeugen();
+        }
+
+        /// <summary>
+        /// Runs Program.Main as the program starts; the main window is closed as soon as it is shown.
+        /// Returns the window that stood in it and the message boxes.
+        /// </summary>
+        public static (Form Aktiv, List<string> Meldungen) Programmstart()
+        {
+            Form aktiv = null;
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var haupt = Application.OpenForms.OfType<MainForm>().FirstOrDefault(f => f.Visible && f.AktivesForm != null);
+                if (haupt == null) return;
+                timer.Stop();
+                aktiv = haupt.AktivesForm;
+                haupt.Close();
+            };
+            timer.Start();
+            var meldungen = Meldungen(() => typeof(MainForm).Assembly.EntryPoint.Invoke(null, null));
+            timer.Dispose();
+            return (aktiv, meldungen);
+        }
+
+        /// <summary>Runs one statement on the configured database.</summary>
+        public static void Sql(string Syntax)
+        {
+            new pelraVik_Abfrage().prüfen_ausführen(Syntax, Verbindung(), "Test");
+        }
+
+        public static string Wert(string Syntax)
+        {
+            return new pelraVik_Abfrage().prüfen_ausführen_ReturnString(Syntax, Verbindung(), "Test");
+        }
+
+        public static SqlConnection Verbindung()
+        {
+            return new calneTor_Config().SystemDB_Verbindung_auslesen();
+        }
+
+        /// <summary>Adds a user with an encrypted password (null: none yet) and returns its ID.</summary>
+        public static int Benutzer(string Name, string Passwort, bool Superuser = false, bool Inaktiv = false)
+        {
+            string kennwort = Passwort == null ? "NULL" : "N'" + new calneTor_Schlüsselung().verschlüsseln(Passwort) + "'";
+            Sql("INSERT INTO bsrBenutzerverwaltung (Benutzername, Vorname, Nachname, Inaktiv, Superuser, Typ, ZugehörigeGruppenID, Passwort) VALUES (N'"
+                + Name + "', N'Vorname', N'" + Name + "', " + (Inaktiv ? 1 : 0) + ", " + (Superuser ? 1 : 0) + ", N'Benutzer', 0, " + kennwort + ")");
+            return Convert.ToInt32(Wert("SELECT ID FROM bsrBenutzerverwaltung WHERE Benutzername = N'" + Name + "'"));
         }
 
         /// <summary>

@@ -164,6 +164,7 @@ namespace calneTor
                 "Fehler",
                 MessageBoxButtons.OK,
                 MessageBoxIcon.Error);
+                Freigabe = false;
             }
             return Freigabe;
         }
