@@ -1,4 +1,6 @@
 using System;
+using System.Diagnostics;
+using System.Threading;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -47,6 +49,56 @@ namespace FIBULight.Tests
 
             Assert.IsType<Datenbankkonfiguration>(start.Aktiv);
             Assert.Empty(start.Meldungen);
+        }
+
+        [Fact]
+        public void Datenbankkonfiguration_speichert_legt_die_Datenbank_an_und_der_Neustart_den_Superuser()
+        {
+            // the program as a user starts it: its own folder without config.xml, typed into with xdotool
+            string ordner = Path.Combine(Path.GetTempPath(), "FIBU_Erststart");
+            if (Directory.Exists(ordner)) Directory.Delete(ordner, true);
+            Directory.CreateDirectory(ordner);
+            foreach (string datei in Directory.GetFiles(Application.StartupPath, "*.*"))
+                if (datei.EndsWith(".dll") || datei.EndsWith(".exe") || datei.EndsWith(".exe.config"))
+                    File.Copy(datei, Path.Combine(ordner, Path.GetFileName(datei)));
+            var programm = Process.Start(new ProcessStartInfo("mono", "\"FIBU Light.exe\"") { WorkingDirectory = ordner, UseShellExecute = false });
+            try
+            {
+                Tasten("search --sync --onlyvisible --name \"^FIBU Light$\"");
+                Thread.Sleep(1500);
+                Tasten("mousemove 500 405 click 1 type --delay 30 \"" + Server + "\"");
+                Tasten("key Tab type --delay 30 FIBU_Erststart");
+                Tasten("key Tab type --delay 30 sa");
+                Tasten("key Tab type --delay 30 geheim");
+                Tasten("key Tab Tab Tab Tab space");
+                Thread.Sleep(3000);
+                Tasten("key Return");
+
+                var master = new pelraVik_Verbindung().prüfen_erstellen(Server, "master", false, "sa", "geheim");
+                string benutzer = "";
+                for (int i = 0; i < 100 && benutzer == ""; i++)
+                {
+                    Thread.Sleep(200);
+                    if (new pelraVik_Datenbank().existiert("FIBU_Erststart", master))
+                        benutzer = new pelraVik_Abfrage().prüfen_ausführen_ReturnString("IF EXISTS (SELECT * FROM sys.objects WHERE name = N'bsrBenutzerverwaltung') SELECT Typ FROM bsrBenutzerverwaltung WHERE Benutzername = N'" + Environment.UserName + "' AND Superuser = 1",
+                            new pelraVik_Verbindung().prüfen_erstellen(Server, "FIBU_Erststart", false, "sa", "geheim"), "Test");
+                }
+                Assert.Equal("Benutzer", benutzer);
+                string konfiguration = File.ReadAllText(Path.Combine(ordner, "config.xml"));
+                Assert.Contains("<SystemDB>FIBU_Erststart</SystemDB>", konfiguration);
+                Assert.DoesNotContain("geheim", konfiguration);
+            }
+            finally
+            {
+                Process.Start("pkill", "-f FIBU_Erststart").WaitForExit();
+                Process.Start("pkill", "-f \"mono FIBU Light.exe\"").WaitForExit();
+                programm.Dispose();
+            }
+        }
+
+        private static void Tasten(string Befehl)
+        {
+            Process.Start(new ProcessStartInfo("xdotool", Befehl) { UseShellExecute = false, RedirectStandardOutput = true }).WaitForExit();
         }
 
         [Fact]

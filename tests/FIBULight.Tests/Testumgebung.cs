@@ -19,10 +19,11 @@ namespace FIBULight.Tests
     {
         public static string Server => "127.0.0.1," + (Environment.GetEnvironmentVariable("FIBU_TEST_PORT") ?? "1433");
 
-        /// <summary>Writes config.xml for the database on the stand-in and creates the database.</summary>
+        /// <summary>Writes config.xml for the database on the stand-in and creates the database anew.</summary>
         public static void Datenbank(string Name)
         {
             new calneTor_Config().Config_speichern(Server, Name, "sa", "geheim", 30, 10000);
+            new pelraVik_Datenbank().löschen(Name, new calneTor_Config().SystemMasterDB_Verbindung_auslesen());
             new calneTor_pelraVik().Datenbank_prüfen_erzeugen();
         }
 

@@ -34,27 +34,21 @@ namespace FIBU_Light.Properties {
             }
         }
         
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("localhost")]
         public string SMTPServer {
             get {
                 return ((string)(this["SMTPServer"]));
             }
-            set {
-                this["SMTPServer"] = value;
-            }
         }
         
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("25")]
         public int SMTPPort {
             get {
                 return ((int)(this["SMTPPort"]));
-            }
-            set {
-                this["SMTPPort"] = value;
             }
         }
     }
