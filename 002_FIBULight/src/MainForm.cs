@@ -160,7 +160,19 @@ namespace FIBU_Light
         {
             try
             {
-                Form formular = (Form)Activator.CreateInstance(Type.GetType("FIBU_Light." + Formularname, true), this);
+                Type formulartyp = Type.GetType("FIBU_Light." + Formularname, true);
+
+                // ein schon offenes eigenes Fenster dieses Namens (z. B. Kennwort aus dem Login) kommt nach vorne
+                foreach (Form offen in OwnedForms)
+                {
+                    if (offen.GetType() == formulartyp && Andockart != DockStyle.Fill)
+                    {
+                        offen.Activate();
+                        return;
+                    }
+                }
+
+                Form formular = (Form)Activator.CreateInstance(formulartyp, this);
                 formular.FormBorderStyle = Rahmen;
                 formular.Dock = Andockart;
 
