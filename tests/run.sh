@@ -13,5 +13,10 @@ trap 'kill $server 2>/dev/null || true; rm -rf "$daten"' EXIT
 for i in $(seq 100); do grep -q listening "$daten/server.log" && break; sleep 0.2; done
 cd tests/FIBULight.Tests/bin/Release/net48
 rm -f config.xml Lizenz.xml save.evtador
+status=0
 FIBU_TEST_PORT=$port MONO_IOMAP=all LANG=de_AT.UTF-8 xvfb-run -a -s "-screen 0 1600x1000x24" \
-  mono xunit.console.exe FIBULight.Tests.dll -noappdomain -parallel none "$@"
+  mono xunit.console.exe FIBULight.Tests.dll -noappdomain -parallel none "$@" | tee "$daten/tests.log" || status=$?
+# the plain closing line: passed and failed tests of the runner's summary
+sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\), Skipped: \([0-9]*\).*/\1 \2 \3 \4/p' "$daten/tests.log" |
+  awk '{ print $1 - $2 - $3 - $4 " passed, " $2 + $3 " failed, " $4 " skipped" }'
+exit $status

@@ -138,8 +138,8 @@ namespace FIBU_Light
                                    FROM bsrBenutzerverwaltung AS BV
                                    LEFT JOIN Vereinsstamm VSB ON BV.ID = VSB.IDBenutzer AND VSB.Wirtschaftsjahr = " + this.Wirtschaftsjahr + " AND VSB.ID = " + this.IDVerein + @"
                                    LEFT JOIN Vereinsstamm VSK ON BV.ID = VSK.IDKontrolleur AND VSK.Wirtschaftsjahr = " + this.Wirtschaftsjahr + " AND VSK.ID = " + this.IDVerein + @"
-								   LEFT JOIN Benutzer BN ON BN.IDVerein = " + this.IDVerein + " AND BN.Wirtschaftsjahr =" + this.Wirtschaftsjahr + @"
-								   LEFT JOIN Kontrolleure KT ON KT.IDVerein = " + this.IDVerein + " AND KT.Wirtschaftsjahr = " + this.Wirtschaftsjahr + @"
+								   LEFT JOIN Benutzer BN ON BN.IDVerein = " + this.IDVerein + " AND BN.Wirtschaftsjahr =" + this.Wirtschaftsjahr + @" AND BN.IDBenutzer = BV.ID
+								   LEFT JOIN Kontrolleure KT ON KT.IDVerein = " + this.IDVerein + " AND KT.Wirtschaftsjahr = " + this.Wirtschaftsjahr + @" AND KT.IDBenutzer = BV.ID
                                    WHERE BV.ID = " + this.AktuelleBenutzerID + @"
                                     ", verString, "Systemuser");
 

@@ -719,9 +719,12 @@ CREATE TEMP VIEW sysfiles AS
 			var parts = new List<string>();
 			var cur = new StringBuilder();
 			bool br = false;
-			foreach (char ch in s.Trim())
+			s = s.Trim();
+			for (int i = 0; i < s.Length; i++)
 			{
+				char ch = s[i];
 				if (ch == '[' && !br) { br = true; continue; }
+				if (ch == ']' && br && i + 1 < s.Length && s[i + 1] == ']') { cur.Append(']'); i++; continue; }
 				if (ch == ']' && br) { br = false; continue; }
 				if (ch == '.' && !br) { parts.Add(cur.ToString()); cur.Clear(); continue; }
 				cur.Append(ch);
