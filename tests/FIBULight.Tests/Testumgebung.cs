@@ -34,10 +34,11 @@ namespace FIBULight.Tests
         public static (Form Aktiv, List<string> Meldungen) Programmstart()
         {
             Form aktiv = null;
+            var vorher = Application.OpenForms.OfType<MainForm>().ToList();
             var timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                var haupt = Application.OpenForms.OfType<MainForm>().FirstOrDefault(f => f.Visible && f.AktivesForm != null);
+                var haupt = Application.OpenForms.OfType<MainForm>().FirstOrDefault(f => !vorher.Contains(f) && f.Visible && f.AktivesForm != null);
                 if (haupt == null) return;
                 timer.Stop();
                 aktiv = haupt.AktivesForm;
