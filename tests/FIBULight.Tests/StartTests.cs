@@ -55,13 +55,7 @@ namespace FIBULight.Tests
         public void Datenbankkonfiguration_speichert_legt_die_Datenbank_an_und_der_Neustart_den_Superuser()
         {
             // the program as a user starts it: its own folder without config.xml, typed into with xdotool
-            string ordner = Path.Combine(Path.GetTempPath(), "FIBU_Erststart");
-            if (Directory.Exists(ordner)) Directory.Delete(ordner, true);
-            Directory.CreateDirectory(ordner);
-            foreach (string datei in Directory.GetFiles(Application.StartupPath, "*.*"))
-                if (datei.EndsWith(".dll") || datei.EndsWith(".exe") || datei.EndsWith(".exe.config"))
-                    File.Copy(datei, Path.Combine(ordner, Path.GetFileName(datei)));
-            var programm = Process.Start(new ProcessStartInfo("mono", "\"FIBU Light.exe\"") { WorkingDirectory = ordner, UseShellExecute = false });
+            var (ordner, programm) = Programm_starten("FIBU_Erststart", false);
             try
             {
                 Tasten("search --sync --onlyvisible --name \"^FIBU Light$\"");
@@ -94,11 +88,6 @@ namespace FIBULight.Tests
                 Process.Start("pkill", "-f \"mono FIBU Light.exe\"").WaitForExit();
                 programm.Dispose();
             }
-        }
-
-        private static void Tasten(string Befehl)
-        {
-            Process.Start(new ProcessStartInfo("xdotool", Befehl) { UseShellExecute = false, RedirectStandardOutput = true }).WaitForExit();
         }
 
         [Fact]

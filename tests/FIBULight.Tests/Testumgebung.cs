@@ -118,6 +118,28 @@ namespace FIBULight.Tests
             } while (DateTime.Now < ende);
         }
 
+        /// <summary>
+        /// Starts the real program as a user does, in a folder of its own under the temp folder with a copy of the
+        /// program files (and of config.xml when asked).
+        /// </summary>
+        public static (string Ordner, System.Diagnostics.Process Programm) Programm_starten(string Name, bool MitKonfiguration)
+        {
+            string ordner = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Name);
+            if (System.IO.Directory.Exists(ordner)) System.IO.Directory.Delete(ordner, true);
+            System.IO.Directory.CreateDirectory(ordner);
+            foreach (string datei in System.IO.Directory.GetFiles(Application.StartupPath))
+                if (datei.EndsWith(".dll") || datei.EndsWith(".exe") || datei.EndsWith(".exe.config") || (MitKonfiguration && datei.EndsWith("config.xml")))
+                    System.IO.File.Copy(datei, System.IO.Path.Combine(ordner, System.IO.Path.GetFileName(datei)));
+            return (ordner, System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("mono", "\"FIBU Light.exe\"") { WorkingDirectory = ordner, UseShellExecute = false }));
+        }
+
+        /// <summary>Types and clicks into the real program's window with xdotool, then waits.</summary>
+        public static void Tasten(string Befehl, int Warten = 0)
+        {
+            System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdotool", Befehl) { UseShellExecute = false, RedirectStandardOutput = true }).WaitForExit();
+            Thread.Sleep(Warten);
+        }
+
         public static T Element<T>(Control Fenster, string Name) where T : Control
         {
             return (T)Fenster.Controls.Find(Name, true).Single();

@@ -202,12 +202,8 @@ namespace FIBULight.Tests
             // Application.Restart only out of process: the real program in its own folder, driven with xdotool
             Mandantenstamm("FIBU_Neustart").Haupt.Close();
             Benutzer("chef", "geheim", Superuser: true);
-            string ordner = Path.Combine(Path.GetTempPath(), "FIBU_Neustart");
-            if (Directory.Exists(ordner)) Directory.Delete(ordner, true);
-            Directory.CreateDirectory(ordner);
-            foreach (string datei in Directory.GetFiles(Application.StartupPath).Where(d => new[] { ".dll", ".exe", ".exe.config", "config.xml" }.Any(d.EndsWith)))
-                File.Copy(datei, Path.Combine(ordner, Path.GetFileName(datei)));
-            var programme = new List<Process> { Process.Start(new ProcessStartInfo("mono", "\"FIBU Light.exe\"") { WorkingDirectory = ordner, UseShellExecute = false }) };
+            var (ordner, erstes) = Programm_starten("FIBU_Neustart", true);
+            var programme = new List<Process> { erstes };
             try
             {
                 Mandantenstamm_öffnen();
@@ -368,12 +364,6 @@ namespace FIBULight.Tests
                         }
                         catch (Exception) { }
             throw new Xunit.Sdk.XunitException("kein Neustart");
-        }
-
-        private static void Tasten(string Befehl, int Warten = 0)
-        {
-            Process.Start(new ProcessStartInfo("xdotool", Befehl) { UseShellExecute = false, RedirectStandardOutput = true }).WaitForExit();
-            Thread.Sleep(Warten);
         }
 
         private static List<string> Klick(Form Fenster, string Knopf, DialogResult Antwort = DialogResult.OK) => Meldungen(() => Klicken(Fenster, Knopf), Antwort);
