@@ -123,17 +123,7 @@ namespace FIBULight.Tests
             Benutzer("aktiv", "geheim");
             Benutzer("ruhend", "geheim", Inaktiv: true);
 
-            string Anmelden(MainForm haupt, string name, string passwort)
-            {
-                var login = (Login)haupt.AktivesForm;
-                Element<TextBox>(login, "textBoxBenutzername").Text = name;
-                Element<TextBox>(login, "textBoxPasswort").Text = passwort;
-                return string.Join("|", Meldungen(() => Klicken(login, "ButtonSpeichern")));
-            }
-
-            var haupt = new MainForm { verString = Verbindung(), LoginÖffnen = true };
-            haupt.Show();
-            Warten(200);
+            var haupt = Loginfenster();
             Assert.StartsWith("Keine Berechtigung", Anmelden(haupt, "niemand", "x"));
             Assert.StartsWith("Benutzer inaktiv", Anmelden(haupt, "ruhend", "geheim"));
             Assert.StartsWith("Anmeldung fehlgeschlagen", Anmelden(haupt, "aktiv", "falsch"));
@@ -144,9 +134,7 @@ namespace FIBULight.Tests
             haupt.Close();
 
             // the next start offers the last user name
-            haupt = new MainForm { verString = Verbindung(), LoginÖffnen = true };
-            haupt.Show();
-            Warten(200);
+            haupt = Loginfenster();
             Assert.Equal("aktiv", Element<TextBox>(haupt.AktivesForm, "textBoxBenutzername").Text);
             haupt.Close();
         }
@@ -157,9 +145,7 @@ namespace FIBULight.Tests
             Datenbank("FIBU_Kennwort");
             Programmstart();
             int id = Benutzer("neu", null);
-            var haupt = new MainForm { verString = Verbindung(), LoginÖffnen = true };
-            haupt.Show();
-            Warten(200);
+            var haupt = Loginfenster();
             Element<TextBox>(haupt.AktivesForm, "textBoxBenutzername").Text = "neu";
             var hinweis = Meldungen(() => Klicken(haupt.AktivesForm, "ButtonSpeichern"));
             var kennwort = Fenster<Kennwort>();
@@ -196,19 +182,8 @@ namespace FIBULight.Tests
             Sql("INSERT INTO Vereinsstamm (Kurzbezeichnung, inaktiv, IDBenutzer, IDKontrolleur, Wirtschaftsjahr) VALUES (N'Alt', 1, " + benutzer + ", " + benutzer + ", 2026)");
             Sql("INSERT INTO Benutzer (IDBenutzer, IDVerein, Wirtschaftsjahr) VALUES (" + benutzer + ", 3, 2026)");
 
-            MainForm Anmelden(string name, string passwort)
-            {
-                var haupt = new MainForm { verString = Verbindung(), LoginÖffnen = true };
-                haupt.Show();
-                Warten(200);
-                Element<TextBox>(haupt.AktivesForm, "textBoxBenutzername").Text = name;
-                Element<TextBox>(haupt.AktivesForm, "textBoxPasswort").Text = passwort;
-                Klicken(haupt.AktivesForm, "ButtonSpeichern");
-                Warten(100);
-                return haupt;
-            }
-
-            var kassier = Anmelden("kassier", "k");
+            var kassier = Loginfenster();
+            Assert.Equal("", Anmelden(kassier, "kassier", "k"));
             var liste = Element<ComboBox>(kassier, "comboBoxVerein");
             Assert.Equal(new[] { "Chor - 2026", "Chor - 2025", "Turnen - 2026" }, liste.Items.Cast<System.Data.DataRowView>().Select(v => v["Anzeige"].ToString()));
             liste.SelectedIndex = 1;
@@ -222,10 +197,29 @@ namespace FIBULight.Tests
             Assert.Contains("angemeldet: kassier", Element<Label>(kassier, "labelBenutzerinformation").Text);
             kassier.Close();
 
-            var chef = Anmelden("chef", "c");
+            var chef = Loginfenster();
+            Assert.Equal("", Anmelden(chef, "chef", "c"));
             Assert.Equal(4, Element<ComboBox>(chef, "comboBoxVerein").Items.Count);
             Assert.True(((ToolStripMenuItem)Element<MenuStrip>(chef, "menuStripHauptmenü").Items[0]).DropDownItems.Cast<ToolStripItem>().All(i => i.Enabled));
             chef.Close();
+        }
+
+        // the main window as the start opens it, with the login in it
+        private static MainForm Loginfenster()
+        {
+            var haupt = new MainForm { verString = Verbindung(), LoginÖffnen = true };
+            haupt.Show();
+            Warten(200);
+            return haupt;
+        }
+
+        // signs in through the login in the main window; returns its message boxes
+        private static string Anmelden(MainForm haupt, string name, string passwort)
+        {
+            var login = (Login)haupt.AktivesForm;
+            Element<TextBox>(login, "textBoxBenutzername").Text = name;
+            Element<TextBox>(login, "textBoxPasswort").Text = passwort;
+            return string.Join("|", Meldungen(() => Klicken(login, "ButtonSpeichern")));
         }
     }
 }
