@@ -72,26 +72,24 @@ namespace FIBULight.Tests
         }
 
         [Fact]
-        public void Audit_Eintrag_wird_geschrieben_und_auf_Limit_plus_eins_gekürzt()
+        public void Abfrage_schreibt_Meldung_Syntax_und_Benutzer_ins_Audit_das_auf_Limit_plus_eins_gekürzt_wird()
         {
             Datenbank("PV_Audit");
             new calneTor_pelraVik().calneTorStruktur_prüfen_erzeugen(false);
-            for (int i = 1; i <= 5; i++)
-                Sql("INSERT INTO pelraVikAudit (Logdatum, Meldung, SQLSyntax, Benutzername) VALUES ('2020-01-0" + i + "T00:00:00', N'alt " + i + "', N'', N'')");
+            Sql("DELETE FROM pelraVikAudit");
 
-            // under the limit (10000) nothing is deleted
-            Abfrage.pelraVikAudit_Eintrag_ausführen("Fehler 'eins'", "SELECT 1", null);
-            Assert.Equal("6", Wert("SELECT COUNT(*) FROM pelraVikAudit"));
-            Assert.Equal("SELECT 1", Wert("SELECT SQLSyntax FROM pelraVikAudit WHERE Meldung = N'Fehler ''eins''' AND Benutzername = N''"));
+            // a good statement and a failing one, each audited with its message before the exception reaches the caller
+            Abfrage.prüfen_ausführen("CREATE TABLE Posten (Nr int)", Verbindung(), "Prüfer");
+            var fehler = Assert.Throws<SqlException>(() => Abfrage.prüfen_ausführen("INSERT INTO Fehlt VALUES (1)", Verbindung(), "Prüfer"));
+            Assert.StartsWith("Invalid object name 'Fehlt'.", fehler.Message);
+            Assert.Equal("Erfolgreich ausgeführt CREATE TABLE Posten (Nr int) Prüfer|" + fehler.Message + " INSERT INTO Fehlt VALUES (1) Prüfer",
+                Zeilen("SELECT Meldung, SQLSyntax, Benutzername FROM pelraVikAudit WHERE Benutzername = N'Prüfer' ORDER BY ID"));
 
-            // 7 rows over a limit of 3: TOP(7 - 3 - 1) oldest go, limit + 1 rows stay
+            // over a limit of 3 the oldest rows go and limit + 1 rows stay
             new calneTor_Config().Config_speichern(Server, "PV_Audit", "sa", "geheim", 30, 3);
-            Abfrage.pelraVikAudit_Eintrag_ausführen("zwei", "", "Prüfer");
-            Assert.Equal("alt 4|alt 5|Fehler 'eins'|zwei", Zeilen("SELECT Meldung FROM pelraVikAudit ORDER BY Logdatum, ID"));
-
-            // a failed write does not reach the caller
-            new pelraVik_Tabelle().löschen("pelraVikAudit", Verbindung());
-            Abfrage.pelraVikAudit_Eintrag_ausführen("ohne Tabelle", "", "Prüfer");
+            Abfrage.prüfen_ausführen("INSERT INTO Posten VALUES (1)", Verbindung(), "Prüfer");
+            Assert.Equal("4", Wert("SELECT COUNT(*) FROM pelraVikAudit"));
+            Assert.Equal("INSERT INTO Posten VALUES (1)", Wert("SELECT TOP 1 SQLSyntax FROM pelraVikAudit WHERE Benutzername = N'Prüfer' ORDER BY ID DESC"));
         }
 
         [Fact]

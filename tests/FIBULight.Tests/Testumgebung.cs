@@ -19,12 +19,18 @@ namespace FIBULight.Tests
     {
         public static string Server => "127.0.0.1," + (Environment.GetEnvironmentVariable("FIBU_TEST_PORT") ?? "1433");
 
-        /// <summary>Writes config.xml for the database on the stand-in and creates the database anew.</summary>
+        /// <summary>
+        /// Creates the database anew on the stand-in and writes config.xml for it. Meanwhile config.xml names master:
+        /// the audit row of each query opens the configured database, and a failed open of a missing one would block
+        /// this process's connection pool for it (as a new start after the Datenbankkonfiguration does not).
+        /// </summary>
         public static void Datenbank(string Name)
         {
+            new calneTor_Config().Config_speichern(Server, "master", "sa", "geheim", 30, 10000);
+            SqlConnection master = new calneTor_Config().SystemMasterDB_Verbindung_auslesen();
+            new pelraVik_Datenbank().löschen(Name, master);
+            new pelraVik_Datenbank().erzeugen(Name, false, master);
             new calneTor_Config().Config_speichern(Server, Name, "sa", "geheim", 30, 10000);
-            new pelraVik_Datenbank().löschen(Name, new calneTor_Config().SystemMasterDB_Verbindung_auslesen());
-            new calneTor_pelraVik().Datenbank_prüfen_erzeugen();
         }
 
         /// <summary>

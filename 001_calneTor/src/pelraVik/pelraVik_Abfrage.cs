@@ -61,6 +61,7 @@ namespace pelraVik
 				{
 					con.Close();
 				}
+				pelraVikAudit_Eintrag_ausführen(ausführenderUserName, Syntax, AusführenderUserName);
 			}
 		}
 
@@ -100,6 +101,7 @@ namespace pelraVik
 				{
 					con.Close();
 				}
+				pelraVikAudit_Eintrag_ausführen(ausführenderUserName, Syntax, AusführenderUserName);
 			}
 			return dtReturnerdDataTable;
 		}
@@ -132,6 +134,7 @@ namespace pelraVik
 				{
 					con.Close();
 				}
+				pelraVikAudit_Eintrag_ausführen(ausführenderUserName, Syntax, AusführenderUserName);
 			}
 			return ausgabeString;
 		}
@@ -163,6 +166,7 @@ namespace pelraVik
 				{
 					con.Close();
 				}
+				pelraVikAudit_Eintrag_ausführen(ausführenderUserName, Syntax, AusführenderUserName);
 			}
 			return ausgabeInt;
 		}
@@ -194,6 +198,7 @@ namespace pelraVik
 				{
 					con.Close();
 				}
+				pelraVikAudit_Eintrag_ausführen(ausführenderUserName, Syntax, AusführenderUserName);
 			}
 			return ausgabeDouble;
 		}
@@ -225,6 +230,7 @@ namespace pelraVik
 				{
 					con.Close();
 				}
+				pelraVikAudit_Eintrag_ausführen(ausführenderUserName, Syntax, AusführenderUserName);
 			}
 			return ausgabeBool;
 		}
