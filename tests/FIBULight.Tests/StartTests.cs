@@ -1,4 +1,5 @@
 using System;
+using System.Data.SqlClient;
 using System.Diagnostics;
 using System.Threading;
 using System.IO;
@@ -73,9 +74,14 @@ namespace FIBULight.Tests
                 for (int i = 0; i < 100 && benutzer == ""; i++)
                 {
                     Thread.Sleep(200);
-                    if (new pelraVik_Datenbank().existiert("FIBU_Erststart", master))
-                        benutzer = new pelraVik_Abfrage().prüfen_ausführen_ReturnString("IF EXISTS (SELECT * FROM sys.objects WHERE name = N'bsrBenutzerverwaltung') SELECT Typ FROM bsrBenutzerverwaltung WHERE Benutzername = N'" + Environment.UserName + "' AND Superuser = 1",
-                            new pelraVik_Verbindung().prüfen_erstellen(Server, "FIBU_Erststart", false, "sa", "geheim"), "Test");
+                    // until the restarted program has added the table's columns, the query fails
+                    try
+                    {
+                        if (new pelraVik_Datenbank().existiert("FIBU_Erststart", master))
+                            benutzer = new pelraVik_Abfrage().prüfen_ausführen_ReturnString("SELECT Typ FROM bsrBenutzerverwaltung WHERE Benutzername = N'" + Environment.UserName + "' AND Superuser = 1",
+                                new pelraVik_Verbindung().prüfen_erstellen(Server, "FIBU_Erststart", false, "sa", "geheim"), "Test");
+                    }
+                    catch (SqlException) { }
                 }
                 Assert.Equal("Benutzer", benutzer);
                 string konfiguration = File.ReadAllText(Path.Combine(ordner, "config.xml"));
