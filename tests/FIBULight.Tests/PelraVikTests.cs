@@ -21,7 +21,7 @@ namespace FIBULight.Tests
             Zeilen("SELECT COLUMN_NAME, IS_NULLABLE FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = N'" + Tabelle.Replace("'", "''") + "' ORDER BY ORDINAL_POSITION");
 
         [Fact]
-        public void Verbindung_gelingt_zur_vorhandenen_und_wirft_bei_unbekannter_Datenbank()
+        public void Verbindung_gelingt_zur_vorhandenen_und_wirft_oder_meldet_bei_unbekannter_Datenbank()
         {
             Datenbank("PV_Verbindung");
             var v = new pelraVik_Verbindung();
@@ -33,8 +33,13 @@ namespace FIBULight.Tests
             Assert.Equal("PV_Verbindung", Abfrage.prüfen_ausführen_ReturnString("SELECT DB_NAME()", con, "Test"));
 
             Assert.Throws<SqlException>(() => v.prüfen(Server, "PV_Unbekannt", false, "sa", "geheim"));
-            Assert.Throws<SqlException>(() => v.Verbindungsaufbau_erfolgreich(Server, "PV_Unbekannt", false, "sa", "geheim"));
+            bool erfolgreich = true;
+            Assert.StartsWith("Fehler: Fehlermeldung: ", Assert.Single(Meldungen(() => erfolgreich = v.Verbindungsaufbau_erfolgreich(Server, "PV_Unbekannt", false, "sa", "geheim"))));
+            Assert.False(erfolgreich);
             Assert.Throws<SqlException>(() => v.prüfen_erstellen(Server, "PV_Unbekannt", false, "sa", "geheim"));
+
+            // a password with the string's separator stays one value
+            v.prüfen(Server, "PV_Verbindung", false, "sa", "ge;heim");
         }
 
         [Fact]
@@ -72,7 +77,7 @@ namespace FIBULight.Tests
         }
 
         [Fact]
-        public void Abfrage_schreibt_Meldung_Syntax_und_Benutzer_ins_Audit_das_auf_Limit_plus_eins_gekürzt_wird()
+        public void Abfrage_schreibt_Meldung_Syntax_und_Benutzer_ins_Audit_das_auf_das_Limit_gekürzt_wird()
         {
             Datenbank("PV_Audit");
             new calneTor_pelraVik().calneTorStruktur_prüfen_erzeugen(false);
@@ -85,10 +90,10 @@ namespace FIBULight.Tests
             Assert.Equal("Erfolgreich ausgeführt CREATE TABLE Posten (Nr int) Prüfer|" + fehler.Message + " INSERT INTO Fehlt VALUES (1) Prüfer",
                 Zeilen("SELECT Meldung, SQLSyntax, Benutzername FROM pelraVikAudit WHERE Benutzername = N'Prüfer' ORDER BY ID"));
 
-            // over a limit of 3 the oldest rows go and limit + 1 rows stay
+            // over a limit of 3 the oldest rows go and 3 rows stay
             new calneTor_Config().Config_speichern(Server, "PV_Audit", "sa", "geheim", 30, 3);
             Abfrage.prüfen_ausführen("INSERT INTO Posten VALUES (1)", Verbindung(), "Prüfer");
-            Assert.Equal("4", Wert("SELECT COUNT(*) FROM pelraVikAudit"));
+            Assert.Equal("3", Wert("SELECT COUNT(*) FROM pelraVikAudit"));
             Assert.Equal("INSERT INTO Posten VALUES (1)", Wert("SELECT TOP 1 SQLSyntax FROM pelraVikAudit WHERE Benutzername = N'Prüfer' ORDER BY ID DESC"));
         }
 
@@ -251,10 +256,10 @@ namespace FIBULight.Tests
             system.Login_Journaleintrag_setzen(false, "O'Brien");
             Assert.Equal("O'Brien Anmeldung|O'Brien Abmeldung", Zeilen("SELECT Benutzername, [Log Art] FROM evtadorLoginJournal ORDER BY ID"));
 
-            // 6 rows over a limit of 3: TOP(6 - 3 - 1) oldest go, limit + 1 rows stay
+            // 6 rows over a limit of 4: the 2 oldest go, though all 3 old rows share one time stamp
             for (int i = 1; i <= 3; i++)
-                Sql("INSERT INTO evtadorLoginJournal (Benutzername, [Log Art], Zeitstempel) VALUES (N'alt " + i + "', N'Anmeldung', '2020-01-0" + i + "T00:00:00')");
-            new calneTor_Config().Config_speichern(Server, "PV_Struktur", "sa", "geheim", 30, 3);
+                Sql("INSERT INTO evtadorLoginJournal (Benutzername, [Log Art], Zeitstempel) VALUES (N'alt " + i + "', N'Anmeldung', '2020-01-01T00:00:00')");
+            new calneTor_Config().Config_speichern(Server, "PV_Struktur", "sa", "geheim", 30, 4);
             system.Login_Journaleintrag_setzen(true, "Anna");
             Assert.Equal("alt 3|O'Brien|O'Brien|Anna", Zeilen("SELECT Benutzername FROM evtadorLoginJournal ORDER BY Zeitstempel, ID"));
         }

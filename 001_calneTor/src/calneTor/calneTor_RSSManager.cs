@@ -48,7 +48,8 @@ namespace calneTor
                         XmlReaderSettings readerSettings = new XmlReaderSettings();
                         readerSettings.DtdProcessing = DtdProcessing.Ignore;
                         readerSettings.XmlResolver = null;
-                        using (XmlReader reader = XmlReader.Create(RSSFeed.GetResponse().GetResponseStream(), readerSettings))
+                        using (WebResponse response = RSSFeed.GetResponse())
+                        using (XmlReader reader = XmlReader.Create(response.GetResponseStream(), readerSettings))
                         {
                             dataSet.ReadXml(reader);
                         }

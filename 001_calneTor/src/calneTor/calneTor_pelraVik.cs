@@ -49,7 +49,7 @@ namespace calneTor
                 int Limit = new calneTor_Config().SQLAudit_auslesen();
                 if (AnzahlEinträge > Limit)
                 {
-                    Limit = AnzahlEinträge - Limit - 1;
+                    Limit = AnzahlEinträge - Limit;
                 }
                 else
                 {
@@ -57,7 +57,7 @@ namespace calneTor
                 }
 
                 //Lösche Einträge, welche älter als die definierten Anzahl sind
-                new pelraVik.pelraVik_Abfrage().prüfen_ausführen("DELETE FROM evtadorLoginJournal WHERE [Zeitstempel] in (SELECT TOP(" + Limit + ") [Zeitstempel] from evtadorLoginJournal order by [Zeitstempel]) ", VerbindungzurDB, "Systembenutzer");
+                new pelraVik.pelraVik_Abfrage().prüfen_ausführen("DELETE FROM evtadorLoginJournal WHERE ID in (SELECT TOP(" + Limit + ") ID from evtadorLoginJournal order by [Zeitstempel], ID) ", VerbindungzurDB, "Systembenutzer");
             }
             catch
             {

@@ -242,9 +242,10 @@ namespace pelraVik
 		/// </summary>
 		public void pelraVikAudit_Eintrag_ausführen(string Meldung, string SQLSyntax, string AusführenderUserName)
 		{
+			SqlConnection con = null;
 			try
 			{
-				SqlConnection con = new calneTor.calneTor_Config().SystemDB_Verbindung_auslesen();
+				con = new calneTor.calneTor_Config().SystemDB_Verbindung_auslesen();
 				int Abfragetimeout_Sekunden = new calneTor.calneTor_Config().Abfragetimeout_auslesen();
 
 				string[] ConnectionStringOwner = con.ConnectionString.Split(';');
@@ -270,11 +271,11 @@ namespace pelraVik
 
 				int ZeilenanzahlLöschen = new calneTor.calneTor_Config().SQLAudit_auslesen();
 
-				// Example: with 105 rows and a limit of 100, TOP(4) is deleted. With 100 rows or
+				// Example: with 105 rows and a limit of 100, TOP(5) is deleted. With 100 rows or
 				// fewer, TOP(0) deletes nothing.
 				if (Zeilenanzahl > ZeilenanzahlLöschen)
 				{
-					ZeilenanzahlLöschen = Zeilenanzahl - ZeilenanzahlLöschen - 1;
+					ZeilenanzahlLöschen = Zeilenanzahl - ZeilenanzahlLöschen;
 				}
 				else
 				{
@@ -282,7 +283,7 @@ namespace pelraVik
 				}
 
 				// Alte Zeilen löschen
-				SqlCommand LöschCmd = new SqlCommand("DELETE FROM pelraVikAudit WHERE logdatum in (SELECT TOP(" + ZeilenanzahlLöschen + ") logdatum from pelraVikAudit order by logdatum) ", con);
+				SqlCommand LöschCmd = new SqlCommand("DELETE FROM pelraVikAudit WHERE ID in (SELECT TOP(" + ZeilenanzahlLöschen + ") ID from pelraVikAudit order by logdatum, ID) ", con);
 
 				LöschCmd.CommandTimeout = Abfragetimeout_Sekunden;
 				LöschCmd.ExecuteNonQuery();
@@ -296,6 +297,10 @@ namespace pelraVik
 			}
 			catch
 			{
+			}
+			finally
+			{
+				con?.Close();
 			}
 		}
 	}
@@ -449,7 +454,7 @@ namespace pelraVik
 					}
 
 					// Erzeugung der Syntax
-					string Syntax = "SET ANSI_NULLS OFF \r\n" +
+					string Syntax = "SET ANSI_NULLS ON \r\n" +
 						"GO \r\n" +
 						"SET QUOTED_IDENTIFIER ON \r\n" +
 						"GO \r\n" +

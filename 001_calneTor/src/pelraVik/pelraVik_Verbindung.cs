@@ -4,8 +4,8 @@ namespace pelraVik
 
     /// <summary>
     /// Builds SQL Server connection strings from separate login parts and opens test connections.
-    /// No method here keeps a connection open, and values are joined into the strings as given,
-    /// with no escaping.
+    /// No method here keeps a connection open, and values go into the strings through
+    /// SqlConnectionStringBuilder, which quotes them.
     /// </summary>
     public class pelraVik_Verbindung
     {
@@ -20,12 +20,12 @@ namespace pelraVik
             if (WindowsAuthentifizierung == true)
             {
                 // Windows Verbindung
-                Verbindungsstring = "Server = " + Servername + "; Database = " + Datenbankname + "; Trusted_Connection = True;";
+                Verbindungsstring = new SqlConnectionStringBuilder { DataSource = Servername, InitialCatalog = Datenbankname, IntegratedSecurity = true }.ConnectionString;
             }
             else
             {
                 // SQL-Verbindung
-                Verbindungsstring = "Data Source=" + Servername + ";Initial Catalog= " + Datenbankname + " ;User Id=" + Benutzername + ";Password=" + Passwort + ";";
+                Verbindungsstring = new SqlConnectionStringBuilder { DataSource = Servername, InitialCatalog = Datenbankname, UserID = Benutzername, Password = Passwort }.ConnectionString;
             }
 
             // SQL-Connection öffnen (wenn nicht geht soll Exception geworfen werden also keine TRY - Catch)
@@ -46,12 +46,12 @@ namespace pelraVik
             if (WindowsAuthentifizierung == true)
             {
                 // Windows Verbindung
-                Verbindungsstring = "Server = " + Servername + "; Database = " + Datenbankname + "; Trusted_Connection = True;";
+                Verbindungsstring = new SqlConnectionStringBuilder { DataSource = Servername, InitialCatalog = Datenbankname, IntegratedSecurity = true }.ConnectionString;
             }
             else
             {
                 // SQL-Verbindung
-                Verbindungsstring = "Data Source=" + Servername + ";Initial Catalog= " + Datenbankname + " ;User Id=" + Benutzername + ";Password=" + Passwort + ";";
+                Verbindungsstring = new SqlConnectionStringBuilder { DataSource = Servername, InitialCatalog = Datenbankname, UserID = Benutzername, Password = Passwort }.ConnectionString;
             }
 
             return Verbindungsstring;
@@ -60,8 +60,8 @@ namespace pelraVik
         // Die Methode prüft ob die angegebenen Verbindungsdaten für SQL passen und gibt ein Bool zurück
         public bool Verbindungsaufbau_erfolgreich(string Servername, string Datenbankname, bool WindowsAuthentifizierung, string Benutzername, string Passwort)
         {
-            // Stays false only until the open succeeds. Every failure is rethrown, so a return
-            // value of false never reaches the caller.
+            // Stays false only until the open succeeds. A failure is shown as a message and gives
+            // false.
             bool erfolgreich = false;
 
             try
@@ -71,12 +71,12 @@ namespace pelraVik
                 if (WindowsAuthentifizierung == true)
                 {
                     // Windows Verbindung
-                    Verbindungsstring = "Server = " + Servername + "; Database = " + Datenbankname + "; Trusted_Connection = True;";
+                    Verbindungsstring = new SqlConnectionStringBuilder { DataSource = Servername, InitialCatalog = Datenbankname, IntegratedSecurity = true }.ConnectionString;
                 }
                 else
                 {
                     // SQL-Verbindung
-                    Verbindungsstring = "Data Source=" + Servername + ";Initial Catalog= " + Datenbankname + " ;User Id=" + Benutzername + ";Password=" + Passwort + ";";
+                    Verbindungsstring = new SqlConnectionStringBuilder { DataSource = Servername, InitialCatalog = Datenbankname, UserID = Benutzername, Password = Passwort }.ConnectionString;
                 }
 
                 // SQL-Connection öffnen
@@ -88,9 +88,7 @@ namespace pelraVik
             }
             catch (System.Exception ex)
             {
-                // The bare throw keeps the original stack trace, so a failed login comes out as an
-                // exception and not as false.
-                throw;
+                System.Windows.Forms.MessageBox.Show("Fehlermeldung: " + "\r\n" + ex.Message, "Fehler", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
             }
 
 
@@ -114,16 +112,13 @@ namespace pelraVik
             if (WindowsAuthentifizierung == true)
             {
                 // Windows Verbindung
-                erstellteConnection = new System.Data.SqlClient.SqlConnection("Server = " + Servername +
-                                                                              "; Database = " + Datenbankname +
-                                                                              "; Trusted_Connection = True;");
+                erstellteConnection = new System.Data.SqlClient.SqlConnection(new SqlConnectionStringBuilder { DataSource = Servername, InitialCatalog = Datenbankname, IntegratedSecurity = true }.ConnectionString);
             }
             else
             {
                 // SQL-Verbindung
                 erstellteConnection =
-                    new System.Data.SqlClient.SqlConnection("Data Source=" + Servername + ";Initial Catalog= " + Datenbankname +
-                                                            " ;User Id=" + Benutzername + ";Password=" + Passwort + ";");
+                    new System.Data.SqlClient.SqlConnection(new SqlConnectionStringBuilder { DataSource = Servername, InitialCatalog = Datenbankname, UserID = Benutzername, Password = Passwort }.ConnectionString);
             }
 
             // Returned closed. The caller must open and dispose it.
