@@ -138,7 +138,7 @@ namespace FIBU_Light
                 {
                     new pelraVik_Abfrage().prüfen_ausführen(@"
                                                             Update bsrBenutzerverwaltung
-                                                            Set Nachname = '" + e.Label.Replace("'", "''") + "'" + @"
+                                                            Set Nachname = '" + (e.Node.Tag.ToString() == "Benutzer" ? e.Label.Split(new[] { ", " }, StringSplitOptions.None)[0] : e.Label).Replace("'", "''") + "'" + @"
                                                             WHERE ID = " + treeViewBenutzerBenutzergruppen.SelectedNode.Name + "", verString,AktuellerBenutzername);
                 }
             }
@@ -274,7 +274,7 @@ namespace FIBU_Light
                 TreeNode draggedNode = (TreeNode)e.Data.GetData(typeof(TreeNode));
                 
 
-                if (!draggedNode.Equals(targetNode) && !ContainsNode(draggedNode, targetNode))
+                if (targetNode != null && !draggedNode.Equals(targetNode) && !ContainsNode(draggedNode, targetNode))
                 {
                     if (e.Effect == DragDropEffects.Move)
                     {

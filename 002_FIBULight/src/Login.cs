@@ -120,6 +120,7 @@ namespace FIBU_Light
                     }
                     catch
                     {
+                        throw;
                     }
                     if (!string.IsNullOrEmpty(gespeichertesPasswort))
                     {
@@ -261,8 +262,10 @@ namespace FIBU_Light
             {
                 gespeichertesPasswort = new pelraVik_Abfrage().prüfen_ausführen_ReturnString("SELECT Passwort FROM bsrBenutzerverwaltung WHERE Benutzername = '" + SqlWert(AktuellerBenutzername) + @"' ", verString, @"Systemuser");
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(@"Fehlermeldung: " + Environment.NewLine + ex.Message, @"Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
             if (!string.IsNullOrEmpty(gespeichertesPasswort))
             {
@@ -277,7 +280,7 @@ namespace FIBU_Light
                 }
             }
 
-            if (passwortverschlüsselt == null && (benutzer != null && benutzer != ""))
+            if (passwortverschlüsselt == null && (benutzer != null && benutzer != "") && !new pelraVik_Abfrage().prüfen_ausführen_ReturnBool(@"SELECT Inaktiv AS Inaktiv FROM bsrBenutzerverwaltung WHERE Benutzername = '" + SqlWert(AktuellerBenutzername) + @"'", verString, @"Systemuser"))
             {
                 //Screen öffnen in den ein neues Password eigegeben werden kann
                 (AusgangsForm as MainForm).AktuellerBenutzername = AktuellerBenutzername;

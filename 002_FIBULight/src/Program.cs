@@ -284,11 +284,12 @@ namespace FIBU_Light
                 new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Programmversion", "nvarchar(255)", true, verString);
                 new pelraVik_Tabelle().spalte_anfügen(tabellenname, "DownloadUri", "nvarchar(2000)", true, verString);
                 
-                var version_aktuell = Convert.ToInt32(programmversion.Replace(".", ""));
-                var version_datenbank = Convert.ToInt32(new pelraVik_Abfrage().prüfen_ausführen_ReturnInt(@"
-                                                       SELECT TOP(1) REPLACE(Programmversion,'.','')
+                var version_aktuell = new Version(programmversion);
+                var version_text = new pelraVik_Abfrage().prüfen_ausführen_ReturnString(@"
+                                                       SELECT TOP(1) Programmversion
                                                         FROM Systeminformationen
-                                                       ", verString, bnr));
+                                                       ", verString, bnr);
+                var version_datenbank = new Version(version_text == "" ? "0.0" : version_text);
 
 
                 //Alte Update Dateien löschen falls noch vorhanden
@@ -298,7 +299,7 @@ namespace FIBU_Light
                 try { Directory.Delete(Application.StartupPath + @"\TEMP_Update", true); }
                 catch (Exception) { }
 
-                if (version_datenbank == 0)
+                if (version_datenbank == new Version(0, 0))
                 {
                     new pelraVik_Abfrage().prüfen_ausführen(@"INSERT INTO Systeminformationen (Programmversion) VALUES ('" + programmversion + @"')
                                                        ", verString, bnr);
@@ -332,6 +333,7 @@ namespace FIBU_Light
                         catch (Exception e)
                         {
                             MessageBox.Show(e.Message);
+                            return;
                         }
 
                         System.Diagnostics.Process.Start(Application.StartupPath + @"\MusterfirmaFIBULightUpdate.exe");

@@ -141,7 +141,22 @@ namespace FIBULight.Tests
 
             // the next start offers the last user name
             haupt = Loginfenster();
-            Assert.Equal("aktiv", Element<TextBox>(haupt.AktivesForm, "textBoxBenutzername").Text);
+            var name = Element<TextBox>(haupt.AktivesForm, "textBoxBenutzername");
+            Assert.Equal("aktiv", name.Text);
+
+            // leaving the name box of an inactive user without a password opens no Kennwort
+            Benutzer("gesperrt", null, Inaktiv: true);
+            name.Text = "gesperrt";
+            Assert.Empty(Meldungen(() => Auslösen(name, "OnLeave", EventArgs.Empty)));
+            Assert.Null(Fenster<Kennwort>());
+
+            // a failing password query is shown, and neither the name box nor the button opens Kennwort
+            Sql("ALTER TABLE bsrBenutzerverwaltung DROP COLUMN Passwort");
+            name.Text = "aktiv";
+            Assert.StartsWith("Fehler", Assert.Single(Meldungen(() => Auslösen(name, "OnLeave", EventArgs.Empty))));
+            Assert.StartsWith("Fehler", Anmelden(haupt, "aktiv", "geheim"));
+            Assert.Null(Fenster<Kennwort>());
+            Assert.IsType<Login>(haupt.AktivesForm);
             haupt.Close();
         }
 

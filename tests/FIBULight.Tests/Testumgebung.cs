@@ -146,6 +146,12 @@ namespace FIBULight.Tests
             Thread.Sleep(Warten);
         }
 
+        /// <summary>Raises a control's protected event method, as Windows Forms does on the user's input.</summary>
+        public static void Auslösen(Control Element, string Methode, EventArgs Argumente)
+        {
+            Element.GetType().GetMethod(Methode, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { Argumente.GetType() }, null).Invoke(Element, new object[] { Argumente });
+        }
+
         public static T Element<T>(Control Fenster, string Name) where T : Control
         {
             return (T)Fenster.Controls.Find(Name, true).Single();

@@ -3,6 +3,7 @@ using System.IO;
 using System.IO.Compression;
 using System.Net;
 using System.Net.Sockets;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using FIBU_Light;
@@ -24,7 +25,7 @@ namespace FIBULight.Tests
             {
                 using (var archiv = new ZipArchive(puffer, ZipArchiveMode.Create))
                 using (var schreiber = new StreamWriter(archiv.CreateEntry("Update-Neu.txt").Open()))
-                    schreiber.Write("Version 1.0.0.1");
+                    schreiber.Write("Version 1.1");
                 zip = puffer.ToArray();
             }
             var belegt = new TcpListener(IPAddress.Loopback, 0);
@@ -36,22 +37,31 @@ namespace FIBULight.Tests
             server.Start();
             new Thread(() =>
             {
-                var anfrage = server.GetContext();
-                anfrage.Response.OutputStream.Write(zip, 0, zip.Length);
-                anfrage.Response.Close();
+                foreach (byte[] antwort in new[] { zip, Encoding.UTF8.GetBytes("kein ZIP") })
+                {
+                    var anfrage = server.GetContext();
+                    anfrage.Response.OutputStream.Write(antwort, 0, antwort.Length);
+                    anfrage.Response.Close();
+                }
             }) { IsBackground = true }.Start();
 
             Datenbank("FIBU_Update");
             Programmstart();
-            Sql("UPDATE Systeminformationen SET Programmversion = N'1.0.0.1', DownloadUri = N'http://127.0.0.1:" + port + "/FIBULight.zip'");
+            // 1.1 is newer than 1.0.0.0, though it has fewer digits
+            Sql("UPDATE Systeminformationen SET Programmversion = N'1.1', DownloadUri = N'http://127.0.0.1:" + port + "/FIBULight.zip'");
 
             var update = Programmstart();
-            server.Stop();
 
             Assert.Null(update.Aktiv);
             Assert.True(File.Exists(Path.Combine(ordner, "TEMP_Update", "Update-Neu.txt")));
             for (int i = 0; i < 100 && !File.Exists(neu); i++) Thread.Sleep(100);
-            Assert.Equal("Version 1.0.0.1", File.ReadAllText(neu));
+            Assert.Equal("Version 1.1", File.ReadAllText(neu));
+
+            // a download that does not unpack is shown, and the program starts as it is
+            var kaputt = Programmstart();
+            server.Stop();
+            Assert.IsType<Login>(kaputt.Aktiv);
+            Assert.Contains(kaputt.Meldungen, m => m.Contains("Central Directory"));
 
             // the next start removes the update files; an older version in the database gets this one and a reminder
             Sql("UPDATE Systeminformationen SET Programmversion = N'0.9.0.0'");

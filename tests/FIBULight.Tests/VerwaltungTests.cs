@@ -61,6 +61,11 @@ namespace FIBULight.Tests
             Assert.Equal(new[] { "Administration", "Vorstand", "Muster, Anna" }, Knoten(baum).Select(k => k.Text));
             Klicken(bv, "buttonSuchtextLöschen");
             Assert.Contains("berta, Vorname", Knoten(baum).Select(k => k.Text));
+
+            // a user's label shows "Nachname, Vorname": the edit keeps the part before the comma as last name
+            var anna = baum.SelectedNode = Knoten(baum, "Muster, Anna");
+            Auslösen(baum, "OnAfterLabelEdit", new NodeLabelEditEventArgs(anna, "Mustermann, Anna"));
+            Assert.Equal("Mustermann|Anna", Wert("SELECT Nachname + N'|' + Vorname FROM bsrBenutzerverwaltung WHERE Benutzername = N'anna'"));
         }
 
         [Fact]
@@ -381,12 +386,6 @@ namespace FIBULight.Tests
         }
 
         private static TreeNode Knoten(TreeView baum, string Text) => Knoten(baum).Single(k => k.Text == Text);
-
-        // raises a control's protected event method, as Windows Forms does on the user's input
-        private static void Auslösen(Control Element, string Methode, EventArgs Argumente)
-        {
-            Element.GetType().GetMethod(Methode, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { Argumente.GetType() }, null).Invoke(Element, new object[] { Argumente });
-        }
 
         // drags the node onto the target node (null: below all nodes): DragEnter, DragOver and DragDrop at its screen point
         private static List<string> Ziehen(TreeView baum, string Was, string Wohin)
