@@ -115,7 +115,7 @@ namespace FIBU_Light
                 SELECT 'Einzelkonto' AS Typ, SK.Kontonummer+' - '+SK.Bezeichnung AS Sachkontengruppe,
 				 (CASE WHEN (PeriodenSpalte.Betrag) IS NULL THEN 0 ELSE (PeriodenSpalte.Betrag) END) AS [Saldo " + comboBoxPeriode.Text + " " + ((MainForm)AusgangsForm).Wirtschaftjahr + @"], 
                 (CASE WHEN SUM(BJ.Betrag) IS NULL THEN 0 ELSE SUM(BJ.Betrag) END) AS [Saldo " + ((MainForm)AusgangsForm).Wirtschaftjahr + @"],
-                (CASE WHEN SUM(BJVJ.Betrag) IS NULL THEN 0 ELSE SUM(BJVJ.Betrag) END) AS [Saldo " + (((MainForm)AusgangsForm).Wirtschaftjahr - 1) + @"]
+                (CASE WHEN (BJVJ.Betrag) IS NULL THEN 0 ELSE (BJVJ.Betrag) END) AS [Saldo " + (((MainForm)AusgangsForm).Wirtschaftjahr - 1) + @"]
                 FROM Buchungsjournal AS BJ
                 LEFT JOIN (
                 SELECT SK.Kontonummer, SK.Bezeichnung,(CASE WHEN SUM(Betrag) IS NULL THEN 0 ELSE SUM(Betrag) END) AS Betrag FROM Buchungsjournal AS BJ
@@ -175,7 +175,7 @@ namespace FIBU_Light
                 SELECT 'Einzelkonto' AS Typ, SK.Kontonummer+' - '+SK.Bezeichnung AS Sachkontengruppe, 				 
                 (CASE WHEN (PeriodenSpalte.Betrag) IS NULL THEN 0 ELSE (PeriodenSpalte.Betrag) END) AS [Saldo " + comboBoxPeriode.Text + " " + ((MainForm)AusgangsForm).Wirtschaftjahr + @"], 
                 (CASE WHEN SUM(BJ.Betrag) IS NULL THEN 0 ELSE SUM(BJ.Betrag)  END) AS [Saldo " + ((MainForm)AusgangsForm).Wirtschaftjahr + @"],
-                (CASE WHEN SUM(BJVJ.Betrag) IS NULL THEN 0 ELSE SUM(BJVJ.Betrag) END) AS [Saldo " + (((MainForm)AusgangsForm).Wirtschaftjahr - 1) + @"]
+                (CASE WHEN (BJVJ.Betrag) IS NULL THEN 0 ELSE (BJVJ.Betrag) END) AS [Saldo " + (((MainForm)AusgangsForm).Wirtschaftjahr - 1) + @"]
                 FROM Buchungsjournal AS BJ
                 LEFT JOIN (
                 SELECT SK.Kontonummer, SK.Bezeichnung,(CASE WHEN SUM(Betrag) IS NULL THEN 0 ELSE SUM(Betrag) END) AS Betrag FROM Buchungsjournal AS BJ
@@ -358,8 +358,8 @@ namespace FIBU_Light
                 ELSE (CASE WHEN (TTT.Betrag) IS NULL THEN 0 ELSE (TTT.Betrag) END) + (CASE WHEN (TTTGegen.Betrag) IS NULL THEN 0 ELSE (TTTGegen.Betrag) END) END) AS [Saldo " + comboBoxPeriode.Text + " " + ((MainForm)AusgangsForm).Wirtschaftjahr + @"],
                 (CASE WHEN (CASE WHEN SUM(BuJ.Betrag) IS NULL THEN 0 ELSE SUM(BuJ.Betrag) END) + (CASE WHEN (BuJGegen.Betrag) IS NULL THEN 0 ELSE (BuJGegen.Betrag) END) = 0 THEN 0 
                 ELSE (CASE WHEN SUM(BuJ.Betrag) IS NULL THEN 0 ELSE SUM(BuJ.Betrag) END) + (CASE WHEN (BuJGegen.Betrag) IS NULL THEN 0 ELSE (BuJGegen.Betrag) END) END) AS [Saldo " + ((MainForm)AusgangsForm).Wirtschaftjahr + @"],
-                (CASE WHEN (CASE WHEN SUM(BJVJ.Betrag) IS NULL THEN 0 ELSE SUM(BJVJ.Betrag) END) + (CASE WHEN (BJVJGegen.Betrag) IS NULL THEN 0 ELSE (BJVJGegen.Betrag) END) = 0 THEN 0 
-                ELSE (CASE WHEN SUM(BJVJ.Betrag) IS NULL THEN 0 ELSE SUM(BJVJ.Betrag) END) + (CASE WHEN (BJVJGegen.Betrag) IS NULL THEN 0 ELSE (BJVJGegen.Betrag) END) END) AS [Saldo " + (((MainForm)AusgangsForm).Wirtschaftjahr - 1) + @"]
+                (CASE WHEN (CASE WHEN (BJVJ.Betrag) IS NULL THEN 0 ELSE (BJVJ.Betrag) END) + (CASE WHEN (BJVJGegen.Betrag) IS NULL THEN 0 ELSE (BJVJGegen.Betrag) END) = 0 THEN 0 
+                ELSE (CASE WHEN (BJVJ.Betrag) IS NULL THEN 0 ELSE (BJVJ.Betrag) END) + (CASE WHEN (BJVJGegen.Betrag) IS NULL THEN 0 ELSE (BJVJGegen.Betrag) END) END) AS [Saldo " + (((MainForm)AusgangsForm).Wirtschaftjahr - 1) + @"]
 
                 FROM (
                 SELECT BJ.IDVerein, 
@@ -397,7 +397,7 @@ namespace FIBU_Light
                 ) AS BuJGegen ON BuJ.Kontonummer = BuJGegen.Kontonummer AND BuJ.IDVerein = BuJGegen.IDVerein
 
 
-                LEFT JOIN (
+                LEFT JOIN (SELECT IDVerein,SUM(Betrag) AS Betrag, Kontonummer FROM (
                 SELECT BJ.IDVerein,
                 BJ.Zahlungsmittelkonto AS Kontonummer, 
                 SK.Bezeichnung,
@@ -414,7 +414,7 @@ namespace FIBU_Light
                 INNER JOIN Sachkontengruppenstamm AS SKGGK ON SKGK.IDSachkontengruppen = SKGGK.ID 
                 WHERE BJ.Wirtschaftsjahr = " + (((MainForm)AusgangsForm).Wirtschaftjahr - 1) + @" AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @" 
                 GROUP BY BJ.IDVerein,BJ.Zahlungsmittelkonto, SK.Bezeichnung,BJ.Wirtschaftsjahr, SKG.[+/-],BJ.Wirtschaftsjahr,BJ.[Aufwand/Erfolg-Konto],SKGGK.[+/-], SKGK.Bezeichnung, SKGK.Kontonummer,SKGGK.Bezeichnung
-                ) AS BJVJ ON BuJ.Kontonummer = BJVJ.Kontonummer AND BuJ.IDVerein = BJVJ.IDVerein
+                ) AS BuJVJ GROUP BY IDVerein,Kontonummer) AS BJVJ ON BuJ.Kontonummer = BJVJ.Kontonummer AND BuJ.IDVerein = BJVJ.IDVerein
 
 
                 LEFT JOIN (
@@ -493,8 +493,8 @@ namespace FIBU_Light
                 ELSE (CASE WHEN (TTT.Betrag) IS NULL THEN 0 ELSE (TTT.Betrag) END) + (CASE WHEN (TTTGegen.Betrag) IS NULL THEN 0 ELSE (TTTGegen.Betrag) END) END) AS [Saldo " + comboBoxPeriode.Text + " " + ((MainForm)AusgangsForm).Wirtschaftjahr + @"],
                 (CASE WHEN (CASE WHEN SUM(BuJ.Betrag) IS NULL THEN 0 ELSE SUM(BuJ.Betrag) END) + (CASE WHEN (BuJGegen.Betrag) IS NULL THEN 0 ELSE (BuJGegen.Betrag) END) = 0 THEN 0 
                 ELSE (CASE WHEN SUM(BuJ.Betrag) IS NULL THEN 0 ELSE SUM(BuJ.Betrag) END) + (CASE WHEN (BuJGegen.Betrag) IS NULL THEN 0 ELSE (BuJGegen.Betrag) END) END) AS [Saldo " + ((MainForm)AusgangsForm).Wirtschaftjahr + @"],
-                (CASE WHEN (CASE WHEN SUM(BJVJ.Betrag) IS NULL THEN 0 ELSE SUM(BJVJ.Betrag) END) + (CASE WHEN (BJVJGegen.Betrag) IS NULL THEN 0 ELSE (BJVJGegen.Betrag) END) = 0 THEN 0 
-                ELSE (CASE WHEN SUM(BJVJ.Betrag) IS NULL THEN 0 ELSE SUM(BJVJ.Betrag) END) + (CASE WHEN (BJVJGegen.Betrag) IS NULL THEN 0 ELSE (BJVJGegen.Betrag) END) END) AS [Saldo " + (((MainForm)AusgangsForm).Wirtschaftjahr - 1) + @"]
+                (CASE WHEN (CASE WHEN (BJVJ.Betrag) IS NULL THEN 0 ELSE (BJVJ.Betrag) END) + (CASE WHEN (BJVJGegen.Betrag) IS NULL THEN 0 ELSE (BJVJGegen.Betrag) END) = 0 THEN 0 
+                ELSE (CASE WHEN (BJVJ.Betrag) IS NULL THEN 0 ELSE (BJVJ.Betrag) END) + (CASE WHEN (BJVJGegen.Betrag) IS NULL THEN 0 ELSE (BJVJGegen.Betrag) END) END) AS [Saldo " + (((MainForm)AusgangsForm).Wirtschaftjahr - 1) + @"]
 
                 FROM (
                 SELECT BJ.IDVerein, 
@@ -532,7 +532,7 @@ namespace FIBU_Light
                 ) AS BuJGegen ON BuJ.Kontonummer = BuJGegen.Kontonummer AND BuJ.IDVerein = BuJGegen.IDVerein
 
 
-                LEFT JOIN (
+                LEFT JOIN (SELECT IDVerein,SUM(Betrag) AS Betrag, Kontonummer FROM (
                 SELECT BJ.IDVerein,
                 BJ.Zahlungsmittelkonto AS Kontonummer, 
                 SK.Bezeichnung,
@@ -549,7 +549,7 @@ namespace FIBU_Light
                 INNER JOIN Sachkontengruppenstamm AS SKGGK ON SKGK.IDSachkontengruppen = SKGGK.ID 
                 WHERE BJ.Wirtschaftsjahr = " + (((MainForm)AusgangsForm).Wirtschaftjahr - 1) + @" AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @" 
                 GROUP BY BJ.IDVerein,BJ.Zahlungsmittelkonto, SK.Bezeichnung,BJ.Wirtschaftsjahr, SKG.[+/-],BJ.Wirtschaftsjahr,BJ.[Aufwand/Erfolg-Konto],SKGGK.[+/-], SKGK.Bezeichnung, SKGK.Kontonummer,SKGGK.Bezeichnung
-                ) AS BJVJ ON BuJ.Kontonummer = BJVJ.Kontonummer AND BuJ.IDVerein = BJVJ.IDVerein
+                ) AS BuJVJ GROUP BY IDVerein,Kontonummer) AS BJVJ ON BuJ.Kontonummer = BJVJ.Kontonummer AND BuJ.IDVerein = BJVJ.IDVerein
 
 
                 LEFT JOIN (
@@ -639,21 +639,21 @@ namespace FIBU_Light
                 SELECT 'Einzelkonto' AS Typ, SK.Kontonummer+' - '+SK.Bezeichnung AS Sachkontengruppe,
 				 (CASE WHEN (PeriodenSpalte.Betrag) IS NULL THEN 0 ELSE (PeriodenSpalte.Betrag) END) AS [Saldo " + comboBoxPeriode.Text + " " + ((MainForm)AusgangsForm).Wirtschaftjahr + @"], 
                 (CASE WHEN SUM(BJ.Betrag) IS NULL THEN 0 ELSE SUM(BJ.Betrag)  END) AS [Saldo " + ((MainForm)AusgangsForm).Wirtschaftjahr + @"],
-                (CASE WHEN SUM(BJVJ.Betrag) IS NULL THEN 0 ELSE SUM(BJVJ.Betrag) END) AS [Saldo " + (((MainForm)AusgangsForm).Wirtschaftjahr - 1) + @"]
+                (CASE WHEN (BJVJ.Betrag) IS NULL THEN 0 ELSE (BJVJ.Betrag) END) AS [Saldo " + (((MainForm)AusgangsForm).Wirtschaftjahr - 1) + @"]
                 FROM Buchungsjournal AS BJ
                 LEFT JOIN (
                 SELECT SK.Kontonummer, SK.Bezeichnung,(CASE WHEN SUM(Betrag) IS NULL THEN 0 ELSE SUM(Betrag) END) AS Betrag FROM Buchungsjournal AS BJ
                 INNER JOIN Sachkontenstamm AS SK ON BJ.[Zahlungsmittelkonto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'FORDERUNGEN'
                 WHERE BJ.Wirtschaftsjahr = " + (((MainForm)AusgangsForm).Wirtschaftjahr - 1) + @" AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @" GROUP BY SK.Kontonummer, SK.Bezeichnung
-                ) AS BJVJ ON BJ.[Aufwand/Erfolg-Konto] = BJVJ.Kontonummer
+                ) AS BJVJ ON BJ.[Zahlungsmittelkonto] = BJVJ.Kontonummer
 				LEFT JOIN (
                 SELECT SK.Kontonummer, SK.Bezeichnung,(CASE WHEN SUM(Betrag) IS NULL THEN 0 ELSE SUM(Betrag) END) AS Betrag FROM Buchungsjournal AS BJ
-                INNER JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SK ON BJ.[Zahlungsmittelkonto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'FORDERUNGEN'
                 WHERE BJ.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr + @"  AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @" 
                 AND BJ.Periode = " + comboBoxPeriode.SelectedValue + @" GROUP BY SK.Kontonummer, SK.Bezeichnung, BJ.Periode
-                ) AS [PeriodenSpalte] ON BJ.[Aufwand/Erfolg-Konto] = PeriodenSpalte.Kontonummer
+                ) AS [PeriodenSpalte] ON BJ.[Zahlungsmittelkonto] = PeriodenSpalte.Kontonummer
                 
                 INNER JOIN Sachkontenstamm AS SK ON BJ.[Zahlungsmittelkonto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'FORDERUNGEN'
@@ -664,7 +664,7 @@ namespace FIBU_Light
 
                 SELECT 'Summe' AS Typ, 'SUMME FORDERUNGEN' AS Sachkontengruppe, 
 				(SELECT (CASE WHEN SUM(Betrag) IS NULL THEN 0 ELSE SUM(Betrag) END) FROM Buchungsjournal AS BJ
-                INNER JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SK ON BJ.[Zahlungsmittelkonto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'FORDERUNGEN'
                 WHERE BJ.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr + @" 
                 AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @" AND BJ.Periode = " + comboBoxPeriode.SelectedValue + @") 
@@ -701,21 +701,21 @@ namespace FIBU_Light
                 SELECT 'Einzelkonto' AS Typ, SK.Kontonummer+' - '+SK.Bezeichnung AS Sachkontengruppe, 
 				 (CASE WHEN (PeriodenSpalte.Betrag) IS NULL THEN 0 ELSE (PeriodenSpalte.Betrag) END) AS [Saldo " + comboBoxPeriode.Text + " " + ((MainForm)AusgangsForm).Wirtschaftjahr + @"], 
                 (CASE WHEN SUM(BJ.Betrag) IS NULL THEN 0 ELSE SUM(BJ.Betrag)  END) AS [Saldo " + ((MainForm)AusgangsForm).Wirtschaftjahr + @"],
-                (CASE WHEN SUM(BJVJ.Betrag) IS NULL THEN 0 ELSE SUM(BJVJ.Betrag) END) AS [Saldo " + (((MainForm)AusgangsForm).Wirtschaftjahr - 1) + @"]
+                (CASE WHEN (BJVJ.Betrag) IS NULL THEN 0 ELSE (BJVJ.Betrag) END) AS [Saldo " + (((MainForm)AusgangsForm).Wirtschaftjahr - 1) + @"]
                 FROM Buchungsjournal AS BJ
                 LEFT JOIN (
                 SELECT SK.Kontonummer, SK.Bezeichnung,(CASE WHEN SUM(Betrag) IS NULL THEN 0 ELSE SUM(Betrag) END) AS Betrag FROM Buchungsjournal AS BJ
                 INNER JOIN Sachkontenstamm AS SK ON BJ.[Zahlungsmittelkonto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'VERBINDLICHKEITEN'
                 WHERE BJ.Wirtschaftsjahr = " + (((MainForm)AusgangsForm).Wirtschaftjahr - 1) + @" AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @" GROUP BY SK.Kontonummer, SK.Bezeichnung
-                ) AS BJVJ ON BJ.[Aufwand/Erfolg-Konto] = BJVJ.Kontonummer
+                ) AS BJVJ ON BJ.[Zahlungsmittelkonto] = BJVJ.Kontonummer
 				LEFT JOIN (
                 SELECT SK.Kontonummer, SK.Bezeichnung,(CASE WHEN SUM(Betrag) IS NULL THEN 0 ELSE SUM(Betrag) END) AS Betrag FROM Buchungsjournal AS BJ
-                INNER JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SK ON BJ.[Zahlungsmittelkonto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'VERBINDLICHKEITEN'
                 WHERE BJ.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr + @"  AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @" 
                 AND BJ.Periode = " + comboBoxPeriode.SelectedValue + @" GROUP BY SK.Kontonummer, SK.Bezeichnung, BJ.Periode
-                ) AS [PeriodenSpalte] ON BJ.[Aufwand/Erfolg-Konto] = PeriodenSpalte.Kontonummer
+                ) AS [PeriodenSpalte] ON BJ.[Zahlungsmittelkonto] = PeriodenSpalte.Kontonummer
                 
                 INNER JOIN Sachkontenstamm AS SK ON BJ.[Zahlungsmittelkonto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'VERBINDLICHKEITEN'
@@ -726,7 +726,7 @@ namespace FIBU_Light
 
                 SELECT 'Summe' AS Typ, 'SUMME VERBINDLICHKEITEN' AS Sachkontengruppe, 
 				(SELECT (CASE WHEN SUM(Betrag) IS NULL THEN 0 ELSE SUM(Betrag) END) FROM Buchungsjournal AS BJ
-                INNER JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SK ON BJ.[Zahlungsmittelkonto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'VERBINDLICHKEITEN'
                 WHERE BJ.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr + @" 
                 AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @" AND BJ.Periode = " + comboBoxPeriode.SelectedValue + @") 
@@ -763,8 +763,8 @@ namespace FIBU_Light
                 ELSE (CASE WHEN (TTT.Betrag) IS NULL THEN 0 ELSE (TTT.Betrag) END) + (CASE WHEN (TTTGegen.Betrag) IS NULL THEN 0 ELSE (TTTGegen.Betrag) END) END) AS [Saldo " + comboBoxPeriode.Text + " " + ((MainForm)AusgangsForm).Wirtschaftjahr + @"],
                 (CASE WHEN (CASE WHEN SUM(BuJ.Betrag) IS NULL THEN 0 ELSE SUM(BuJ.Betrag) END) + (CASE WHEN (BuJGegen.Betrag) IS NULL THEN 0 ELSE (BuJGegen.Betrag) END) = 0 THEN 0 
                 ELSE (CASE WHEN SUM(BuJ.Betrag) IS NULL THEN 0 ELSE SUM(BuJ.Betrag) END) + (CASE WHEN (BuJGegen.Betrag) IS NULL THEN 0 ELSE (BuJGegen.Betrag) END) END) AS [Saldo " + ((MainForm)AusgangsForm).Wirtschaftjahr + @"],
-                (CASE WHEN (CASE WHEN SUM(BJVJ.Betrag) IS NULL THEN 0 ELSE SUM(BJVJ.Betrag) END) + (CASE WHEN (BJVJGegen.Betrag) IS NULL THEN 0 ELSE (BJVJGegen.Betrag) END) = 0 THEN 0 
-                ELSE (CASE WHEN SUM(BJVJ.Betrag) IS NULL THEN 0 ELSE SUM(BJVJ.Betrag) END) + (CASE WHEN (BJVJGegen.Betrag) IS NULL THEN 0 ELSE (BJVJGegen.Betrag) END) END) AS [Saldo " + (((MainForm)AusgangsForm).Wirtschaftjahr - 1) + @"]
+                (CASE WHEN (CASE WHEN (BJVJ.Betrag) IS NULL THEN 0 ELSE (BJVJ.Betrag) END) + (CASE WHEN (BJVJGegen.Betrag) IS NULL THEN 0 ELSE (BJVJGegen.Betrag) END) = 0 THEN 0 
+                ELSE (CASE WHEN (BJVJ.Betrag) IS NULL THEN 0 ELSE (BJVJ.Betrag) END) + (CASE WHEN (BJVJGegen.Betrag) IS NULL THEN 0 ELSE (BJVJGegen.Betrag) END) END) AS [Saldo " + (((MainForm)AusgangsForm).Wirtschaftjahr - 1) + @"]
 
                 FROM (
                 SELECT BJ.IDVerein, 
@@ -802,7 +802,7 @@ namespace FIBU_Light
                 ) AS BuJGegen ON BuJ.Kontonummer = BuJGegen.Kontonummer AND BuJ.IDVerein = BuJGegen.IDVerein
 
 
-                LEFT JOIN (
+                LEFT JOIN (SELECT IDVerein,SUM(Betrag) AS Betrag, Kontonummer FROM (
                 SELECT BJ.IDVerein,
                 BJ.Zahlungsmittelkonto AS Kontonummer, 
                 SK.Bezeichnung,
@@ -819,7 +819,7 @@ namespace FIBU_Light
                 INNER JOIN Sachkontengruppenstamm AS SKGGK ON SKGK.IDSachkontengruppen = SKGGK.ID 
                 WHERE BJ.Wirtschaftsjahr = " + (((MainForm)AusgangsForm).Wirtschaftjahr - 1) + @" AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @" 
                 GROUP BY BJ.IDVerein,BJ.Zahlungsmittelkonto, SK.Bezeichnung,BJ.Wirtschaftsjahr, SKG.[+/-],BJ.Wirtschaftsjahr,BJ.[Aufwand/Erfolg-Konto],SKGGK.[+/-], SKGK.Bezeichnung, SKGK.Kontonummer,SKGGK.Bezeichnung
-                ) AS BJVJ ON BuJ.Kontonummer = BJVJ.Kontonummer AND BuJ.IDVerein = BJVJ.IDVerein
+                ) AS BuJVJ GROUP BY IDVerein,Kontonummer) AS BJVJ ON BuJ.Kontonummer = BJVJ.Kontonummer AND BuJ.IDVerein = BJVJ.IDVerein
 
 
                 LEFT JOIN (
@@ -899,7 +899,7 @@ namespace FIBU_Light
                 --#################### Forderungen Summe  ################################################################################################
                 SELECT 'Summe' AS Typ, 'SUMME FORDERUNGEN (+)' AS Sachkontengruppe,
 				(SELECT (CASE WHEN SUM(Betrag) IS NULL THEN 0 ELSE SUM(Betrag) END) FROM Buchungsjournal AS BJ
-                INNER JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SK ON BJ.[Zahlungsmittelkonto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'FORDERUNGEN'
                 WHERE BJ.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr + @" 
                 AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @" AND BJ.Periode = " + comboBoxPeriode.SelectedValue + @") 
@@ -927,7 +927,7 @@ namespace FIBU_Light
                 --#################### Verbindlichkeiten Summe  ################################################################################################
                 SELECT 'Summe' AS Typ, 'SUMME VERBINDLICHKEITEN (-)' AS Sachkontengruppe,
 				(SELECT (CASE WHEN SUM(Betrag) IS NULL THEN 0 ELSE SUM(Betrag) END) FROM Buchungsjournal AS BJ
-                INNER JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SK ON BJ.[Zahlungsmittelkonto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'VERBINDLICHKEITEN'
                 WHERE BJ.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr + @" 
                 AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @" AND BJ.Periode = " + comboBoxPeriode.SelectedValue + @") 
@@ -976,8 +976,8 @@ namespace FIBU_Light
                 ELSE (CASE WHEN (TTT.Betrag) IS NULL THEN 0 ELSE (TTT.Betrag) END) + (CASE WHEN (TTTGegen.Betrag) IS NULL THEN 0 ELSE (TTTGegen.Betrag) END) END) AS [Saldo " + comboBoxPeriode.Text + " " + ((MainForm)AusgangsForm).Wirtschaftjahr + @"],
                 (CASE WHEN (CASE WHEN SUM(BuJ.Betrag) IS NULL THEN 0 ELSE SUM(BuJ.Betrag) END) + (CASE WHEN (BuJGegen.Betrag) IS NULL THEN 0 ELSE (BuJGegen.Betrag) END) = 0 THEN 0 
                 ELSE (CASE WHEN SUM(BuJ.Betrag) IS NULL THEN 0 ELSE SUM(BuJ.Betrag) END) + (CASE WHEN (BuJGegen.Betrag) IS NULL THEN 0 ELSE (BuJGegen.Betrag) END) END) AS [Saldo " + ((MainForm)AusgangsForm).Wirtschaftjahr + @"],
-                (CASE WHEN (CASE WHEN SUM(BJVJ.Betrag) IS NULL THEN 0 ELSE SUM(BJVJ.Betrag) END) + (CASE WHEN (BJVJGegen.Betrag) IS NULL THEN 0 ELSE (BJVJGegen.Betrag) END) = 0 THEN 0 
-                ELSE (CASE WHEN SUM(BJVJ.Betrag) IS NULL THEN 0 ELSE SUM(BJVJ.Betrag) END) + (CASE WHEN (BJVJGegen.Betrag) IS NULL THEN 0 ELSE (BJVJGegen.Betrag) END) END) AS [Saldo " + (((MainForm)AusgangsForm).Wirtschaftjahr - 1) + @"]
+                (CASE WHEN (CASE WHEN (BJVJ.Betrag) IS NULL THEN 0 ELSE (BJVJ.Betrag) END) + (CASE WHEN (BJVJGegen.Betrag) IS NULL THEN 0 ELSE (BJVJGegen.Betrag) END) = 0 THEN 0 
+                ELSE (CASE WHEN (BJVJ.Betrag) IS NULL THEN 0 ELSE (BJVJ.Betrag) END) + (CASE WHEN (BJVJGegen.Betrag) IS NULL THEN 0 ELSE (BJVJGegen.Betrag) END) END) AS [Saldo " + (((MainForm)AusgangsForm).Wirtschaftjahr - 1) + @"]
 
                 FROM (
                 SELECT BJ.IDVerein, 
@@ -1015,7 +1015,7 @@ namespace FIBU_Light
                 ) AS BuJGegen ON BuJ.Kontonummer = BuJGegen.Kontonummer AND BuJ.IDVerein = BuJGegen.IDVerein
 
 
-                LEFT JOIN (
+                LEFT JOIN (SELECT IDVerein,SUM(Betrag) AS Betrag, Kontonummer FROM (
                 SELECT BJ.IDVerein,
                 BJ.Zahlungsmittelkonto AS Kontonummer, 
                 SK.Bezeichnung,
@@ -1032,7 +1032,7 @@ namespace FIBU_Light
                 INNER JOIN Sachkontengruppenstamm AS SKGGK ON SKGK.IDSachkontengruppen = SKGGK.ID 
                 WHERE BJ.Wirtschaftsjahr = " + (((MainForm)AusgangsForm).Wirtschaftjahr - 1) + @" AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @" 
                 GROUP BY BJ.IDVerein,BJ.Zahlungsmittelkonto, SK.Bezeichnung,BJ.Wirtschaftsjahr, SKG.[+/-],BJ.Wirtschaftsjahr,BJ.[Aufwand/Erfolg-Konto],SKGGK.[+/-], SKGK.Bezeichnung, SKGK.Kontonummer,SKGGK.Bezeichnung
-                ) AS BJVJ ON BuJ.Kontonummer = BJVJ.Kontonummer AND BuJ.IDVerein = BJVJ.IDVerein
+                ) AS BuJVJ GROUP BY IDVerein,Kontonummer) AS BJVJ ON BuJ.Kontonummer = BJVJ.Kontonummer AND BuJ.IDVerein = BJVJ.IDVerein
 
 
                 LEFT JOIN (
@@ -1101,7 +1101,7 @@ namespace FIBU_Light
                 (
                 SELECT 'SUMME FORDERUNGEN (+)' AS Sachkontengruppe,
 				(SELECT (CASE WHEN SUM(Betrag) IS NULL THEN 0 ELSE SUM(Betrag) END) FROM Buchungsjournal AS BJ
-                INNER JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SK ON BJ.[Zahlungsmittelkonto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'FORDERUNGEN'
                 WHERE BJ.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr + @" 
                 AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @" AND BJ.Periode = " + comboBoxPeriode.SelectedValue + @") 
@@ -1121,7 +1121,7 @@ namespace FIBU_Light
                 (
                 SELECT 'SUMME VERBINDLICHKEITEN (-)' AS Sachkontengruppe,
 				(SELECT (CASE WHEN SUM(Betrag) IS NULL THEN 0 ELSE SUM(Betrag) END) FROM Buchungsjournal AS BJ
-                INNER JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SK ON BJ.[Zahlungsmittelkonto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'VERBINDLICHKEITEN'
                 WHERE BJ.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr + @" 
                 AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @" AND BJ.Periode = " + comboBoxPeriode.SelectedValue + @") 

@@ -211,6 +211,15 @@ namespace FIBULight.Tests
         public void Einnahmen_Ausgabenrechnung_zeigt_Periode_Jahr_und_Vorjahr_mit_Summen_Überschuss_Vermögen_und_Abschlussmarken()
         {
             Vereinsdaten.Anlegen("FIBU_Rechnung");
+            // a receivable and a liability account; last year's bookings on accounts with several bookings this year,
+            // and cash booked last year against two accounts
+            foreach (int jahr in new[] { Vereinsdaten.Jahr - 1, Vereinsdaten.Jahr })
+                Sql("INSERT INTO Sachkontenstamm (Kontonummer, Bezeichnung, inaktiv, IDSachkontengruppen, Zahlungsmittelkonto, IDVerein, Wirtschaftsjahr) VALUES "
+                    + "(N'2000', N'Forderungen', 0, 4, 1, 1, " + jahr + "), (N'3000', N'Verbindlichkeiten', 0, 5, 1, 1, " + jahr + ")");
+            Sql(string.Format("INSERT INTO Buchungsjournal (Datum, Periode, Zahlungsmittelkonto, [Aufwand/Erfolg-Konto], Betrag, Belegnummer, Buchungstext, IDVerein, Wirtschaftsjahr, IDBenutzer) VALUES "
+                + "('2025-08-01', 8, N'2700', N'4100', 20, N'V3', N'Spende Vorjahr', 1, 2025, {0}), ('2025-09-01', 9, N'2000', N'4000', 40, N'V4', N'Beitrag offen', 1, 2025, {0}), "
+                + "('2025-10-01', 10, N'3000', N'7000', 30, N'V5', N'Miete offen', 1, 2025, {0}), ('2026-03-20', 3, N'2000', N'4000', 60, N'B7', N'Beitrag offen', 1, 2026, {0}), "
+                + "('2026-03-25', 3, N'3000', N'7000', 25, N'B8', N'Miete offen', 1, 2026, {0})", Vereinsdaten.Kassier));
             Sql("UPDATE Periodensperre SET Abgeschlossen = 1, Freigabe = 1 WHERE Periode = 3");
             Sql("UPDATE Periodensperre SET Abgeschlossen = 1 WHERE Periode = 2");
             var bilder = typeof(FIBU_Light.Properties.Resources).GetField("resourceMan", BindingFlags.NonPublic | BindingFlags.Static);
@@ -230,35 +239,36 @@ namespace FIBULight.Tests
                 Assert.Empty(Meldungen(() => periode.SelectedIndex = periode.FindStringExact("März")));
                 Assert.Equal("dialog_ok_21 dialog_ok_21", Marken());
 
-                // columns: period, year, year before; the asset rows of the year before are SQL Server's figures for the
-                // query as it stands (each of its booking groups joined to the year before: 4 × 200 and 2 × -75)
+                // columns: period, year, year before
                 string Überschrift(string gruppe) => "Überschrift|" + gruppe + "|März/2026|WJ 2026|WJ 2025";
                 Assert.Equal(new[]
                 {
                     "Header|Musikverein|||WJ: 2026",
                     Überschrift("EINNAHMEN"),
-                    "Einzelkonto|4000 - Mitgliedsbeiträge|0,00 €|120,00 €|200,00 €",
-                    "Einzelkonto|4100 - Spenden|30,00 €|330,00 €|0,00 €",
-                    "Summe|SUMME EINNAHMEN|30,00 €|450,00 €|200,00 €",
+                    "Einzelkonto|4000 - Mitgliedsbeiträge|60,00 €|180,00 €|240,00 €",
+                    "Einzelkonto|4100 - Spenden|30,00 €|330,00 €|20,00 €",
+                    "Summe|SUMME EINNAHMEN|90,00 €|510,00 €|260,00 €",
                     Überschrift("AUSGABEN"),
-                    "Einzelkonto|7000 - Veranstaltungen|0,00 €|45,50 €|75,00 €",
+                    "Einzelkonto|7000 - Veranstaltungen|25,00 €|70,50 €|105,00 €",
                     "Einzelkonto|7100 - Noten|80,25 €|80,25 €|0,00 €",
-                    "Summe|SUMME AUSGABEN|80,25 €|125,75 €|75,00 €",
-                    "Summe|SUMME EINNAHMEN (+)|30,00 €|450,00 €|200,00 €",
-                    "Summe|SUMME AUSGABEN (-)|80,25 €|125,75 €|75,00 €",
-                    "Gesamtsumme|JAHRES -ÜBERSCHUSS/-FEHLBETRAG|-50,25 €|324,25 €|125,00 €",
+                    "Summe|SUMME AUSGABEN|105,25 €|150,75 €|105,00 €",
+                    "Summe|SUMME EINNAHMEN (+)|90,00 €|510,00 €|260,00 €",
+                    "Summe|SUMME AUSGABEN (-)|105,25 €|150,75 €|105,00 €",
+                    "Gesamtsumme|JAHRES -ÜBERSCHUSS/-FEHLBETRAG|-15,25 €|359,25 €|155,00 €",
                     Überschrift("VERMÖGEN"),
-                    "Einzelkonto|2700 - Kassa|30,00 €|54,50 €|800,00 €",
-                    "Einzelkonto|2800 - Bank|-80,25 €|269,75 €|-150,00 €",
-                    "Summe|SUMME VERMÖGEN|-50,25 €|324,25 €|650,00 €",
+                    "Einzelkonto|2700 - Kassa|30,00 €|54,50 €|220,00 €",
+                    "Einzelkonto|2800 - Bank|-80,25 €|269,75 €|-75,00 €",
+                    "Summe|SUMME VERMÖGEN|-50,25 €|324,25 €|145,00 €",
                     Überschrift("FORDERUNGEN"),
-                    "Summe|SUMME FORDERUNGEN|0,00 €|0,00 €|0,00 €",
+                    "Einzelkonto|2000 - Forderungen|60,00 €|60,00 €|40,00 €",
+                    "Summe|SUMME FORDERUNGEN|60,00 €|60,00 €|40,00 €",
                     Überschrift("VERBINDLICHKEITEN"),
-                    "Summe|SUMME VERBINDLICHKEITEN|0,00 €|0,00 €|0,00 €",
-                    "Summe|SUMME VERMÖGEN (+)|-50,25 €|324,25 €|650,00 €",
-                    "Summe|SUMME FORDERUNGEN (+)|0,00 €|0,00 €|0,00 €",
-                    "Summe|SUMME VERBINDLICHKEITEN (-)|0,00 €|0,00 €|0,00 €",
-                    "Gesamtsumme|REINVERMÖGEN DAHER|-50,25 €|324,25 €|650,00 €",
+                    "Einzelkonto|3000 - Verbindlichkeiten|25,00 €|25,00 €|30,00 €",
+                    "Summe|SUMME VERBINDLICHKEITEN|25,00 €|25,00 €|30,00 €",
+                    "Summe|SUMME VERMÖGEN (+)|-50,25 €|324,25 €|145,00 €",
+                    "Summe|SUMME FORDERUNGEN (+)|60,00 €|60,00 €|40,00 €",
+                    "Summe|SUMME VERBINDLICHKEITEN (-)|25,00 €|25,00 €|30,00 €",
+                    "Gesamtsumme|REINVERMÖGEN DAHER|-15,25 €|359,25 €|155,00 €",
                     "Beschriftung|Für die Richtigkeit der Einnahmen-/Ausgabenrechnung|||",
                     "Unterschriften|Paula Prüfer|Anna Muster||Karl Kassier",
                     "Unterzeichner|Rechnungsprüfer|Vorsitzender||Finanzreferent"
