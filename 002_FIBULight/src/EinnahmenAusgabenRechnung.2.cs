@@ -119,18 +119,18 @@ namespace FIBU_Light
                 FROM Buchungsjournal AS BJ
                 LEFT JOIN (
                 SELECT SK.Kontonummer, SK.Bezeichnung,(CASE WHEN SUM(Betrag) IS NULL THEN 0 ELSE SUM(Betrag) END) AS Betrag FROM Buchungsjournal AS BJ
-                INNER JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'EINNAHMEN'
                 WHERE BJ.Wirtschaftsjahr = " + (((MainForm)AusgangsForm).Wirtschaftjahr - 1) + @"  AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @" GROUP BY SK.Kontonummer, SK.Bezeichnung
                 ) AS BJVJ ON BJ.[Aufwand/Erfolg-Konto] = BJVJ.Kontonummer
 				LEFT JOIN (
                 SELECT SK.Kontonummer, SK.Bezeichnung,(CASE WHEN SUM(Betrag) IS NULL THEN 0 ELSE SUM(Betrag) END) AS Betrag FROM Buchungsjournal AS BJ
-                INNER JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'EINNAHMEN'
                 WHERE BJ.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr + @"  AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @" 
                 AND BJ.Periode = " + comboBoxPeriode.SelectedValue + @" GROUP BY SK.Kontonummer, SK.Bezeichnung, BJ.Periode
                 ) AS [PeriodenSpalte] ON BJ.[Aufwand/Erfolg-Konto] = PeriodenSpalte.Kontonummer
-                INNER JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'EINNAHMEN'
                 WHERE BJ.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr + @" AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @"
                 GROUP BY SK.Kontonummer,SK.Bezeichnung,BJVJ.Betrag, PeriodenSpalte.Betrag
@@ -139,18 +139,18 @@ namespace FIBU_Light
 
                 SELECT 'Summe' AS Typ, 'SUMME EINNAHMEN' AS Sachkontengruppe,  
 				(SELECT (CASE WHEN SUM(Betrag) IS NULL THEN 0 ELSE SUM(Betrag) END) FROM Buchungsjournal AS BJ
-                INNER JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'EINNAHMEN'
                 WHERE BJ.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr + @" 
                 AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @" AND BJ.Periode = " + comboBoxPeriode.SelectedValue + @") 
                 AS [Saldo " + comboBoxPeriode.Text + " " + ((MainForm)AusgangsForm).Wirtschaftjahr + @"],
                 (CASE WHEN SUM(Betrag) IS NULL THEN 0 ELSE SUM(Betrag) END) AS [Saldo " + ((MainForm)AusgangsForm).Wirtschaftjahr + @"],
                 (SELECT (CASE WHEN SUM(Betrag) IS NULL THEN 0 ELSE SUM(Betrag) END) FROM Buchungsjournal AS BJ
-                INNER JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'EINNAHMEN'
                 WHERE BJ.Wirtschaftsjahr = " + (((MainForm)AusgangsForm).Wirtschaftjahr - 1) + @" AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @") AS [Saldo " + (((MainForm)AusgangsForm).Wirtschaftjahr - 1) + @"]
                 FROM Buchungsjournal AS BJ
-                INNER JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'EINNAHMEN'
                 WHERE BJ.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr + @" AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @"
 
@@ -179,19 +179,19 @@ namespace FIBU_Light
                 FROM Buchungsjournal AS BJ
                 LEFT JOIN (
                 SELECT SK.Kontonummer, SK.Bezeichnung,(CASE WHEN SUM(Betrag) IS NULL THEN 0 ELSE SUM(Betrag) END) AS Betrag FROM Buchungsjournal AS BJ
-                INNER JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'AUSGABEN'
                 WHERE BJ.Wirtschaftsjahr = " + (((MainForm)AusgangsForm).Wirtschaftjahr - 1) + @" AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @" GROUP BY SK.Kontonummer, SK.Bezeichnung
                 ) AS BJVJ ON BJ.[Aufwand/Erfolg-Konto] = BJVJ.Kontonummer
 				LEFT JOIN (
                 SELECT SK.Kontonummer, SK.Bezeichnung,(CASE WHEN SUM(Betrag) IS NULL THEN 0 ELSE SUM(Betrag) END) AS Betrag FROM Buchungsjournal AS BJ
-                INNER JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'AUSGABEN'
                 WHERE BJ.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr + @"  AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @" 
                 AND BJ.Periode = " + comboBoxPeriode.SelectedValue + @" GROUP BY SK.Kontonummer, SK.Bezeichnung, BJ.Periode
                 ) AS [PeriodenSpalte] ON BJ.[Aufwand/Erfolg-Konto] = PeriodenSpalte.Kontonummer
                 
-                INNER JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'AUSGABEN'
                 WHERE BJ.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr + @" AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @"
                 GROUP BY SK.Kontonummer,SK.Bezeichnung,BJVJ.Betrag, PeriodenSpalte.Betrag
@@ -200,18 +200,18 @@ namespace FIBU_Light
 
                 SELECT 'Summe' AS Typ, 'SUMME AUSGABEN' AS Sachkontengruppe, 
 				(SELECT (CASE WHEN SUM(Betrag) IS NULL THEN 0 ELSE SUM(Betrag) END) FROM Buchungsjournal AS BJ
-                INNER JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'AUSGABEN'
                 WHERE BJ.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr + @" 
                 AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @" AND BJ.Periode = " + comboBoxPeriode.SelectedValue + @") 
                 AS [Saldo " + comboBoxPeriode.Text + " " + ((MainForm)AusgangsForm).Wirtschaftjahr + @"],
                 (CASE WHEN SUM(Betrag) IS NULL THEN 0 ELSE SUM(Betrag) END) AS [Saldo " + ((MainForm)AusgangsForm).Wirtschaftjahr + @"],
                 (SELECT (CASE WHEN SUM(Betrag) IS NULL THEN 0 ELSE SUM(Betrag) END) FROM Buchungsjournal AS BJ
-                INNER JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'AUSGABEN'
                 WHERE BJ.Wirtschaftsjahr = " + (((MainForm)AusgangsForm).Wirtschaftjahr - 1) + @" AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @") AS [Saldo " + (((MainForm)AusgangsForm).Wirtschaftjahr - 1) + @"]
                 FROM Buchungsjournal AS BJ
-                INNER JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'AUSGABEN'
                 WHERE BJ.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr + @" AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @"
 
@@ -228,18 +228,18 @@ namespace FIBU_Light
                 --#################### Einnahmen Summe ################################################################################################
                 SELECT 'Summe' AS Typ, 'SUMME EINNAHMEN (+)' AS Sachkontengruppe, 
 				(SELECT (CASE WHEN SUM(Betrag) IS NULL THEN 0 ELSE SUM(Betrag) END) FROM Buchungsjournal AS BJ
-                INNER JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'EINNAHMEN'
                 WHERE BJ.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr + @" 
                 AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @" AND BJ.Periode = " + comboBoxPeriode.SelectedValue + @") 
                 AS [Saldo " + comboBoxPeriode.Text + " " + ((MainForm)AusgangsForm).Wirtschaftjahr + @"],
                 (CASE WHEN SUM(Betrag) IS NULL THEN 0 ELSE SUM(Betrag) END) AS [Saldo " + ((MainForm)AusgangsForm).Wirtschaftjahr + @"],
                 (SELECT (CASE WHEN SUM(Betrag) IS NULL THEN 0 ELSE SUM(Betrag) END) FROM Buchungsjournal AS BJ
-                INNER JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'EINNAHMEN'
                 WHERE BJ.Wirtschaftsjahr = " + (((MainForm)AusgangsForm).Wirtschaftjahr - 1) + @" AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @") AS [Saldo " + (((MainForm)AusgangsForm).Wirtschaftjahr - 1) + @"]
                 FROM Buchungsjournal AS BJ
-                INNER JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'EINNAHMEN'
                 WHERE BJ.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr + @" AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @"
 
@@ -256,18 +256,18 @@ namespace FIBU_Light
                 --#################### Ausgaben Summe  ################################################################################################
                 SELECT 'Summe' AS Typ, 'SUMME AUSGABEN (-)' AS Sachkontengruppe,
 				(SELECT (CASE WHEN SUM(Betrag) IS NULL THEN 0 ELSE SUM(Betrag) END) FROM Buchungsjournal AS BJ
-                INNER JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'AUSGABEN'
                 WHERE BJ.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr + @" 
                 AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @" AND BJ.Periode = " + comboBoxPeriode.SelectedValue + @") 
                 AS [Saldo " + comboBoxPeriode.Text + " " + ((MainForm)AusgangsForm).Wirtschaftjahr + @"],
                 (CASE WHEN SUM(Betrag) IS NULL THEN 0 ELSE SUM(Betrag) END) AS [Saldo " + ((MainForm)AusgangsForm).Wirtschaftjahr + @"],
                 (SELECT (CASE WHEN SUM(Betrag) IS NULL THEN 0 ELSE SUM(Betrag) END) FROM Buchungsjournal AS BJ
-                INNER JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'AUSGABEN'
                 WHERE BJ.Wirtschaftsjahr = " + (((MainForm)AusgangsForm).Wirtschaftjahr - 1) + @" AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @") AS [Saldo " + (((MainForm)AusgangsForm).Wirtschaftjahr - 1) + @"]
                 FROM Buchungsjournal AS BJ
-                INNER JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'AUSGABEN'
                 WHERE BJ.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr + @" AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @"
 
@@ -295,17 +295,17 @@ namespace FIBU_Light
                 (
                 SELECT (CASE WHEN SUM(Betrag) IS NULL THEN 0 ELSE SUM(Betrag) END) AS [Saldo " + ((MainForm)AusgangsForm).Wirtschaftjahr + @"],
 				(SELECT (CASE WHEN SUM(Betrag) IS NULL THEN 0 ELSE SUM(Betrag) END) FROM Buchungsjournal AS BJ
-                INNER JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'EINNAHMEN'
                 WHERE BJ.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr + @" 
                 AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @" AND BJ.Periode = " + comboBoxPeriode.SelectedValue + @") 
                 AS [Saldo " + comboBoxPeriode.Text + " " + ((MainForm)AusgangsForm).Wirtschaftjahr + @"],
                 (SELECT (CASE WHEN SUM(Betrag) IS NULL THEN 0 ELSE SUM(Betrag) END) FROM Buchungsjournal AS BJ
-                INNER JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'EINNAHMEN'
                 WHERE BJ.Wirtschaftsjahr = " + (((MainForm)AusgangsForm).Wirtschaftjahr - 1) + @" AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @") AS [Saldo " + (((MainForm)AusgangsForm).Wirtschaftjahr - 1) + @"]
                 FROM Buchungsjournal AS BJ
-                INNER JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'EINNAHMEN'
                 WHERE BJ.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr + @" AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @"
                 ) AS Einnahmen
@@ -314,17 +314,17 @@ namespace FIBU_Light
                 (
                 SELECT (CASE WHEN SUM(Betrag) IS NULL THEN 0 ELSE SUM(Betrag) END) AS [Saldo " + ((MainForm)AusgangsForm).Wirtschaftjahr + @"],
 				(SELECT (CASE WHEN SUM(Betrag) IS NULL THEN 0 ELSE SUM(Betrag) END) FROM Buchungsjournal AS BJ
-                INNER JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'AUSGABEN'
                 WHERE BJ.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr + @" 
                 AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @" AND BJ.Periode = " + comboBoxPeriode.SelectedValue + @") 
                 AS [Saldo " + comboBoxPeriode.Text + " " + ((MainForm)AusgangsForm).Wirtschaftjahr + @"],
                 (SELECT (CASE WHEN SUM(Betrag) IS NULL THEN 0 ELSE SUM(Betrag) END) FROM Buchungsjournal AS BJ
-                INNER JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'AUSGABEN'
                 WHERE BJ.Wirtschaftsjahr = " + (((MainForm)AusgangsForm).Wirtschaftjahr - 1) + @" AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @") AS [Saldo " + (((MainForm)AusgangsForm).Wirtschaftjahr - 1) + @"]
                 FROM Buchungsjournal AS BJ
-                INNER JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'AUSGABEN'
                 WHERE BJ.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr + @" AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @"
                 ) AS Ausgaben
@@ -374,7 +374,7 @@ namespace FIBU_Light
                 FROM Buchungsjournal AS BJ
                 LEFT JOIN Sachkontenstamm AS SK ON BJ.Zahlungsmittelkonto = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'VERMÖGEN'
-                INNER JOIN Sachkontenstamm AS SKGK ON BJ.[Aufwand/Erfolg-Konto] = SKGK.Kontonummer AND BJ.Wirtschaftsjahr = SKGK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SKGK ON BJ.[Aufwand/Erfolg-Konto] = SKGK.Kontonummer AND BJ.Wirtschaftsjahr = SKGK.Wirtschaftsjahr AND BJ.IDVerein = SKGK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKGGK ON SKGK.IDSachkontengruppen = SKGGK.ID 
                 WHERE BJ.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr + @" AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @" 
                 GROUP BY BJ.IDVerein,BJ.Zahlungsmittelkonto, SK.Bezeichnung,BJ.Wirtschaftsjahr, SKG.[+/-],BJ.Wirtschaftsjahr,BJ.[Aufwand/Erfolg-Konto],SKGGK.[+/-], SKGK.Bezeichnung, SKGK.Kontonummer,SKGGK.Bezeichnung
@@ -390,7 +390,7 @@ namespace FIBU_Light
                 FROM Buchungsjournal AS BJ
                 LEFT JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'VERMÖGEN'
-                INNER JOIN Sachkontenstamm AS SKGK ON BJ.[Aufwand/Erfolg-Konto] = SKGK.Kontonummer AND BJ.Wirtschaftsjahr = SKGK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SKGK ON BJ.[Aufwand/Erfolg-Konto] = SKGK.Kontonummer AND BJ.Wirtschaftsjahr = SKGK.Wirtschaftsjahr AND BJ.IDVerein = SKGK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKGGK ON SKGK.IDSachkontengruppen = SKGGK.ID 
                 WHERE BJ.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr + @" AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @" 
                 GROUP BY BJ.IDVerein,BJ.[Aufwand/Erfolg-Konto], SK.Bezeichnung,BJ.Wirtschaftsjahr, SKG.[+/-],BJ.Wirtschaftsjahr,BJ.[Aufwand/Erfolg-Konto],SKGGK.[+/-], SKGK.Bezeichnung, SKGK.Kontonummer
@@ -410,7 +410,7 @@ namespace FIBU_Light
                 FROM Buchungsjournal AS BJ
                 LEFT JOIN Sachkontenstamm AS SK ON BJ.Zahlungsmittelkonto = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'VERMÖGEN'
-                INNER JOIN Sachkontenstamm AS SKGK ON BJ.[Aufwand/Erfolg-Konto] = SKGK.Kontonummer AND BJ.Wirtschaftsjahr = SKGK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SKGK ON BJ.[Aufwand/Erfolg-Konto] = SKGK.Kontonummer AND BJ.Wirtschaftsjahr = SKGK.Wirtschaftsjahr AND BJ.IDVerein = SKGK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKGGK ON SKGK.IDSachkontengruppen = SKGGK.ID 
                 WHERE BJ.Wirtschaftsjahr = " + (((MainForm)AusgangsForm).Wirtschaftjahr - 1) + @" AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @" 
                 GROUP BY BJ.IDVerein,BJ.Zahlungsmittelkonto, SK.Bezeichnung,BJ.Wirtschaftsjahr, SKG.[+/-],BJ.Wirtschaftsjahr,BJ.[Aufwand/Erfolg-Konto],SKGGK.[+/-], SKGK.Bezeichnung, SKGK.Kontonummer,SKGGK.Bezeichnung
@@ -427,7 +427,7 @@ namespace FIBU_Light
                 FROM Buchungsjournal AS BJ
                 LEFT JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'VERMÖGEN'
-                INNER JOIN Sachkontenstamm AS SKGK ON BJ.[Aufwand/Erfolg-Konto] = SKGK.Kontonummer AND BJ.Wirtschaftsjahr = SKGK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SKGK ON BJ.[Aufwand/Erfolg-Konto] = SKGK.Kontonummer AND BJ.Wirtschaftsjahr = SKGK.Wirtschaftsjahr AND BJ.IDVerein = SKGK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKGGK ON SKGK.IDSachkontengruppen = SKGGK.ID 
                 WHERE BJ.Wirtschaftsjahr = " + (((MainForm)AusgangsForm).Wirtschaftjahr - 1) + @" AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @" 
                 GROUP BY BJ.IDVerein,BJ.[Aufwand/Erfolg-Konto], SK.Bezeichnung,BJ.Wirtschaftsjahr, SKG.[+/-],BJ.Wirtschaftsjahr,BJ.[Aufwand/Erfolg-Konto],SKGGK.[+/-], SKGK.Bezeichnung, SKGK.Kontonummer
@@ -449,7 +449,7 @@ namespace FIBU_Light
                 FROM Buchungsjournal AS BJ
                 LEFT JOIN Sachkontenstamm AS SK ON BJ.Zahlungsmittelkonto = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'VERMÖGEN'
-                INNER JOIN Sachkontenstamm AS SKGK ON BJ.[Aufwand/Erfolg-Konto] = SKGK.Kontonummer AND BJ.Wirtschaftsjahr = SKGK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SKGK ON BJ.[Aufwand/Erfolg-Konto] = SKGK.Kontonummer AND BJ.Wirtschaftsjahr = SKGK.Wirtschaftsjahr AND BJ.IDVerein = SKGK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKGGK ON SKGK.IDSachkontengruppen = SKGGK.ID 
                 WHERE BJ.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr + @" AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @" AND BJ.Periode = " + comboBoxPeriode.SelectedValue + @"
                 GROUP BY BJ.IDVerein,BJ.Zahlungsmittelkonto, SK.Bezeichnung,BJ.Wirtschaftsjahr, SKG.[+/-],BJ.Wirtschaftsjahr,BJ.[Aufwand/Erfolg-Konto],SKGGK.[+/-], SKGK.Bezeichnung, SKGK.Kontonummer ,SKGGK.Bezeichnung
@@ -470,7 +470,7 @@ namespace FIBU_Light
                 FROM Buchungsjournal AS BJ
                 LEFT JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'VERMÖGEN'
-                INNER JOIN Sachkontenstamm AS SKGK ON BJ.[Aufwand/Erfolg-Konto] = SKGK.Kontonummer AND BJ.Wirtschaftsjahr = SKGK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SKGK ON BJ.[Aufwand/Erfolg-Konto] = SKGK.Kontonummer AND BJ.Wirtschaftsjahr = SKGK.Wirtschaftsjahr AND BJ.IDVerein = SKGK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKGGK ON SKGK.IDSachkontengruppen = SKGGK.ID 
                 WHERE BJ.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr + @" AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @" AND BJ.Periode = " + comboBoxPeriode.SelectedValue + @"
                 GROUP BY BJ.IDVerein,BJ.[Aufwand/Erfolg-Konto], SK.Bezeichnung,BJ.Wirtschaftsjahr, SKG.[+/-],BJ.Wirtschaftsjahr,BJ.[Aufwand/Erfolg-Konto],SKGGK.[+/-], SKGK.Bezeichnung, SKGK.Kontonummer 
@@ -509,7 +509,7 @@ namespace FIBU_Light
                 FROM Buchungsjournal AS BJ
                 LEFT JOIN Sachkontenstamm AS SK ON BJ.Zahlungsmittelkonto = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'VERMÖGEN'
-                INNER JOIN Sachkontenstamm AS SKGK ON BJ.[Aufwand/Erfolg-Konto] = SKGK.Kontonummer AND BJ.Wirtschaftsjahr = SKGK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SKGK ON BJ.[Aufwand/Erfolg-Konto] = SKGK.Kontonummer AND BJ.Wirtschaftsjahr = SKGK.Wirtschaftsjahr AND BJ.IDVerein = SKGK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKGGK ON SKGK.IDSachkontengruppen = SKGGK.ID 
                 WHERE BJ.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr + @" AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @" 
                 GROUP BY BJ.IDVerein,BJ.Zahlungsmittelkonto, SK.Bezeichnung,BJ.Wirtschaftsjahr, SKG.[+/-],BJ.Wirtschaftsjahr,BJ.[Aufwand/Erfolg-Konto],SKGGK.[+/-], SKGK.Bezeichnung, SKGK.Kontonummer,SKGGK.Bezeichnung
@@ -525,7 +525,7 @@ namespace FIBU_Light
                 FROM Buchungsjournal AS BJ
                 LEFT JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'VERMÖGEN'
-                INNER JOIN Sachkontenstamm AS SKGK ON BJ.[Aufwand/Erfolg-Konto] = SKGK.Kontonummer AND BJ.Wirtschaftsjahr = SKGK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SKGK ON BJ.[Aufwand/Erfolg-Konto] = SKGK.Kontonummer AND BJ.Wirtschaftsjahr = SKGK.Wirtschaftsjahr AND BJ.IDVerein = SKGK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKGGK ON SKGK.IDSachkontengruppen = SKGGK.ID 
                 WHERE BJ.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr + @" AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @" 
                 GROUP BY BJ.IDVerein,BJ.[Aufwand/Erfolg-Konto], SK.Bezeichnung,BJ.Wirtschaftsjahr, SKG.[+/-],BJ.Wirtschaftsjahr,BJ.[Aufwand/Erfolg-Konto],SKGGK.[+/-], SKGK.Bezeichnung, SKGK.Kontonummer
@@ -545,7 +545,7 @@ namespace FIBU_Light
                 FROM Buchungsjournal AS BJ
                 LEFT JOIN Sachkontenstamm AS SK ON BJ.Zahlungsmittelkonto = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'VERMÖGEN'
-                INNER JOIN Sachkontenstamm AS SKGK ON BJ.[Aufwand/Erfolg-Konto] = SKGK.Kontonummer AND BJ.Wirtschaftsjahr = SKGK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SKGK ON BJ.[Aufwand/Erfolg-Konto] = SKGK.Kontonummer AND BJ.Wirtschaftsjahr = SKGK.Wirtschaftsjahr AND BJ.IDVerein = SKGK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKGGK ON SKGK.IDSachkontengruppen = SKGGK.ID 
                 WHERE BJ.Wirtschaftsjahr = " + (((MainForm)AusgangsForm).Wirtschaftjahr - 1) + @" AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @" 
                 GROUP BY BJ.IDVerein,BJ.Zahlungsmittelkonto, SK.Bezeichnung,BJ.Wirtschaftsjahr, SKG.[+/-],BJ.Wirtschaftsjahr,BJ.[Aufwand/Erfolg-Konto],SKGGK.[+/-], SKGK.Bezeichnung, SKGK.Kontonummer,SKGGK.Bezeichnung
@@ -562,7 +562,7 @@ namespace FIBU_Light
                 FROM Buchungsjournal AS BJ
                 LEFT JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'VERMÖGEN'
-                INNER JOIN Sachkontenstamm AS SKGK ON BJ.[Aufwand/Erfolg-Konto] = SKGK.Kontonummer AND BJ.Wirtschaftsjahr = SKGK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SKGK ON BJ.[Aufwand/Erfolg-Konto] = SKGK.Kontonummer AND BJ.Wirtschaftsjahr = SKGK.Wirtschaftsjahr AND BJ.IDVerein = SKGK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKGGK ON SKGK.IDSachkontengruppen = SKGGK.ID 
                 WHERE BJ.Wirtschaftsjahr = " + (((MainForm)AusgangsForm).Wirtschaftjahr - 1) + @" AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @" 
                 GROUP BY BJ.IDVerein,BJ.[Aufwand/Erfolg-Konto], SK.Bezeichnung,BJ.Wirtschaftsjahr, SKG.[+/-],BJ.Wirtschaftsjahr,BJ.[Aufwand/Erfolg-Konto],SKGGK.[+/-], SKGK.Bezeichnung, SKGK.Kontonummer
@@ -584,7 +584,7 @@ namespace FIBU_Light
                 FROM Buchungsjournal AS BJ
                 LEFT JOIN Sachkontenstamm AS SK ON BJ.Zahlungsmittelkonto = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'VERMÖGEN'
-                INNER JOIN Sachkontenstamm AS SKGK ON BJ.[Aufwand/Erfolg-Konto] = SKGK.Kontonummer AND BJ.Wirtschaftsjahr = SKGK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SKGK ON BJ.[Aufwand/Erfolg-Konto] = SKGK.Kontonummer AND BJ.Wirtschaftsjahr = SKGK.Wirtschaftsjahr AND BJ.IDVerein = SKGK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKGGK ON SKGK.IDSachkontengruppen = SKGGK.ID 
                 WHERE BJ.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr + @" AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @" AND BJ.Periode = " + comboBoxPeriode.SelectedValue + @"
                 GROUP BY BJ.IDVerein,BJ.Zahlungsmittelkonto, SK.Bezeichnung,BJ.Wirtschaftsjahr, SKG.[+/-],BJ.Wirtschaftsjahr,BJ.[Aufwand/Erfolg-Konto],SKGGK.[+/-], SKGK.Bezeichnung, SKGK.Kontonummer ,SKGGK.Bezeichnung
@@ -605,7 +605,7 @@ namespace FIBU_Light
                 FROM Buchungsjournal AS BJ
                 LEFT JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'VERMÖGEN'
-                INNER JOIN Sachkontenstamm AS SKGK ON BJ.[Aufwand/Erfolg-Konto] = SKGK.Kontonummer AND BJ.Wirtschaftsjahr = SKGK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SKGK ON BJ.[Aufwand/Erfolg-Konto] = SKGK.Kontonummer AND BJ.Wirtschaftsjahr = SKGK.Wirtschaftsjahr AND BJ.IDVerein = SKGK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKGGK ON SKGK.IDSachkontengruppen = SKGGK.ID 
                 WHERE BJ.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr + @" AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @" AND BJ.Periode = " + comboBoxPeriode.SelectedValue + @"
                 GROUP BY BJ.IDVerein,BJ.[Aufwand/Erfolg-Konto], SK.Bezeichnung,BJ.Wirtschaftsjahr, SKG.[+/-],BJ.Wirtschaftsjahr,BJ.[Aufwand/Erfolg-Konto],SKGGK.[+/-], SKGK.Bezeichnung, SKGK.Kontonummer 
@@ -643,19 +643,19 @@ namespace FIBU_Light
                 FROM Buchungsjournal AS BJ
                 LEFT JOIN (
                 SELECT SK.Kontonummer, SK.Bezeichnung,(CASE WHEN SUM(Betrag) IS NULL THEN 0 ELSE SUM(Betrag) END) AS Betrag FROM Buchungsjournal AS BJ
-                INNER JOIN Sachkontenstamm AS SK ON BJ.[Zahlungsmittelkonto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SK ON BJ.[Zahlungsmittelkonto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'FORDERUNGEN'
                 WHERE BJ.Wirtschaftsjahr = " + (((MainForm)AusgangsForm).Wirtschaftjahr - 1) + @" AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @" GROUP BY SK.Kontonummer, SK.Bezeichnung
                 ) AS BJVJ ON BJ.[Zahlungsmittelkonto] = BJVJ.Kontonummer
 				LEFT JOIN (
                 SELECT SK.Kontonummer, SK.Bezeichnung,(CASE WHEN SUM(Betrag) IS NULL THEN 0 ELSE SUM(Betrag) END) AS Betrag FROM Buchungsjournal AS BJ
-                INNER JOIN Sachkontenstamm AS SK ON BJ.[Zahlungsmittelkonto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SK ON BJ.[Zahlungsmittelkonto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'FORDERUNGEN'
                 WHERE BJ.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr + @"  AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @" 
                 AND BJ.Periode = " + comboBoxPeriode.SelectedValue + @" GROUP BY SK.Kontonummer, SK.Bezeichnung, BJ.Periode
                 ) AS [PeriodenSpalte] ON BJ.[Zahlungsmittelkonto] = PeriodenSpalte.Kontonummer
                 
-                INNER JOIN Sachkontenstamm AS SK ON BJ.[Zahlungsmittelkonto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SK ON BJ.[Zahlungsmittelkonto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'FORDERUNGEN'
                 WHERE BJ.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr + @" AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @"
                 GROUP BY SK.Kontonummer,SK.Bezeichnung,BJVJ.Betrag, PeriodenSpalte.Betrag
@@ -664,18 +664,18 @@ namespace FIBU_Light
 
                 SELECT 'Summe' AS Typ, 'SUMME FORDERUNGEN' AS Sachkontengruppe, 
 				(SELECT (CASE WHEN SUM(Betrag) IS NULL THEN 0 ELSE SUM(Betrag) END) FROM Buchungsjournal AS BJ
-                INNER JOIN Sachkontenstamm AS SK ON BJ.[Zahlungsmittelkonto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SK ON BJ.[Zahlungsmittelkonto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'FORDERUNGEN'
                 WHERE BJ.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr + @" 
                 AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @" AND BJ.Periode = " + comboBoxPeriode.SelectedValue + @") 
                 AS [Saldo " + comboBoxPeriode.Text + " " + ((MainForm)AusgangsForm).Wirtschaftjahr + @"],
                 (CASE WHEN SUM(Betrag) IS NULL THEN 0 ELSE SUM(Betrag) END) AS [Saldo " + ((MainForm)AusgangsForm).Wirtschaftjahr + @"],
                 (SELECT (CASE WHEN SUM(Betrag) IS NULL THEN 0 ELSE SUM(Betrag) END) FROM Buchungsjournal AS BJ
-                INNER JOIN Sachkontenstamm AS SK ON BJ.[Zahlungsmittelkonto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SK ON BJ.[Zahlungsmittelkonto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'FORDERUNGEN'
                 WHERE BJ.Wirtschaftsjahr = " + (((MainForm)AusgangsForm).Wirtschaftjahr - 1) + @" AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @") AS [Saldo " + (((MainForm)AusgangsForm).Wirtschaftjahr - 1) + @"]
                 FROM Buchungsjournal AS BJ
-                INNER JOIN Sachkontenstamm AS SK ON BJ.[Zahlungsmittelkonto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SK ON BJ.[Zahlungsmittelkonto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'FORDERUNGEN'
                 WHERE BJ.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr + @" AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @"
 
@@ -705,19 +705,19 @@ namespace FIBU_Light
                 FROM Buchungsjournal AS BJ
                 LEFT JOIN (
                 SELECT SK.Kontonummer, SK.Bezeichnung,(CASE WHEN SUM(Betrag) IS NULL THEN 0 ELSE SUM(Betrag) END) AS Betrag FROM Buchungsjournal AS BJ
-                INNER JOIN Sachkontenstamm AS SK ON BJ.[Zahlungsmittelkonto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SK ON BJ.[Zahlungsmittelkonto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'VERBINDLICHKEITEN'
                 WHERE BJ.Wirtschaftsjahr = " + (((MainForm)AusgangsForm).Wirtschaftjahr - 1) + @" AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @" GROUP BY SK.Kontonummer, SK.Bezeichnung
                 ) AS BJVJ ON BJ.[Zahlungsmittelkonto] = BJVJ.Kontonummer
 				LEFT JOIN (
                 SELECT SK.Kontonummer, SK.Bezeichnung,(CASE WHEN SUM(Betrag) IS NULL THEN 0 ELSE SUM(Betrag) END) AS Betrag FROM Buchungsjournal AS BJ
-                INNER JOIN Sachkontenstamm AS SK ON BJ.[Zahlungsmittelkonto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SK ON BJ.[Zahlungsmittelkonto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'VERBINDLICHKEITEN'
                 WHERE BJ.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr + @"  AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @" 
                 AND BJ.Periode = " + comboBoxPeriode.SelectedValue + @" GROUP BY SK.Kontonummer, SK.Bezeichnung, BJ.Periode
                 ) AS [PeriodenSpalte] ON BJ.[Zahlungsmittelkonto] = PeriodenSpalte.Kontonummer
                 
-                INNER JOIN Sachkontenstamm AS SK ON BJ.[Zahlungsmittelkonto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SK ON BJ.[Zahlungsmittelkonto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'VERBINDLICHKEITEN'
                 WHERE BJ.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr + @" AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @"
                 GROUP BY SK.Kontonummer,SK.Bezeichnung,BJVJ.Betrag, PeriodenSpalte.Betrag
@@ -726,18 +726,18 @@ namespace FIBU_Light
 
                 SELECT 'Summe' AS Typ, 'SUMME VERBINDLICHKEITEN' AS Sachkontengruppe, 
 				(SELECT (CASE WHEN SUM(Betrag) IS NULL THEN 0 ELSE SUM(Betrag) END) FROM Buchungsjournal AS BJ
-                INNER JOIN Sachkontenstamm AS SK ON BJ.[Zahlungsmittelkonto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SK ON BJ.[Zahlungsmittelkonto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'VERBINDLICHKEITEN'
                 WHERE BJ.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr + @" 
                 AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @" AND BJ.Periode = " + comboBoxPeriode.SelectedValue + @") 
                 AS [Saldo " + comboBoxPeriode.Text + " " + ((MainForm)AusgangsForm).Wirtschaftjahr + @"],
                 (CASE WHEN SUM(Betrag) IS NULL THEN 0 ELSE SUM(Betrag) END) AS [Saldo " + ((MainForm)AusgangsForm).Wirtschaftjahr + @"],
                 (SELECT (CASE WHEN SUM(Betrag) IS NULL THEN 0 ELSE SUM(Betrag) END) FROM Buchungsjournal AS BJ
-                INNER JOIN Sachkontenstamm AS SK ON BJ.[Zahlungsmittelkonto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SK ON BJ.[Zahlungsmittelkonto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'VERBINDLICHKEITEN'
                 WHERE BJ.Wirtschaftsjahr = " + (((MainForm)AusgangsForm).Wirtschaftjahr - 1) + @" AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @") AS [Saldo " + (((MainForm)AusgangsForm).Wirtschaftjahr - 1) + @"]
                 FROM Buchungsjournal AS BJ
-                INNER JOIN Sachkontenstamm AS SK ON BJ.[Zahlungsmittelkonto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SK ON BJ.[Zahlungsmittelkonto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'VERBINDLICHKEITEN'
                 WHERE BJ.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr + @" AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @"
 
@@ -779,7 +779,7 @@ namespace FIBU_Light
                 FROM Buchungsjournal AS BJ
                 LEFT JOIN Sachkontenstamm AS SK ON BJ.Zahlungsmittelkonto = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'VERMÖGEN'
-                INNER JOIN Sachkontenstamm AS SKGK ON BJ.[Aufwand/Erfolg-Konto] = SKGK.Kontonummer AND BJ.Wirtschaftsjahr = SKGK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SKGK ON BJ.[Aufwand/Erfolg-Konto] = SKGK.Kontonummer AND BJ.Wirtschaftsjahr = SKGK.Wirtschaftsjahr AND BJ.IDVerein = SKGK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKGGK ON SKGK.IDSachkontengruppen = SKGGK.ID 
                 WHERE BJ.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr + @" AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @" 
                 GROUP BY BJ.IDVerein,BJ.Zahlungsmittelkonto, SK.Bezeichnung,BJ.Wirtschaftsjahr, SKG.[+/-],BJ.Wirtschaftsjahr,BJ.[Aufwand/Erfolg-Konto],SKGGK.[+/-], SKGK.Bezeichnung, SKGK.Kontonummer,SKGGK.Bezeichnung
@@ -795,7 +795,7 @@ namespace FIBU_Light
                 FROM Buchungsjournal AS BJ
                 LEFT JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'VERMÖGEN'
-                INNER JOIN Sachkontenstamm AS SKGK ON BJ.[Aufwand/Erfolg-Konto] = SKGK.Kontonummer AND BJ.Wirtschaftsjahr = SKGK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SKGK ON BJ.[Aufwand/Erfolg-Konto] = SKGK.Kontonummer AND BJ.Wirtschaftsjahr = SKGK.Wirtschaftsjahr AND BJ.IDVerein = SKGK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKGGK ON SKGK.IDSachkontengruppen = SKGGK.ID 
                 WHERE BJ.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr + @" AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @" 
                 GROUP BY BJ.IDVerein,BJ.[Aufwand/Erfolg-Konto], SK.Bezeichnung,BJ.Wirtschaftsjahr, SKG.[+/-],BJ.Wirtschaftsjahr,BJ.[Aufwand/Erfolg-Konto],SKGGK.[+/-], SKGK.Bezeichnung, SKGK.Kontonummer
@@ -815,7 +815,7 @@ namespace FIBU_Light
                 FROM Buchungsjournal AS BJ
                 LEFT JOIN Sachkontenstamm AS SK ON BJ.Zahlungsmittelkonto = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'VERMÖGEN'
-                INNER JOIN Sachkontenstamm AS SKGK ON BJ.[Aufwand/Erfolg-Konto] = SKGK.Kontonummer AND BJ.Wirtschaftsjahr = SKGK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SKGK ON BJ.[Aufwand/Erfolg-Konto] = SKGK.Kontonummer AND BJ.Wirtschaftsjahr = SKGK.Wirtschaftsjahr AND BJ.IDVerein = SKGK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKGGK ON SKGK.IDSachkontengruppen = SKGGK.ID 
                 WHERE BJ.Wirtschaftsjahr = " + (((MainForm)AusgangsForm).Wirtschaftjahr - 1) + @" AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @" 
                 GROUP BY BJ.IDVerein,BJ.Zahlungsmittelkonto, SK.Bezeichnung,BJ.Wirtschaftsjahr, SKG.[+/-],BJ.Wirtschaftsjahr,BJ.[Aufwand/Erfolg-Konto],SKGGK.[+/-], SKGK.Bezeichnung, SKGK.Kontonummer,SKGGK.Bezeichnung
@@ -832,7 +832,7 @@ namespace FIBU_Light
                 FROM Buchungsjournal AS BJ
                 LEFT JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'VERMÖGEN'
-                INNER JOIN Sachkontenstamm AS SKGK ON BJ.[Aufwand/Erfolg-Konto] = SKGK.Kontonummer AND BJ.Wirtschaftsjahr = SKGK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SKGK ON BJ.[Aufwand/Erfolg-Konto] = SKGK.Kontonummer AND BJ.Wirtschaftsjahr = SKGK.Wirtschaftsjahr AND BJ.IDVerein = SKGK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKGGK ON SKGK.IDSachkontengruppen = SKGGK.ID 
                 WHERE BJ.Wirtschaftsjahr = " + (((MainForm)AusgangsForm).Wirtschaftjahr - 1) + @" AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @" 
                 GROUP BY BJ.IDVerein,BJ.[Aufwand/Erfolg-Konto], SK.Bezeichnung,BJ.Wirtschaftsjahr, SKG.[+/-],BJ.Wirtschaftsjahr,BJ.[Aufwand/Erfolg-Konto],SKGGK.[+/-], SKGK.Bezeichnung, SKGK.Kontonummer
@@ -854,7 +854,7 @@ namespace FIBU_Light
                 FROM Buchungsjournal AS BJ
                 LEFT JOIN Sachkontenstamm AS SK ON BJ.Zahlungsmittelkonto = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'VERMÖGEN'
-                INNER JOIN Sachkontenstamm AS SKGK ON BJ.[Aufwand/Erfolg-Konto] = SKGK.Kontonummer AND BJ.Wirtschaftsjahr = SKGK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SKGK ON BJ.[Aufwand/Erfolg-Konto] = SKGK.Kontonummer AND BJ.Wirtschaftsjahr = SKGK.Wirtschaftsjahr AND BJ.IDVerein = SKGK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKGGK ON SKGK.IDSachkontengruppen = SKGGK.ID 
                 WHERE BJ.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr + @" AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @" AND BJ.Periode = " + comboBoxPeriode.SelectedValue + @"
                 GROUP BY BJ.IDVerein,BJ.Zahlungsmittelkonto, SK.Bezeichnung,BJ.Wirtschaftsjahr, SKG.[+/-],BJ.Wirtschaftsjahr,BJ.[Aufwand/Erfolg-Konto],SKGGK.[+/-], SKGK.Bezeichnung, SKGK.Kontonummer ,SKGGK.Bezeichnung
@@ -875,7 +875,7 @@ namespace FIBU_Light
                 FROM Buchungsjournal AS BJ
                 LEFT JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'VERMÖGEN'
-                INNER JOIN Sachkontenstamm AS SKGK ON BJ.[Aufwand/Erfolg-Konto] = SKGK.Kontonummer AND BJ.Wirtschaftsjahr = SKGK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SKGK ON BJ.[Aufwand/Erfolg-Konto] = SKGK.Kontonummer AND BJ.Wirtschaftsjahr = SKGK.Wirtschaftsjahr AND BJ.IDVerein = SKGK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKGGK ON SKGK.IDSachkontengruppen = SKGGK.ID 
                 WHERE BJ.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr + @" AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @" AND BJ.Periode = " + comboBoxPeriode.SelectedValue + @"
                 GROUP BY BJ.IDVerein,BJ.[Aufwand/Erfolg-Konto], SK.Bezeichnung,BJ.Wirtschaftsjahr, SKG.[+/-],BJ.Wirtschaftsjahr,BJ.[Aufwand/Erfolg-Konto],SKGGK.[+/-], SKGK.Bezeichnung, SKGK.Kontonummer 
@@ -899,18 +899,18 @@ namespace FIBU_Light
                 --#################### Forderungen Summe  ################################################################################################
                 SELECT 'Summe' AS Typ, 'SUMME FORDERUNGEN (+)' AS Sachkontengruppe,
 				(SELECT (CASE WHEN SUM(Betrag) IS NULL THEN 0 ELSE SUM(Betrag) END) FROM Buchungsjournal AS BJ
-                INNER JOIN Sachkontenstamm AS SK ON BJ.[Zahlungsmittelkonto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SK ON BJ.[Zahlungsmittelkonto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'FORDERUNGEN'
                 WHERE BJ.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr + @" 
                 AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @" AND BJ.Periode = " + comboBoxPeriode.SelectedValue + @") 
                 AS [Saldo " + comboBoxPeriode.Text + " " + ((MainForm)AusgangsForm).Wirtschaftjahr + @"],
                 (CASE WHEN SUM(Betrag) IS NULL THEN 0 ELSE SUM(Betrag) END) AS [Saldo " + ((MainForm)AusgangsForm).Wirtschaftjahr + @"],
                 (SELECT (CASE WHEN SUM(Betrag) IS NULL THEN 0 ELSE SUM(Betrag) END) FROM Buchungsjournal AS BJ
-                INNER JOIN Sachkontenstamm AS SK ON BJ.[Zahlungsmittelkonto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SK ON BJ.[Zahlungsmittelkonto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'FORDERUNGEN'
                 WHERE BJ.Wirtschaftsjahr = " + (((MainForm)AusgangsForm).Wirtschaftjahr - 1) + @" AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @") AS [Saldo " + (((MainForm)AusgangsForm).Wirtschaftjahr - 1) + @"]
                 FROM Buchungsjournal AS BJ
-                INNER JOIN Sachkontenstamm AS SK ON BJ.[Zahlungsmittelkonto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SK ON BJ.[Zahlungsmittelkonto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'FORDERUNGEN'
                 WHERE BJ.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr + @" AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @"
 
@@ -927,18 +927,18 @@ namespace FIBU_Light
                 --#################### Verbindlichkeiten Summe  ################################################################################################
                 SELECT 'Summe' AS Typ, 'SUMME VERBINDLICHKEITEN (-)' AS Sachkontengruppe,
 				(SELECT (CASE WHEN SUM(Betrag) IS NULL THEN 0 ELSE SUM(Betrag) END) FROM Buchungsjournal AS BJ
-                INNER JOIN Sachkontenstamm AS SK ON BJ.[Zahlungsmittelkonto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SK ON BJ.[Zahlungsmittelkonto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'VERBINDLICHKEITEN'
                 WHERE BJ.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr + @" 
                 AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @" AND BJ.Periode = " + comboBoxPeriode.SelectedValue + @") 
                 AS [Saldo " + comboBoxPeriode.Text + " " + ((MainForm)AusgangsForm).Wirtschaftjahr + @"],
                 (CASE WHEN SUM(Betrag) IS NULL THEN 0 ELSE SUM(Betrag) END) AS [Saldo " + ((MainForm)AusgangsForm).Wirtschaftjahr + @"],
                 (SELECT (CASE WHEN SUM(Betrag) IS NULL THEN 0 ELSE SUM(Betrag) END) FROM Buchungsjournal AS BJ
-                INNER JOIN Sachkontenstamm AS SK ON BJ.[Zahlungsmittelkonto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SK ON BJ.[Zahlungsmittelkonto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'VERBINDLICHKEITEN'
                 WHERE BJ.Wirtschaftsjahr = " + (((MainForm)AusgangsForm).Wirtschaftjahr - 1) + @" AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @") AS [Saldo " + (((MainForm)AusgangsForm).Wirtschaftjahr - 1) + @"]
                 FROM Buchungsjournal AS BJ
-                INNER JOIN Sachkontenstamm AS SK ON BJ.[Zahlungsmittelkonto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SK ON BJ.[Zahlungsmittelkonto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'VERBINDLICHKEITEN'
                 WHERE BJ.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr + @" AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @"
 
@@ -992,7 +992,7 @@ namespace FIBU_Light
                 FROM Buchungsjournal AS BJ
                 LEFT JOIN Sachkontenstamm AS SK ON BJ.Zahlungsmittelkonto = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'VERMÖGEN'
-                INNER JOIN Sachkontenstamm AS SKGK ON BJ.[Aufwand/Erfolg-Konto] = SKGK.Kontonummer AND BJ.Wirtschaftsjahr = SKGK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SKGK ON BJ.[Aufwand/Erfolg-Konto] = SKGK.Kontonummer AND BJ.Wirtschaftsjahr = SKGK.Wirtschaftsjahr AND BJ.IDVerein = SKGK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKGGK ON SKGK.IDSachkontengruppen = SKGGK.ID 
                 WHERE BJ.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr + @" AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @" 
                 GROUP BY BJ.IDVerein,BJ.Zahlungsmittelkonto, SK.Bezeichnung,BJ.Wirtschaftsjahr, SKG.[+/-],BJ.Wirtschaftsjahr,BJ.[Aufwand/Erfolg-Konto],SKGGK.[+/-], SKGK.Bezeichnung, SKGK.Kontonummer,SKGGK.Bezeichnung
@@ -1008,7 +1008,7 @@ namespace FIBU_Light
                 FROM Buchungsjournal AS BJ
                 LEFT JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'VERMÖGEN'
-                INNER JOIN Sachkontenstamm AS SKGK ON BJ.[Aufwand/Erfolg-Konto] = SKGK.Kontonummer AND BJ.Wirtschaftsjahr = SKGK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SKGK ON BJ.[Aufwand/Erfolg-Konto] = SKGK.Kontonummer AND BJ.Wirtschaftsjahr = SKGK.Wirtschaftsjahr AND BJ.IDVerein = SKGK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKGGK ON SKGK.IDSachkontengruppen = SKGGK.ID 
                 WHERE BJ.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr + @" AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @" 
                 GROUP BY BJ.IDVerein,BJ.[Aufwand/Erfolg-Konto], SK.Bezeichnung,BJ.Wirtschaftsjahr, SKG.[+/-],BJ.Wirtschaftsjahr,BJ.[Aufwand/Erfolg-Konto],SKGGK.[+/-], SKGK.Bezeichnung, SKGK.Kontonummer
@@ -1028,7 +1028,7 @@ namespace FIBU_Light
                 FROM Buchungsjournal AS BJ
                 LEFT JOIN Sachkontenstamm AS SK ON BJ.Zahlungsmittelkonto = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'VERMÖGEN'
-                INNER JOIN Sachkontenstamm AS SKGK ON BJ.[Aufwand/Erfolg-Konto] = SKGK.Kontonummer AND BJ.Wirtschaftsjahr = SKGK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SKGK ON BJ.[Aufwand/Erfolg-Konto] = SKGK.Kontonummer AND BJ.Wirtschaftsjahr = SKGK.Wirtschaftsjahr AND BJ.IDVerein = SKGK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKGGK ON SKGK.IDSachkontengruppen = SKGGK.ID 
                 WHERE BJ.Wirtschaftsjahr = " + (((MainForm)AusgangsForm).Wirtschaftjahr - 1) + @" AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @" 
                 GROUP BY BJ.IDVerein,BJ.Zahlungsmittelkonto, SK.Bezeichnung,BJ.Wirtschaftsjahr, SKG.[+/-],BJ.Wirtschaftsjahr,BJ.[Aufwand/Erfolg-Konto],SKGGK.[+/-], SKGK.Bezeichnung, SKGK.Kontonummer,SKGGK.Bezeichnung
@@ -1045,7 +1045,7 @@ namespace FIBU_Light
                 FROM Buchungsjournal AS BJ
                 LEFT JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'VERMÖGEN'
-                INNER JOIN Sachkontenstamm AS SKGK ON BJ.[Aufwand/Erfolg-Konto] = SKGK.Kontonummer AND BJ.Wirtschaftsjahr = SKGK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SKGK ON BJ.[Aufwand/Erfolg-Konto] = SKGK.Kontonummer AND BJ.Wirtschaftsjahr = SKGK.Wirtschaftsjahr AND BJ.IDVerein = SKGK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKGGK ON SKGK.IDSachkontengruppen = SKGGK.ID 
                 WHERE BJ.Wirtschaftsjahr = " + (((MainForm)AusgangsForm).Wirtschaftjahr - 1) + @" AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @" 
                 GROUP BY BJ.IDVerein,BJ.[Aufwand/Erfolg-Konto], SK.Bezeichnung,BJ.Wirtschaftsjahr, SKG.[+/-],BJ.Wirtschaftsjahr,BJ.[Aufwand/Erfolg-Konto],SKGGK.[+/-], SKGK.Bezeichnung, SKGK.Kontonummer
@@ -1067,7 +1067,7 @@ namespace FIBU_Light
                 FROM Buchungsjournal AS BJ
                 LEFT JOIN Sachkontenstamm AS SK ON BJ.Zahlungsmittelkonto = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'VERMÖGEN'
-                INNER JOIN Sachkontenstamm AS SKGK ON BJ.[Aufwand/Erfolg-Konto] = SKGK.Kontonummer AND BJ.Wirtschaftsjahr = SKGK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SKGK ON BJ.[Aufwand/Erfolg-Konto] = SKGK.Kontonummer AND BJ.Wirtschaftsjahr = SKGK.Wirtschaftsjahr AND BJ.IDVerein = SKGK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKGGK ON SKGK.IDSachkontengruppen = SKGGK.ID 
                 WHERE BJ.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr + @" AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @" AND BJ.Periode = " + comboBoxPeriode.SelectedValue + @"
                 GROUP BY BJ.IDVerein,BJ.Zahlungsmittelkonto, SK.Bezeichnung,BJ.Wirtschaftsjahr, SKG.[+/-],BJ.Wirtschaftsjahr,BJ.[Aufwand/Erfolg-Konto],SKGGK.[+/-], SKGK.Bezeichnung, SKGK.Kontonummer ,SKGGK.Bezeichnung
@@ -1088,7 +1088,7 @@ namespace FIBU_Light
                 FROM Buchungsjournal AS BJ
                 LEFT JOIN Sachkontenstamm AS SK ON BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'VERMÖGEN'
-                INNER JOIN Sachkontenstamm AS SKGK ON BJ.[Aufwand/Erfolg-Konto] = SKGK.Kontonummer AND BJ.Wirtschaftsjahr = SKGK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SKGK ON BJ.[Aufwand/Erfolg-Konto] = SKGK.Kontonummer AND BJ.Wirtschaftsjahr = SKGK.Wirtschaftsjahr AND BJ.IDVerein = SKGK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKGGK ON SKGK.IDSachkontengruppen = SKGGK.ID 
                 WHERE BJ.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr + @" AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @" AND BJ.Periode = " + comboBoxPeriode.SelectedValue + @"
                 GROUP BY BJ.IDVerein,BJ.[Aufwand/Erfolg-Konto], SK.Bezeichnung,BJ.Wirtschaftsjahr, SKG.[+/-],BJ.Wirtschaftsjahr,BJ.[Aufwand/Erfolg-Konto],SKGGK.[+/-], SKGK.Bezeichnung, SKGK.Kontonummer 
@@ -1101,18 +1101,18 @@ namespace FIBU_Light
                 (
                 SELECT 'SUMME FORDERUNGEN (+)' AS Sachkontengruppe,
 				(SELECT (CASE WHEN SUM(Betrag) IS NULL THEN 0 ELSE SUM(Betrag) END) FROM Buchungsjournal AS BJ
-                INNER JOIN Sachkontenstamm AS SK ON BJ.[Zahlungsmittelkonto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SK ON BJ.[Zahlungsmittelkonto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'FORDERUNGEN'
                 WHERE BJ.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr + @" 
                 AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @" AND BJ.Periode = " + comboBoxPeriode.SelectedValue + @") 
                 AS [Saldo " + comboBoxPeriode.Text + " " + ((MainForm)AusgangsForm).Wirtschaftjahr + @"],
                 (CASE WHEN SUM(Betrag) IS NULL THEN 0 ELSE SUM(Betrag) END) AS [Saldo " + ((MainForm)AusgangsForm).Wirtschaftjahr + @"],
                 (SELECT (CASE WHEN SUM(Betrag) IS NULL THEN 0 ELSE SUM(Betrag) END) FROM Buchungsjournal AS BJ
-                INNER JOIN Sachkontenstamm AS SK ON BJ.[Zahlungsmittelkonto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SK ON BJ.[Zahlungsmittelkonto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'FORDERUNGEN'
                 WHERE BJ.Wirtschaftsjahr = " + (((MainForm)AusgangsForm).Wirtschaftjahr - 1) + @" AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @") AS [Saldo " + (((MainForm)AusgangsForm).Wirtschaftjahr - 1) + @"]
                 FROM Buchungsjournal AS BJ
-                INNER JOIN Sachkontenstamm AS SK ON BJ.[Zahlungsmittelkonto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SK ON BJ.[Zahlungsmittelkonto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'FORDERUNGEN'
                 WHERE BJ.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr + @" AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @"
                 ) AS Forderungen
@@ -1121,18 +1121,18 @@ namespace FIBU_Light
                 (
                 SELECT 'SUMME VERBINDLICHKEITEN (-)' AS Sachkontengruppe,
 				(SELECT (CASE WHEN SUM(Betrag) IS NULL THEN 0 ELSE SUM(Betrag) END) FROM Buchungsjournal AS BJ
-                INNER JOIN Sachkontenstamm AS SK ON BJ.[Zahlungsmittelkonto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SK ON BJ.[Zahlungsmittelkonto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'VERBINDLICHKEITEN'
                 WHERE BJ.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr + @" 
                 AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @" AND BJ.Periode = " + comboBoxPeriode.SelectedValue + @") 
                 AS [Saldo " + comboBoxPeriode.Text + " " + ((MainForm)AusgangsForm).Wirtschaftjahr + @"],
                 (CASE WHEN SUM(Betrag) IS NULL THEN 0 ELSE SUM(Betrag) END) AS [Saldo " + ((MainForm)AusgangsForm).Wirtschaftjahr + @"],
                 (SELECT (CASE WHEN SUM(Betrag) IS NULL THEN 0 ELSE SUM(Betrag) END) FROM Buchungsjournal AS BJ
-                INNER JOIN Sachkontenstamm AS SK ON BJ.[Zahlungsmittelkonto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SK ON BJ.[Zahlungsmittelkonto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'VERBINDLICHKEITEN'
                 WHERE BJ.Wirtschaftsjahr = " + (((MainForm)AusgangsForm).Wirtschaftjahr - 1) + @" AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @") AS [Saldo " + (((MainForm)AusgangsForm).Wirtschaftjahr - 1) + @"]
                 FROM Buchungsjournal AS BJ
-                INNER JOIN Sachkontenstamm AS SK ON BJ.[Zahlungsmittelkonto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr
+                INNER JOIN Sachkontenstamm AS SK ON BJ.[Zahlungsmittelkonto] = SK.Kontonummer AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                 INNER JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'VERBINDLICHKEITEN'
                 WHERE BJ.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr + @" AND BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @"
                 ) AS Verbindlichkeiten

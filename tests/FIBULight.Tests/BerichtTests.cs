@@ -220,6 +220,12 @@ namespace FIBULight.Tests
                 + "('2025-08-01', 8, N'2700', N'4100', 20, N'V3', N'Spende Vorjahr', 1, 2025, {0}), ('2025-09-01', 9, N'2000', N'4000', 40, N'V4', N'Beitrag offen', 1, 2025, {0}), "
                 + "('2025-10-01', 10, N'3000', N'7000', 30, N'V5', N'Miete offen', 1, 2025, {0}), ('2026-03-20', 3, N'2000', N'4000', 60, N'B7', N'Beitrag offen', 1, 2026, {0}), "
                 + "('2026-03-25', 3, N'3000', N'7000', 25, N'B8', N'Miete offen', 1, 2026, {0})", Vereinsdaten.Kassier));
+            // a second club with accounts of the same numbers in both years, and a booking of its own
+            Sql("INSERT INTO Vereinsstamm (Kurzbezeichnung, inaktiv, IDBenutzer, IDKontrolleur, Vorsitzender, Wirtschaftsjahr) VALUES (N'Sportverein', 0, " + Vereinsdaten.Fremder + ", " + Vereinsdaten.Fremder + ", N'Otto Obmann', 2026)");
+            Sql("INSERT INTO Sachkontenstamm (Kontonummer, Bezeichnung, inaktiv, IDSachkontengruppen, Zahlungsmittelkonto, IDVerein, Wirtschaftsjahr) "
+                + "SELECT Kontonummer, Bezeichnung, inaktiv, IDSachkontengruppen, Zahlungsmittelkonto, 2, Wirtschaftsjahr FROM Sachkontenstamm");
+            Sql("INSERT INTO Buchungsjournal (Datum, Periode, Zahlungsmittelkonto, [Aufwand/Erfolg-Konto], Betrag, Belegnummer, Buchungstext, IDVerein, Wirtschaftsjahr, IDBenutzer) VALUES "
+                + "('2026-03-15', 3, N'2700', N'4000', 500, N'S1', N'Beitrag Sportverein', 2, 2026, " + Vereinsdaten.Fremder + ")");
             Sql("UPDATE Periodensperre SET Abgeschlossen = 1, Freigabe = 1 WHERE Periode = 3");
             Sql("UPDATE Periodensperre SET Abgeschlossen = 1 WHERE Periode = 2");
             var bilder = typeof(FIBU_Light.Properties.Resources).GetField("resourceMan", BindingFlags.NonPublic | BindingFlags.Static);
