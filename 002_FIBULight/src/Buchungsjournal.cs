@@ -195,8 +195,8 @@ namespace FIBU_Light
                                 Belegnummer, 
                                 Buchungstext
                                 FROM         Buchungsjournal
-								LEFT JOIN Sachkontenstamm AS SKZ ON Buchungsjournal.Zahlungsmittelkonto = SKZ.Kontonummer AND Buchungsjournal.Wirtschaftsjahr = SKZ.Wirtschaftsjahr
-								LEFT JOIN Sachkontenstamm AS SKG ON Buchungsjournal.[Aufwand/Erfolg-Konto] = SKG.Kontonummer AND Buchungsjournal.Wirtschaftsjahr = SKG.Wirtschaftsjahr
+								LEFT JOIN Sachkontenstamm AS SKZ ON Buchungsjournal.Zahlungsmittelkonto = SKZ.Kontonummer AND Buchungsjournal.Wirtschaftsjahr = SKZ.Wirtschaftsjahr AND Buchungsjournal.IDVerein = SKZ.IDVerein
+								LEFT JOIN Sachkontenstamm AS SKG ON Buchungsjournal.[Aufwand/Erfolg-Konto] = SKG.Kontonummer AND Buchungsjournal.Wirtschaftsjahr = SKG.Wirtschaftsjahr AND Buchungsjournal.IDVerein = SKG.IDVerein
                                 WHERE Periode = " + row["Periode"].ToString() + @" AND  Buchungsjournal.IDVerein = " + ((MainForm)AusgangsForm).IDVerein
                                         + @" AND Buchungsjournal.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr + @"
 

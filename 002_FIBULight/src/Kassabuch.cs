@@ -253,12 +253,12 @@ namespace FIBU_Light
                                 FROM Buchungsjournal AS BJ
                                 LEFT JOIN Sachkontenstamm AS SK ON (BJ.Zahlungsmittelkonto = SK.Kontonummer OR BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer) AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                                 LEFT JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'VERMÖGEN'
-                                LEFT JOIN Sachkontenstamm AS SKGK ON BJ.[Aufwand/Erfolg-Konto] = SKGK.Kontonummer AND BJ.Wirtschaftsjahr = SKGK.Wirtschaftsjahr
+                                LEFT JOIN Sachkontenstamm AS SKGK ON BJ.[Aufwand/Erfolg-Konto] = SKGK.Kontonummer AND BJ.Wirtschaftsjahr = SKGK.Wirtschaftsjahr AND BJ.IDVerein = SKGK.IDVerein
                                 LEFT JOIN Sachkontengruppenstamm AS SKGGK ON SKGK.IDSachkontengruppen = SKGGK.ID 
                                 WHERE BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein.ToString() + @" AND BJ.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr.ToString() + @" AND BJ.Periode = " + row["Periode"].ToString() + @"
 								AND SK.Kontonummer = '" + kontonummer + @"'								
 				                ) AS Einnahmen ON SK.Kontonummer = Einnahmen.Zahlungsmittelkonto 
-                                WHERE SK.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr.ToString() + @"	
+                                WHERE SK.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr.ToString() + @" AND SK.IDVerein = " + ((MainForm)AusgangsForm).IDVerein.ToString() + @"	
 
 				                UNION ALL
 				
@@ -304,12 +304,12 @@ namespace FIBU_Light
                                 FROM Buchungsjournal AS BJ
                                 LEFT JOIN Sachkontenstamm AS SK ON (BJ.Zahlungsmittelkonto = SK.Kontonummer OR BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer) AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                                 LEFT JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'VERMÖGEN'
-                                LEFT JOIN Sachkontenstamm AS SKGK ON BJ.[Aufwand/Erfolg-Konto] = SKGK.Kontonummer AND BJ.Wirtschaftsjahr = SKGK.Wirtschaftsjahr
+                                LEFT JOIN Sachkontenstamm AS SKGK ON BJ.[Aufwand/Erfolg-Konto] = SKGK.Kontonummer AND BJ.Wirtschaftsjahr = SKGK.Wirtschaftsjahr AND BJ.IDVerein = SKGK.IDVerein
                                 LEFT JOIN Sachkontengruppenstamm AS SKGGK ON SKGK.IDSachkontengruppen = SKGGK.ID 
                                 WHERE BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein.ToString() + @" AND BJ.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr.ToString() + @" AND BJ.Periode = " + row["Periode"].ToString() + @"
 								AND SK.Kontonummer = '" + kontonummer + @"' 										
 				                ) AS Einnahmen ON SK.Kontonummer = Einnahmen.Zahlungsmittelkonto
-                                WHERE SK.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr.ToString() + @"	 
+                                WHERE SK.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr.ToString() + @" AND SK.IDVerein = " + ((MainForm)AusgangsForm).IDVerein.ToString() + @"	 
                                 GROUP BY SK.Wirtschaftsjahr, SK.Kontonummer) AS Gesamtsumme
 
                                 UNION ALL
@@ -380,12 +380,12 @@ namespace FIBU_Light
                         FROM Buchungsjournal AS BJ
                         LEFT JOIN Sachkontenstamm AS SK ON (BJ.Zahlungsmittelkonto = SK.Kontonummer OR BJ.[Aufwand/Erfolg-Konto] = SK.Kontonummer) AND BJ.Wirtschaftsjahr = SK.Wirtschaftsjahr AND BJ.IDVerein = SK.IDVerein
                         LEFT JOIN Sachkontengruppenstamm AS SKG ON SK.IDSachkontengruppen = SKG.ID AND SKG.Bezeichnung = 'VERMÖGEN'
-                        LEFT JOIN Sachkontenstamm AS SKGK ON BJ.[Aufwand/Erfolg-Konto] = SKGK.Kontonummer AND BJ.Wirtschaftsjahr = SKGK.Wirtschaftsjahr
+                        LEFT JOIN Sachkontenstamm AS SKGK ON BJ.[Aufwand/Erfolg-Konto] = SKGK.Kontonummer AND BJ.Wirtschaftsjahr = SKGK.Wirtschaftsjahr AND BJ.IDVerein = SKGK.IDVerein
                         LEFT JOIN Sachkontengruppenstamm AS SKGGK ON SKGK.IDSachkontengruppen = SKGGK.ID 
                         WHERE BJ.IDVerein = " + ((MainForm)AusgangsForm).IDVerein.ToString() + @" AND BJ.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr.ToString() + @" 
 						AND SK.Kontonummer = '" + kontonummer + @"' 										
 				        ) AS Einnahmen ON SK.Kontonummer = Einnahmen.Zahlungsmittelkonto 
-                        WHERE SK.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr.ToString() + @"	
+                        WHERE SK.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr.ToString() + @" AND SK.IDVerein = " + ((MainForm)AusgangsForm).IDVerein.ToString() + @"	
                         GROUP BY SK.Wirtschaftsjahr, SK.Kontonummer) AS Gesamtsumme
 
 

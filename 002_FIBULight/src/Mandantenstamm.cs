@@ -305,7 +305,7 @@ namespace FIBU_Light
                         int mandantenfarbe = Convert.ToInt32(buttonMandantenfarbe.BackColor.ToArgb());
                         new pelraVik_Abfrage().prüfen_ausführen(
                                  
-                                    "UPDATE bsrMandantenstamm SET Mandantenfarbe = " + mandantenfarbe + " WHERE ID = " + MandantenID ?? "",
+                                    "UPDATE bsrMandantenstamm SET Mandantenfarbe = " + mandantenfarbe + " WHERE Mandantennummer = N'" + SqlText(TextBoxMandantennummer.Text) + "' AND mesoyear = " + pMesoYear ?? "",
                                                 verString,
                                                    AktuellerBenutzername);
 

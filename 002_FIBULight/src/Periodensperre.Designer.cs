@@ -133,7 +133,7 @@ namespace FIBU_Light
             this.dataGridViewKOREPeriodensperre.RowHeadersVisible = false;
             this.dataGridViewKOREPeriodensperre.Size = new System.Drawing.Size(352, 345);
             this.dataGridViewKOREPeriodensperre.TabIndex = 72;
-            this.dataGridViewKOREPeriodensperre.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewKOREPeriodensperre_CellClick);
+            this.dataGridViewKOREPeriodensperre.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewKOREPeriodensperre_CellContentClick);
             this.dataGridViewKOREPeriodensperre.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewKOREPeriodensperre_CellEndEdit);
             // 
             // Periodensperre

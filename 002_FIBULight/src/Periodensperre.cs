@@ -205,27 +205,29 @@ namespace FIBU_Light
         {
         }
 
-        private void dataGridViewKOREPeriodensperre_CellClick(object sender, DataGridViewCellEventArgs e)
+        private void dataGridViewKOREPeriodensperre_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
             try
             {
-                // CellClick also fires for the header row with RowIndex -1, so that row is
-                // skipped. The ReadOnly check enforces the role-based edit rights set in
-                // Periodensperre_Shown, so a click on a locked column never reaches the database.
+                // CellContentClick comes only for a click on the box itself (or the space key),
+                // and header cells with RowIndex -1 are skipped. The ReadOnly check enforces the
+                // role-based edit rights set in Periodensperre_Shown, so a click on a locked column
+                // never reaches the database.
                 if (e.RowIndex >= 0 && !this.dataGridViewKOREPeriodensperre.CurrentCell.ReadOnly)
                 {
-                    // The value to store is the inverse of what the cell shows now: a checked cell
-                    // writes 0 and an unchecked cell writes 1. The load query maps NULL to 0, so
-                    // the cell always holds a bit.
+                    // The box has already toggled when this event comes, so the value to store is
+                    // what the cell shows now, its edited value and not yet its committed Value: a
+                    // checked cell writes 1 and an unchecked cell writes 0. The load query maps
+                    // NULL to 0, so the cell always holds a bit.
                     Boolean ZuweisungHilfe = false;
 
-                    if (Convert.ToBoolean(dataGridViewKOREPeriodensperre.CurrentCell.Value))
-                    {
-                        ZuweisungHilfe = false;
-                    }
-                    if (!Convert.ToBoolean(dataGridViewKOREPeriodensperre.CurrentCell.Value))
+                    if (Convert.ToBoolean(dataGridViewKOREPeriodensperre.CurrentCell.EditedFormattedValue))
                     {
                         ZuweisungHilfe = true;
+                    }
+                    if (!Convert.ToBoolean(dataGridViewKOREPeriodensperre.CurrentCell.EditedFormattedValue))
+                    {
+                        ZuweisungHilfe = false;
                     }
 
                     // Each click writes straight to the database for this one row, keyed by its

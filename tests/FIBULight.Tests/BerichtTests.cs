@@ -151,6 +151,11 @@ namespace FIBULight.Tests
         public void Kassabuch_zeigt_Einnahmen_und_Ausgaben_des_Zahlungsmittelkontos_je_Monat_mit_Summen()
         {
             Vereinsdaten.Anlegen("FIBU_Kassabuch");
+            // a second club keeps its accounts under the same numbers in the same year
+            Sql("INSERT INTO Vereinsstamm (Kurzbezeichnung, inaktiv, IDBenutzer, IDKontrolleur, Vorsitzender, Wirtschaftsjahr) VALUES (N'Sportverein', 0, " + Vereinsdaten.Fremder + ", " + Vereinsdaten.Fremder + ", N'Otto Sport', 2026)");
+            Sql("INSERT INTO Sachkontenstamm (Kontonummer, Bezeichnung, inaktiv, IDSachkontengruppen, Zahlungsmittelkonto, IDVerein, Wirtschaftsjahr) VALUES "
+                + "(N'2700', N'Handkassa', 0, 3, 1, 2, 2026), (N'2800', N'Sparkasse', 0, 3, 1, 2, 2026), (N'4000', N'Beiträge', 0, 1, 0, 2, 2026), "
+                + "(N'4100', N'Sponsoren', 0, 1, 0, 2, 2026), (N'7000', N'Turniere', 0, 2, 0, 2, 2026), (N'7100', N'Geräte', 0, 2, 0, 2, 2026)");
             var haupt = Vereinsdaten.Hauptfenster(Vereinsdaten.Kassier, "kassier");
             var kassabuch = Vereinsdaten.Öffnen<Kassabuch>(haupt);
             Klicken(kassabuch, "buttonKeinePeriode");
@@ -292,17 +297,25 @@ namespace FIBULight.Tests
         {
             Vereinsdaten.Anlegen("FIBU_Periodensperre");
 
+            // a click of the mouse in a month's cell: on the middle of the box, or that many pixels from the cell's left edge
+            // (after the layout that gives the filled columns their widths)
+            void Klick(DataGridView grid, int monat, string spalte, int links = 0)
+            {
+                grid.PerformLayout();
+                Rectangle zelle = grid.GetCellDisplayRectangle(grid.Columns[spalte].Index, monat, false);
+                var maus = new MouseEventArgs(MouseButtons.Left, 1, links == 0 ? zelle.X + zelle.Width / 2 : zelle.X + links, zelle.Y + zelle.Height / 2, 0);
+                foreach (string schritt in new[] { "OnMouseDown", "OnMouseClick", "OnMouseUp" })
+                    Assert.Empty(Meldungen(() => typeof(DataGridView).GetMethod(schritt, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { maus })));
+            }
+
             string Rechte(int benutzer, string name, string spalte)
             {
                 var haupt = Vereinsdaten.Hauptfenster(benutzer, name);
                 var sperre = Vereinsdaten.Öffnen<Periodensperre>(haupt, FormBorderStyle.FixedToolWindow);
                 var grid = Element<DataGridView>(sperre, "dataGridViewKOREPeriodensperre");
                 string rechte = (grid.Columns["Abgeschlossen"].ReadOnly ? "-" : "A") + (grid.Columns["Freigabe"].ReadOnly ? "-" : "F");
-                // a click on the month of Februar, as the mouse gives it
-                grid.CurrentCell = grid.Rows[1].Cells[spalte];
-                var meldungen = Meldungen(() => typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, 1) }));
-                Assert.Empty(meldungen);
+                // a click on the box of Februar
+                Klick(grid, 1, spalte);
                 haupt.Close();
                 return rechte + " " + Wert("SELECT CAST(Abgeschlossen AS int) FROM Periodensperre WHERE Periode = 2") + Wert("SELECT CAST(Freigabe AS int) FROM Periodensperre WHERE Periode = 2");
             }
@@ -313,6 +326,16 @@ namespace FIBULight.Tests
             Assert.Equal("-F 11", Rechte(Vereinsdaten.Prüfer, "pruefer", "Freigabe"));
             Assert.Equal("-F 11", Rechte(Vereinsdaten.Prüfer, "pruefer", "Abgeschlossen"));
             Assert.Equal("A- 01", Rechte(Vereinsdaten.Helfer, "helfer", "Abgeschlossen"));
+
+            // twice on the box of März, then beside it: the stored flag stays the one the box shows
+            var kassier = Vereinsdaten.Hauptfenster(Vereinsdaten.Kassier, "kassier");
+            var liste = Element<DataGridView>(Vereinsdaten.Öffnen<Periodensperre>(kassier, FormBorderStyle.FixedToolWindow), "dataGridViewKOREPeriodensperre");
+            foreach (int links in new[] { 0, 0, 3 })
+            {
+                Klick(liste, 2, "Abgeschlossen", links);
+                Assert.Equal(Convert.ToInt32(liste.Rows[2].Cells["Abgeschlossen"].EditedFormattedValue).ToString(), Wert("SELECT CAST(Abgeschlossen AS int) FROM Periodensperre WHERE Periode = 3"));
+            }
+            kassier.Close();
         }
 
         [Fact]
