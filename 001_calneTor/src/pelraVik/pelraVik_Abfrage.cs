@@ -287,20 +287,16 @@ namespace pelraVik
 
 				LöschCmd.CommandTimeout = Abfragetimeout_Sekunden;
 				LöschCmd.ExecuteNonQuery();
-
-
-
-				if (con.State == System.Data.ConnectionState.Open)
-				{
-					con.Close();
-				}
 			}
 			catch
 			{
 			}
 			finally
 			{
-				con?.Close();
+				if (con != null && con.State == System.Data.ConnectionState.Open)
+				{
+					con.Close();
+				}
 			}
 		}
 	}
