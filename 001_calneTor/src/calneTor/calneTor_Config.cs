@@ -5,7 +5,6 @@ namespace calneTor {
     using System.Windows.Forms;
     using System.Xml.Linq;
     using pelraVik;
-    using calneTor;
 
     /// <summary>
     /// Reads and writes config.xml in the program start folder. Every reader creates the file with
@@ -74,7 +73,7 @@ namespace calneTor {
 
             string SystemPasswort = null;
 
-            // DB Verbung
+            // DB-Verbindung
             System.Data.SqlClient.SqlConnection SystemDBVerbindung = null;
 
             try {
@@ -87,31 +86,31 @@ namespace calneTor {
 
                 // SystemServer lesen
                 var SystemServerQuery = from item in xDoc.Descendants("Config")
-                                        select item.Element("SystemServer").Value.ToString();
+                                        select item.Element("SystemServer").Value;
                 // With several Config elements, the last one wins. A missing child element makes
                 // Element return null, and the Value access then throws NullReferenceException.
                 foreach (var item in SystemServerQuery)
-                    SystemServer = item.ToString();
+                    SystemServer = item;
 
                 // Datenbank lesen
                 var SystemDBQuery = from item in xDoc.Descendants("Config")
-                                    select item.Element("SystemDB").Value.ToString();
+                                    select item.Element("SystemDB").Value;
                 foreach (var item in SystemDBQuery)
-                    SystemDatenbank = item.ToString();
+                    SystemDatenbank = item;
 
                 // SQLUser lesen
                 var SystemSQLUserQuery = from item in xDoc.Descendants("Config")
-                                         select item.Element("SystemSQLUser").Value.ToString();
+                                         select item.Element("SystemSQLUser").Value;
                 foreach (var item in SystemSQLUserQuery)
-                    SystemBenutzer = item.ToString();
+                    SystemBenutzer = item;
 
                 // SQL PW Lesen
                 var SystemSQLPWQuery = from item in xDoc.Descendants("Config")
-                                       select item.Element("SystemSQLPW").Value.ToString();
+                                       select item.Element("SystemSQLPW").Value;
                 // The file holds only the encrypted form, written by Config_speichern. A value
                 // changed by hand that entschlüsseln cannot read fails here.
                 foreach (var item in SystemSQLPWQuery)
-                    SystemPasswort = new calneTor_Schlüsselung().entschlüsseln(Convert.ToString(item.ToString()));
+                    SystemPasswort = new calneTor_Schlüsselung().entschlüsseln(item);
 
                 // SQL-Verbindung zur Tabelle
                 SystemDBVerbindung = new pelraVik_Verbindung().prüfen_erstellen(SystemServer, SystemDatenbank, false, SystemBenutzer,
@@ -135,7 +134,7 @@ namespace calneTor {
 
             string SystemPasswort = null;
 
-            // DB Verbung
+            // DB-Verbindung
             System.Data.SqlClient.SqlConnection SystemDBVerbindung = null;
 
             try {
@@ -148,27 +147,27 @@ namespace calneTor {
 
                 // SystemServer lesen
                 var SystemServerQuery = from item in xDoc.Descendants("Config")
-                                        select item.Element("SystemServer").Value.ToString();
+                                        select item.Element("SystemServer").Value;
                 foreach (var item in SystemServerQuery)
-                    SystemServer = item.ToString();
+                    SystemServer = item;
 
                 // Datenbank lesen
                 var SystemDBQuery = from item in xDoc.Descendants("Config")
-                                    select item.Element("SystemDB").Value.ToString();
+                                    select item.Element("SystemDB").Value;
                 foreach (var item in SystemDBQuery)
-                    SystemDatenbank = item.ToString();
+                    SystemDatenbank = item;
 
                 // SQLUser lesen
                 var SystemSQLUserQuery = from item in xDoc.Descendants("Config")
-                                         select item.Element("SystemSQLUser").Value.ToString();
+                                         select item.Element("SystemSQLUser").Value;
                 foreach (var item in SystemSQLUserQuery)
-                    SystemBenutzer = item.ToString();
+                    SystemBenutzer = item;
 
                 // SQL PW Lesen
                 var SystemSQLPWQuery = from item in xDoc.Descendants("Config")
-                                       select item.Element("SystemSQLPW").Value.ToString();
+                                       select item.Element("SystemSQLPW").Value;
                 foreach (var item in SystemSQLPWQuery)
-                    SystemPasswort = new calneTor_Schlüsselung().entschlüsseln(Convert.ToString(item.ToString()));
+                    SystemPasswort = new calneTor_Schlüsselung().entschlüsseln(item);
 
                 // SQL-Verbindung zum MASTER
                 SystemDBVerbindung = new pelraVik_Verbindung().prüfen_erstellen(SystemServer, "MASTER", false, SystemBenutzer,
@@ -192,7 +191,7 @@ namespace calneTor {
 
                 XDocument xDoc = XDocument.Load(Application.StartupPath + "\\config.xml");
                 var Query = from item in xDoc.Descendants("Config")
-                            select item.Element("MaxAuditZeilen").Value.ToString();
+                            select item.Element("MaxAuditZeilen").Value;
                 foreach (var item in Query)
                     Audit_Zeile = Convert.ToInt32(item);
             }
@@ -214,9 +213,9 @@ namespace calneTor {
 
                 // SystemServer lesen
                 var SystemServerQuery = from item in xDoc.Descendants("Config")
-                                        select item.Element("SystemServer").Value.ToString();
+                                        select item.Element("SystemServer").Value;
                 foreach (var item in SystemServerQuery)
-                    SQLServer = item.ToString();
+                    SQLServer = item;
             }
             catch (Exception ex) {
                 throw;
@@ -235,9 +234,9 @@ namespace calneTor {
                 XDocument xDoc = XDocument.Load(Application.StartupPath + "\\config.xml");
 
                 var SQLDatenbankQuery = from item in xDoc.Descendants("Config")
-                                        select item.Element("SystemDB").Value.ToString();
+                                        select item.Element("SystemDB").Value;
                 foreach (var item in SQLDatenbankQuery)
-                    SQLDatenbank = item.ToString();
+                    SQLDatenbank = item;
             }
             catch (Exception ex) {
                 throw;
@@ -258,9 +257,9 @@ namespace calneTor {
 
                 XDocument xDoc = XDocument.Load(Application.StartupPath + "\\config.xml");
                 var Query = from item in xDoc.Descendants("Config")
-                            select item.Element("SystemSQLUser").Value.ToString();
+                            select item.Element("SystemSQLUser").Value;
                 foreach (var item in Query)
-                    SQLBenutzer = item.ToString();
+                    SQLBenutzer = item;
             }
             catch (Exception ex) {
                 throw;
@@ -281,9 +280,9 @@ namespace calneTor {
 
                 // SQL PW Lesen
                 var SystemSQLPWQuery = from item in xDoc.Descendants("Config")
-                                       select item.Element("SystemSQLPW").Value.ToString();
+                                       select item.Element("SystemSQLPW").Value;
                 foreach (var item in SystemSQLPWQuery)
-                    SQLUserPW = new calneTor_Schlüsselung().entschlüsseln(Convert.ToString(item.ToString()));
+                    SQLUserPW = new calneTor_Schlüsselung().entschlüsseln(item);
             }
             catch (Exception ex) {
                 throw;
@@ -304,9 +303,9 @@ namespace calneTor {
                 XDocument xDoc = XDocument.Load(Application.StartupPath + "\\config.xml");
 
                 var Query = from item in xDoc.Descendants("Config")
-                            select item.Element("Abfragetimeout").Value.ToString();
+                            select item.Element("Abfragetimeout").Value;
                 foreach (var item in Query)
-                    SQLTimeout = Convert.ToInt32(item.ToString());
+                    SQLTimeout = Convert.ToInt32(item);
             }
             catch (Exception ex) {
                 throw;

@@ -28,7 +28,7 @@ namespace calneTor
 
         public List<RssFeedItem> ReadFeed(string url)
         {
-            List<RssFeedItem> strmList = new List<RssFeedItem>();
+            List<RssFeedItem> feedItems = new List<RssFeedItem>();
 
             try
             {
@@ -56,7 +56,7 @@ namespace calneTor
 
                         foreach (DataRow row in dataSet.Tables["item"].Rows)
                         {
-                            strmList.Add(new RssFeedItem
+                            feedItems.Add(new RssFeedItem
                             {
                                 Description = System.Convert.ToString(row["description"]),
                                 Link = System.Convert.ToString(row["link"]),
@@ -67,7 +67,7 @@ namespace calneTor
                     }
                     catch
                     {
-                        strmList.Add(new RssFeedItem
+                        feedItems.Add(new RssFeedItem
                         {
                             Description = "Bitte prüfen Sie Ihre Internetverbindung um die aktuellesten Informationen zu erhalten.",
                             Link = "",
@@ -79,18 +79,15 @@ namespace calneTor
             }
             else
             {
-                using (DataSet dataSet = new DataSet())
+                feedItems.Add(new RssFeedItem
                 {
-                    strmList.Add(new RssFeedItem
-                    {
-                        Description = "Bitte prüfen Sie Ihre Internetverbindung um die aktuellesten Informationen zu erhalten.",
-                        Link = "",
-                        PublishDate = "",
-                        Title = "Keine Internetverbindung"
-                    });
-                }
+                    Description = "Bitte prüfen Sie Ihre Internetverbindung um die aktuellesten Informationen zu erhalten.",
+                    Link = "",
+                    PublishDate = "",
+                    Title = "Keine Internetverbindung"
+                });
             }
-            return strmList;
+            return feedItems;
         }
     }
 }

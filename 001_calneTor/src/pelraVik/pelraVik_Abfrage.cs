@@ -1,8 +1,6 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using System.Linq;
-using System.Windows;
 
 namespace pelraVik
 {
@@ -13,10 +11,8 @@ namespace pelraVik
 		/// entry, because Open throws on an open connection; this method always closes it again,
 		/// even when a batch fails.
 		/// </summary>
-		public void prüfen_ausführen(string Syntax, SqlConnection Verbindungsstring, string AusführenderUserName)
+		public void prüfen_ausführen(string Syntax, SqlConnection Verbindung, string AusführenderUserName)
 		{
-			SqlConnection con = Verbindungsstring;
-
 			int Abfragetimeout_Sekunden = new calneTor.calneTor_Config().Abfragetimeout_auslesen();
 
             // Aufsplitten nach GO
@@ -26,10 +22,10 @@ namespace pelraVik
 			string[] stringArray = Syntax.Split(delimiters, StringSplitOptions.None);
 
 			string Fehlerzeile = null;
-			string ausführenderUserName = "Erfolgreich ausgeführt";
+			string Meldung = "Erfolgreich ausgeführt";
 			try
 			{
-				con.Open();
+				Verbindung.Open();
 
 				// Batches run in order on one connection, so a SET in an earlier batch still
 				// applies to the later ones. The first failure stops the loop, and the batches
@@ -43,7 +39,7 @@ namespace pelraVik
 						// Holds the current batch with its line breaks removed, so it shows which
 						// batch was running when an exception escaped.
 						Fehlerzeile = Zeile.Replace("\r\n", "");
-                        SqlCommand cmd = new SqlCommand(Zeile, con);
+                        SqlCommand cmd = new SqlCommand(Zeile, Verbindung);
 						cmd.CommandTimeout = Abfragetimeout_Sekunden;
 
 						cmd.ExecuteNonQuery();
@@ -52,16 +48,16 @@ namespace pelraVik
 			}
 			catch (Exception e)
 			{
-				ausführenderUserName = e.Message;
+				Meldung = e.Message;
 				throw;
 			}
 			finally
 			{
-				if (con.State == System.Data.ConnectionState.Open)
+				if (Verbindung.State == System.Data.ConnectionState.Open)
 				{
-					con.Close();
+					Verbindung.Close();
 				}
-				pelraVikAudit_Eintrag_ausführen(ausführenderUserName, Syntax, AusführenderUserName);
+				pelraVikAudit_Eintrag_ausführen(Meldung, Syntax, AusführenderUserName);
 			}
 		}
 
@@ -69,72 +65,69 @@ namespace pelraVik
 		/// Fills a table from a query. The caller's connection is opened and closed here, so it
 		/// must be closed on entry.
 		/// </summary>
-		public DataTable prüfen_ausführen_ReturnDataTable(string Syntax, SqlConnection Verbindungsstring, string AusführenderUserName)
+		public DataTable prüfen_ausführen_ReturnDataTable(string Syntax, SqlConnection Verbindung, string AusführenderUserName)
 		{
-			string ausführenderUserName = "Erfolgreich ausgeführt";
-			SqlConnection con = Verbindungsstring;
+			string Meldung = "Erfolgreich ausgeführt";
 			int Abfragetimeout_Sekunden = new calneTor.calneTor_Config().Abfragetimeout_auslesen();
 
-			DataTable dtReturnerdDataTable = new DataTable();
+			DataTable Ergebnistabelle = new DataTable();
 
 			try
 			{
-				con.Open();
+				Verbindung.Open();
 
-				SqlCommand command = new SqlCommand(Syntax, con);
+				SqlCommand command = new SqlCommand(Syntax, Verbindung);
 				command.CommandTimeout = Abfragetimeout_Sekunden;
 
 				SqlDataAdapter Dataadapter = new SqlDataAdapter(command);
-				SqlCommandBuilder cb = new SqlCommandBuilder(Dataadapter);
 
-				Dataadapter.Fill(dtReturnerdDataTable);
+				Dataadapter.Fill(Ergebnistabelle);
 
             }
 			catch (Exception e)
 			{
-				ausführenderUserName = e.Message;
+				Meldung = e.Message;
 				throw;
 			}
 			finally
 			{
-				if (con.State == System.Data.ConnectionState.Open)
+				if (Verbindung.State == System.Data.ConnectionState.Open)
 				{
-					con.Close();
+					Verbindung.Close();
 				}
-				pelraVikAudit_Eintrag_ausführen(ausführenderUserName, Syntax, AusführenderUserName);
+				pelraVikAudit_Eintrag_ausführen(Meldung, Syntax, AusführenderUserName);
 			}
-			return dtReturnerdDataTable;
+			return Ergebnistabelle;
 		}
 
 		/// <summary>
 		/// Returns the first column of the first row as text. When there is no row or the value is
 		/// NULL, Convert.ToString gives "", never null. The existiert methods rely on that.
 		/// </summary>
-		public String prüfen_ausführen_ReturnString(string Syntax, SqlConnection Verbindungsstring, string AusführenderUserName)
+		public String prüfen_ausführen_ReturnString(string Syntax, SqlConnection Verbindung, string AusführenderUserName)
 		{
 			string ausgabeString = null;
-			SqlConnection con = Verbindungsstring;
 			int Abfragetimeout_Sekunden = new calneTor.calneTor_Config().Abfragetimeout_auslesen();
-			string ausführenderUserName = "Erfolgreich ausgeführt";
+			string Meldung = "Erfolgreich ausgeführt";
 			try
 			{
-				con.Open();
-				SqlCommand command = new SqlCommand(Syntax, con);
+				Verbindung.Open();
+				SqlCommand command = new SqlCommand(Syntax, Verbindung);
 				command.CommandTimeout = Abfragetimeout_Sekunden;
 				ausgabeString = Convert.ToString(command.ExecuteScalar());
 			}
 			catch (Exception e)
 			{
-				ausführenderUserName = e.Message;
+				Meldung = e.Message;
 				throw;
 			}
 			finally
 			{
-				if (con.State == System.Data.ConnectionState.Open)
+				if (Verbindung.State == System.Data.ConnectionState.Open)
 				{
-					con.Close();
+					Verbindung.Close();
 				}
-				pelraVikAudit_Eintrag_ausführen(ausführenderUserName, Syntax, AusführenderUserName);
+				pelraVikAudit_Eintrag_ausführen(Meldung, Syntax, AusführenderUserName);
 			}
 			return ausgabeString;
 		}
@@ -142,31 +135,30 @@ namespace pelraVik
 		/// <summary>
 		/// No row gives 0, because Convert.ToInt32(null) is 0. A text or too large value throws.
 		/// </summary>
-		public int prüfen_ausführen_ReturnInt(string Syntax, SqlConnection Verbindungsstring, string AusführenderUserName)
+		public int prüfen_ausführen_ReturnInt(string Syntax, SqlConnection Verbindung, string AusführenderUserName)
 		{
 			int ausgabeInt = 0;
-			SqlConnection con = Verbindungsstring;
 			int Abfragetimeout_Sekunden = new calneTor.calneTor_Config().Abfragetimeout_auslesen();
-			string ausführenderUserName = "Erfolgreich ausgeführt";
+			string Meldung = "Erfolgreich ausgeführt";
 			try
 			{
-				con.Open();
-				SqlCommand command = new SqlCommand(Syntax, con);
+				Verbindung.Open();
+				SqlCommand command = new SqlCommand(Syntax, Verbindung);
 				command.CommandTimeout = Abfragetimeout_Sekunden;
 				ausgabeInt = Convert.ToInt32(command.ExecuteScalar());
 			}
 			catch (Exception e)
 			{
-				ausführenderUserName = e.Message;
+				Meldung = e.Message;
 				throw;
 			}
 			finally
 			{
-				if (con.State == System.Data.ConnectionState.Open)
+				if (Verbindung.State == System.Data.ConnectionState.Open)
 				{
-					con.Close();
+					Verbindung.Close();
 				}
-				pelraVikAudit_Eintrag_ausführen(ausführenderUserName, Syntax, AusführenderUserName);
+				pelraVikAudit_Eintrag_ausführen(Meldung, Syntax, AusführenderUserName);
 			}
 			return ausgabeInt;
 		}
@@ -174,31 +166,30 @@ namespace pelraVik
 		/// <summary>
 		/// No row gives 0.0.
 		/// </summary>
-		public double prüfen_ausführen_ReturnDouble(string Syntax, SqlConnection Verbindungsstring, string AusführenderUserName)
+		public double prüfen_ausführen_ReturnDouble(string Syntax, SqlConnection Verbindung, string AusführenderUserName)
 		{
 			double ausgabeDouble = 0;
-			SqlConnection con = Verbindungsstring;
 			int Abfragetimeout_Sekunden = new calneTor.calneTor_Config().Abfragetimeout_auslesen();
-			string ausführenderUserName = "Erfolgreich ausgeführt";
+			string Meldung = "Erfolgreich ausgeführt";
 			try
 			{
-				con.Open();
-				SqlCommand command = new SqlCommand(Syntax, con);
+				Verbindung.Open();
+				SqlCommand command = new SqlCommand(Syntax, Verbindung);
 				command.CommandTimeout = Abfragetimeout_Sekunden;
 				ausgabeDouble = Convert.ToDouble(command.ExecuteScalar());
 			}
 			catch (Exception e)
 			{
-				ausführenderUserName = e.Message;
+				Meldung = e.Message;
 				throw;
 			}
 			finally
 			{
-				if (con.State == System.Data.ConnectionState.Open)
+				if (Verbindung.State == System.Data.ConnectionState.Open)
 				{
-					con.Close();
+					Verbindung.Close();
 				}
-				pelraVikAudit_Eintrag_ausführen(ausführenderUserName, Syntax, AusführenderUserName);
+				pelraVikAudit_Eintrag_ausführen(Meldung, Syntax, AusführenderUserName);
 			}
 			return ausgabeDouble;
 		}
@@ -206,31 +197,30 @@ namespace pelraVik
 		/// <summary>
 		/// No row gives false. A value must be convertible to bool, for example a bit column.
 		/// </summary>
-		public Boolean prüfen_ausführen_ReturnBool(string Syntax, SqlConnection Verbindungsstring, string AusführenderUserName)
+		public Boolean prüfen_ausführen_ReturnBool(string Syntax, SqlConnection Verbindung, string AusführenderUserName)
 		{
 			bool ausgabeBool = false;
-			SqlConnection con = Verbindungsstring;
 			int Abfragetimeout_Sekunden = new calneTor.calneTor_Config().Abfragetimeout_auslesen();
-			string ausführenderUserName = "Erfolgreich ausgeführt";
+			string Meldung = "Erfolgreich ausgeführt";
 			try
 			{
-				con.Open();
-				SqlCommand command = new SqlCommand(Syntax, con);
+				Verbindung.Open();
+				SqlCommand command = new SqlCommand(Syntax, Verbindung);
 				command.CommandTimeout = Abfragetimeout_Sekunden;
 				ausgabeBool = Convert.ToBoolean(command.ExecuteScalar());
 			}
 			catch (Exception e)
 			{
-				ausführenderUserName = e.Message;
+				Meldung = e.Message;
 				throw;
 			}
 			finally
 			{
-				if (con.State == System.Data.ConnectionState.Open)
+				if (Verbindung.State == System.Data.ConnectionState.Open)
 				{
-					con.Close();
+					Verbindung.Close();
 				}
-				pelraVikAudit_Eintrag_ausführen(ausführenderUserName, Syntax, AusführenderUserName);
+				pelraVikAudit_Eintrag_ausführen(Meldung, Syntax, AusführenderUserName);
 			}
 			return ausgabeBool;
 		}
@@ -248,9 +238,6 @@ namespace pelraVik
 				con = new calneTor.calneTor_Config().SystemDB_Verbindung_auslesen();
 				int Abfragetimeout_Sekunden = new calneTor.calneTor_Config().Abfragetimeout_auslesen();
 
-				string[] ConnectionStringOwner = con.ConnectionString.Split(';');
-				string ausführenderUserName = AusführenderUserName;
-
 				con.Open();
 
 				SqlCommand cmd = new SqlCommand("INSERT INTO pelraVikAudit (Logdatum, Meldung, SQLSyntax, Benutzername) VALUES " +
@@ -258,7 +245,7 @@ namespace pelraVik
 				cmd.Parameters.AddWithValue("@Meldung", Meldung);
 				cmd.Parameters.AddWithValue("@SQLSyntax", SQLSyntax);
 				// A null user name is stored as "" rather than NULL.
-				cmd.Parameters.AddWithValue("@Benutzername", (object)ausführenderUserName ?? "");
+				cmd.Parameters.AddWithValue("@Benutzername", AusführenderUserName ?? "");
 				cmd.CommandTimeout = Abfragetimeout_Sekunden;
 				cmd.ExecuteNonQuery();
 
@@ -327,7 +314,7 @@ namespace pelraVik
 			return (Text ?? "").Replace("'", "''");
 		}
 
-		public bool existiert(string Sichtname, SqlConnection Verbindungsstring)
+		public bool existiert(string Sichtname, SqlConnection Verbindung)
 		{
 
 			bool existiertinDB = false;
@@ -338,7 +325,7 @@ namespace pelraVik
 				// bracketed name itself sits inside the N'...' literal passed to OBJECT_ID.
 				// Reversing the order would escape the wrong characters.
 				string Syntax = "SELECT name FROM sys.views WHERE object_id = OBJECT_ID(N'[dbo].[" + Literal(Bezeichner(Sichtname)) + "]')";
-				string Abfrageergebnis = new pelraVik_Abfrage().prüfen_ausführen_ReturnString(Syntax, Verbindungsstring, "Systemuser");
+				string Abfrageergebnis = new pelraVik_Abfrage().prüfen_ausführen_ReturnString(Syntax, Verbindung, "Systemuser");
 
 
 				if (Abfrageergebnis != "")
@@ -359,12 +346,12 @@ namespace pelraVik
 		/// With overwrite set, the existing view is dropped before the new one is created. If the
 		/// create then fails, the view is gone.
 		/// </summary>
-		public void erzeugen(string Sichtname, bool ÜberschreibenWennVorhanden, string SelectSyntax, bool WithEncryption, SqlConnection Verbindungsstring)
+		public void erzeugen(string Sichtname, bool ÜberschreibenWennVorhanden, string SelectSyntax, bool WithEncryption, SqlConnection Verbindung)
 		{
 
 			try
 			{
-				bool existiertinDB = this.existiert(Sichtname, Verbindungsstring);
+				bool existiertinDB = this.existiert(Sichtname, Verbindung);
 
 				// wenn vorhanden, dann Sicht löschen
 				if (existiertinDB == true)
@@ -372,7 +359,7 @@ namespace pelraVik
 					if (ÜberschreibenWennVorhanden == true)
 					{
 						// löschen
-						löschen(Sichtname, Verbindungsstring);
+						löschen(Sichtname, Verbindung);
 					}
 					else
 					{
@@ -399,7 +386,7 @@ namespace pelraVik
 
 
 				//ausführen
-				new pelraVik_Abfrage().prüfen_ausführen(Syntax, Verbindungsstring, "Systemuser");
+				new pelraVik_Abfrage().prüfen_ausführen(Syntax, Verbindung, "Systemuser");
 			}
 			catch (Exception)
 			{
@@ -407,11 +394,11 @@ namespace pelraVik
 			}
 		}
 
-		public void löschen(string Sichtname, SqlConnection Verbindungsstring)
+		public void löschen(string Sichtname, SqlConnection Verbindung)
 		{
 			try
 			{
-				bool existiertinDB = this.existiert(Sichtname, Verbindungsstring);
+				bool existiertinDB = this.existiert(Sichtname, Verbindung);
 
 				// wenn vorhanden, dann Sicht löschen
 				if (existiertinDB == true)
@@ -422,7 +409,7 @@ namespace pelraVik
 
 
 					//ausführen
-					new pelraVik_Abfrage().prüfen_ausführen(Syntax, Verbindungsstring, "Systemuser");
+					new pelraVik_Abfrage().prüfen_ausführen(Syntax, Verbindung, "Systemuser");
 				}
 			}
 			catch (Exception)
@@ -432,12 +419,12 @@ namespace pelraVik
 		}
 
 
-		public void ändern(string Sichtname, string SelectSyntax, bool WithEncryption, SqlConnection Verbindungsstring)
+		public void ändern(string Sichtname, string SelectSyntax, bool WithEncryption, SqlConnection Verbindung)
 		{
 
 			try
 			{
-				bool existiertinDB = this.existiert(Sichtname, Verbindungsstring);
+				bool existiertinDB = this.existiert(Sichtname, Verbindung);
 
 				// wenn vorhanden, dann Sicht ändern
 				if (existiertinDB == true)
@@ -457,7 +444,7 @@ namespace pelraVik
 						"alter view [dbo].[" + Bezeichner(Sichtname) + "] "  + WithEncryptionString + " as \r\n" + SelectSyntax;
 
 					//ausführen
-					new pelraVik_Abfrage().prüfen_ausführen(Syntax, Verbindungsstring, "Systemuser");
+					new pelraVik_Abfrage().prüfen_ausführen(Syntax, Verbindung, "Systemuser");
 				}
 			}
 			catch (Exception)
@@ -487,7 +474,7 @@ namespace pelraVik
 			return (Text ?? "").Replace("'", "''");
 		}
 
-		public bool existiert(string Prozedurname, SqlConnection Verbindungsstring)
+		public bool existiert(string Prozedurname, SqlConnection Verbindung)
 		{
 
 			bool existiertinDB = false;
@@ -495,7 +482,7 @@ namespace pelraVik
 			try
 			{
 				string Syntax = "SELECT * FROM sys.objects WHERE object_id = OBJECT_ID(N'[dbo].[" + Literal(Bezeichner(Prozedurname)) + "]') AND type in (N'P', N'PC')";
-				string Abfrageergebnis = new pelraVik_Abfrage().prüfen_ausführen_ReturnString(Syntax, Verbindungsstring, "Systemuser");
+				string Abfrageergebnis = new pelraVik_Abfrage().prüfen_ausführen_ReturnString(Syntax, Verbindung, "Systemuser");
 
 
 				if (Abfrageergebnis != "")
@@ -512,12 +499,12 @@ namespace pelraVik
 			return existiertinDB;
 		}
 
-		public void erzeugen(string Prozedurname, bool ÜberschreibenWennVorhanden, string Parameterzeile, string ProzedurSyntax, bool WithEncryption, SqlConnection Verbindungsstring)
+		public void erzeugen(string Prozedurname, bool ÜberschreibenWennVorhanden, string Parameterzeile, string ProzedurSyntax, bool WithEncryption, SqlConnection Verbindung)
 		{
 
 			try
 			{
-				bool existiertinDB = this.existiert(Prozedurname, Verbindungsstring);
+				bool existiertinDB = this.existiert(Prozedurname, Verbindung);
 
 				// wenn vorhanden, dann Prozedur löschen?
 				if (existiertinDB == true)
@@ -525,7 +512,7 @@ namespace pelraVik
 					if (ÜberschreibenWennVorhanden == true)
 					{
 						// löschen
-						löschen(Prozedurname, Verbindungsstring);
+						löschen(Prozedurname, Verbindung);
 					}
 					else
 					{
@@ -551,7 +538,7 @@ namespace pelraVik
 
 
 				//ausführen
-				new pelraVik_Abfrage().prüfen_ausführen(Syntax, Verbindungsstring, "Systemuser");
+				new pelraVik_Abfrage().prüfen_ausführen(Syntax, Verbindung, "Systemuser");
 			}
 			catch (Exception)
 			{
@@ -559,11 +546,11 @@ namespace pelraVik
 			}
 		}
 
-		public void löschen(string Prozedurname, SqlConnection Verbindungsstring)
+		public void löschen(string Prozedurname, SqlConnection Verbindung)
 		{
 			try
 			{
-				bool existiertinDB = this.existiert(Prozedurname, Verbindungsstring);
+				bool existiertinDB = this.existiert(Prozedurname, Verbindung);
 
 				// wenn vorhanden, dann Prozedur löschen
 				if (existiertinDB == true)
@@ -574,7 +561,7 @@ namespace pelraVik
 
 
 					//ausführen
-					new pelraVik_Abfrage().prüfen_ausführen(Syntax, Verbindungsstring, "Systemuser");
+					new pelraVik_Abfrage().prüfen_ausführen(Syntax, Verbindung, "Systemuser");
 				}
 			}
 			catch (Exception)
@@ -588,12 +575,12 @@ namespace pelraVik
 		/// ÜberschreibenWennVorhanden is not used here. A missing procedure is left alone and not
 		/// created.
 		/// </summary>
-		public void ändern(string Prozedurname, bool ÜberschreibenWennVorhanden, string Parameterzeile, string ProzedurSyntax, bool WithEncryption, SqlConnection Verbindungsstring)
+		public void ändern(string Prozedurname, bool ÜberschreibenWennVorhanden, string Parameterzeile, string ProzedurSyntax, bool WithEncryption, SqlConnection Verbindung)
 		{
 
 			try
 			{
-				bool existiertinDB = this.existiert(Prozedurname, Verbindungsstring);
+				bool existiertinDB = this.existiert(Prozedurname, Verbindung);
 
 				// wenn vorhanden, dann Prozedur ändern?
 				if (existiertinDB == true)
@@ -616,7 +603,7 @@ namespace pelraVik
 
 
 					//ausführen
-					new pelraVik_Abfrage().prüfen_ausführen(Syntax, Verbindungsstring, "Systemuser");					
+					new pelraVik_Abfrage().prüfen_ausführen(Syntax, Verbindung, "Systemuser");					
 				}
 			}
 			catch (Exception)
@@ -644,7 +631,7 @@ namespace pelraVik
 		{
 			return (Text ?? "").Replace("'", "''");
 		}
-		public bool existiert(string Tabellenname, SqlConnection Verbindungsstring)
+		public bool existiert(string Tabellenname, SqlConnection Verbindung)
 		{
 
 			bool existiertinDB = false;
@@ -652,7 +639,7 @@ namespace pelraVik
 			try
 			{
 				string Syntax = "SELECT name FROM sys.objects WHERE object_id = OBJECT_ID(N'[dbo].[" + Literal(Bezeichner(Tabellenname)) + "]') AND type in (N'U')";
-				string Abfrageergebnis = new pelraVik_Abfrage().prüfen_ausführen_ReturnString(Syntax, Verbindungsstring, "Systemuser");
+				string Abfrageergebnis = new pelraVik_Abfrage().prüfen_ausführen_ReturnString(Syntax, Verbindung, "Systemuser");
 
 
 				if (Abfrageergebnis != "")
@@ -669,12 +656,12 @@ namespace pelraVik
 			return existiertinDB;
 		}
 
-		public void erzeugen(string Tabellenname, bool ÜberschreibenWennVorhanden, SqlConnection Verbindungsstring)
+		public void erzeugen(string Tabellenname, bool ÜberschreibenWennVorhanden, SqlConnection Verbindung)
 		{
 
 			try
 			{
-				bool existiertinDB = this.existiert(Tabellenname, Verbindungsstring);
+				bool existiertinDB = this.existiert(Tabellenname, Verbindung);
 
 				// wenn vorhanden, dann Tabelle löschen
 				if (existiertinDB == true)
@@ -682,7 +669,7 @@ namespace pelraVik
 					if (ÜberschreibenWennVorhanden == true)
 					{
 						// löschen
-						löschen(Tabellenname, Verbindungsstring);
+						löschen(Tabellenname, Verbindung);
 					}
 					else
 					{
@@ -709,7 +696,7 @@ namespace pelraVik
 					"SET ANSI_PADDING OFF \r\n";
 
 				//ausführen
-				new pelraVik_Abfrage().prüfen_ausführen(Syntax, Verbindungsstring, "Systemuser");
+				new pelraVik_Abfrage().prüfen_ausführen(Syntax, Verbindung, "Systemuser");
 			}
 			catch (Exception)
 			{
@@ -717,11 +704,11 @@ namespace pelraVik
 			}
 		}
 
-		public void löschen(string Tabellenname, SqlConnection Verbindungsstring)
+		public void löschen(string Tabellenname, SqlConnection Verbindung)
 		{
 			try
 			{
-				bool existiertinDB = this.existiert(Tabellenname, Verbindungsstring);
+				bool existiertinDB = this.existiert(Tabellenname, Verbindung);
 
 				// wenn vorhanden, dann Tabelle löschen
 				if (existiertinDB == true)
@@ -732,7 +719,7 @@ namespace pelraVik
 
 
 					//ausführen
-					new pelraVik_Abfrage().prüfen_ausführen(Syntax, Verbindungsstring, "Systemuser");
+					new pelraVik_Abfrage().prüfen_ausführen(Syntax, Verbindung, "Systemuser");
 				}
 			}
 			catch (Exception)
@@ -741,11 +728,11 @@ namespace pelraVik
 			}
 		}
 
-		public void spalte_anfügen(string Tabellenname, string Spaltenbezeichnung, string Spaltentyp, bool NULLWerteZulassen, SqlConnection Verbindungsstring)
+		public void spalte_anfügen(string Tabellenname, string Spaltenbezeichnung, string Spaltentyp, bool NULLWerteZulassen, SqlConnection Verbindung)
 		{
 			try
 			{
-				bool existiertinDB = this.existiert(Tabellenname, Verbindungsstring);
+				bool existiertinDB = this.existiert(Tabellenname, Verbindung);
 
 				// wenn Tabelle vorhanden, dann Spalte anfügen
 				if (existiertinDB == true)
@@ -764,7 +751,7 @@ namespace pelraVik
 
 					// INFORMATION_SCHEMA is matched on table and column name only. A table with
 					// the same name in another schema also counts as a match.
-					string Spaltenname = new pelraVik_Abfrage().prüfen_ausführen_ReturnString("SELECT column_name FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = '" + Literal(Tabellenname) + "' and COLUMN_NAME = '" + Literal(Spaltenbezeichnung) + "'", Verbindungsstring, "Systemuser");
+					string Spaltenname = new pelraVik_Abfrage().prüfen_ausführen_ReturnString("SELECT column_name FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = '" + Literal(Tabellenname) + "' and COLUMN_NAME = '" + Literal(Spaltenbezeichnung) + "'", Verbindung, "Systemuser");
 
 
 					// Adding a column that already exists is skipped silently.
@@ -777,7 +764,7 @@ namespace pelraVik
 
 
 						//ausführen
-						new pelraVik_Abfrage().prüfen_ausführen(Syntax, Verbindungsstring, "Systemuser");
+						new pelraVik_Abfrage().prüfen_ausführen(Syntax, Verbindung, "Systemuser");
 					}
 				}
 			}
@@ -787,17 +774,17 @@ namespace pelraVik
 			}
 		}
 
-		public void spalte_löschen(string Tabellenname, string Spaltenbezeichnung, SqlConnection Verbindungsstring)
+		public void spalte_löschen(string Tabellenname, string Spaltenbezeichnung, SqlConnection Verbindung)
 		{
 			try
 			{
-				bool existiertinDB = this.existiert(Tabellenname, Verbindungsstring);
+				bool existiertinDB = this.existiert(Tabellenname, Verbindung);
 
 				// wenn Tabelle vorhanden, dann Spalte löschen
 				if (existiertinDB == true)
 				{
 					
-					string Spaltenname = new pelraVik_Abfrage().prüfen_ausführen_ReturnString("SELECT column_name FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = '" + Literal(Tabellenname) + "' and COLUMN_NAME = '" + Literal(Spaltenbezeichnung) + "'", Verbindungsstring, "Systemuser");
+					string Spaltenname = new pelraVik_Abfrage().prüfen_ausführen_ReturnString("SELECT column_name FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = '" + Literal(Tabellenname) + "' and COLUMN_NAME = '" + Literal(Spaltenbezeichnung) + "'", Verbindung, "Systemuser");
 
 					if (Spaltenname != null && Spaltenname != "")
 					{
@@ -808,7 +795,7 @@ namespace pelraVik
 
 
 						//ausführen
-						new pelraVik_Abfrage().prüfen_ausführen(Syntax, Verbindungsstring, "Systemuser");
+						new pelraVik_Abfrage().prüfen_ausführen(Syntax, Verbindung, "Systemuser");
 					}					
 				}
 			}
@@ -837,7 +824,7 @@ namespace pelraVik
 		{
 			return (Text ?? "").Replace("'", "''");
 		}
-		public bool existiert(string Tabellenwertfunktionsname, SqlConnection Verbindungsstring)
+		public bool existiert(string Tabellenwertfunktionsname, SqlConnection Verbindung)
 		{
 
 			bool existiertinDB = false;
@@ -847,7 +834,7 @@ namespace pelraVik
 				// Any function type counts as existing, so löschen and an overwrite drop a scalar
 				// function of the same name as well.
 				string Syntax = "SELECT * FROM sys.objects WHERE object_id = OBJECT_ID(N'[dbo].[" + Literal(Bezeichner(Tabellenwertfunktionsname)) + "]') AND type in (N'FN', N'IF', N'TF', N'FS', N'FT')";
-				string Abfrageergebnis = new pelraVik_Abfrage().prüfen_ausführen_ReturnString(Syntax, Verbindungsstring, "Systemuser");
+				string Abfrageergebnis = new pelraVik_Abfrage().prüfen_ausführen_ReturnString(Syntax, Verbindung, "Systemuser");
 
 
 				if (Abfrageergebnis != "")
@@ -864,12 +851,12 @@ namespace pelraVik
 			return existiertinDB;
 		}
 
-		public void erzeugen(string Tabellenwertfunktionsname, bool ÜberschreibenWennVorhanden, string TempTabellenname, string TempTabellenDeklaration, string Parameterzeile, string TabellenwertfunktionSyntax, bool WithEncryption, SqlConnection Verbindungsstring)
+		public void erzeugen(string Tabellenwertfunktionsname, bool ÜberschreibenWennVorhanden, string TempTabellenname, string TempTabellenDeklaration, string Parameterzeile, string TabellenwertfunktionSyntax, bool WithEncryption, SqlConnection Verbindung)
 		{
 
 			try
 			{
-				bool existiertinDB = this.existiert(Tabellenwertfunktionsname, Verbindungsstring);
+				bool existiertinDB = this.existiert(Tabellenwertfunktionsname, Verbindung);
 
 				// wenn vorhanden, dann Funktion löschen?
 				if (existiertinDB == true)
@@ -877,7 +864,7 @@ namespace pelraVik
 					if (ÜberschreibenWennVorhanden == true)
 					{
 						// löschen
-						löschen(Tabellenwertfunktionsname, Verbindungsstring);
+						löschen(Tabellenwertfunktionsname, Verbindung);
 					}
 					else
 					{
@@ -905,7 +892,7 @@ namespace pelraVik
 
 
 				//ausführen
-				new pelraVik_Abfrage().prüfen_ausführen(Syntax, Verbindungsstring, "Systemuser");
+				new pelraVik_Abfrage().prüfen_ausführen(Syntax, Verbindung, "Systemuser");
 			}
 			catch (Exception)
 			{
@@ -913,22 +900,22 @@ namespace pelraVik
 			}
 		}
 
-		public void löschen(string Prozedurname, SqlConnection Verbindungsstring)
+		public void löschen(string Tabellenwertfunktionsname, SqlConnection Verbindung)
 		{
 			try
 			{
-				bool existiertinDB = this.existiert(Prozedurname, Verbindungsstring);
+				bool existiertinDB = this.existiert(Tabellenwertfunktionsname, Verbindung);
 
 				// wenn vorhanden, dann Funktion löschen
 				if (existiertinDB == true)
 				{
 
 					// Erzeugung der Syntax
-					string Syntax = "DROP FUNCTION [dbo].[" + Bezeichner(Prozedurname) + "]";
+					string Syntax = "DROP FUNCTION [dbo].[" + Bezeichner(Tabellenwertfunktionsname) + "]";
 
 
 					//ausführen
-					new pelraVik_Abfrage().prüfen_ausführen(Syntax, Verbindungsstring, "Systemuser");
+					new pelraVik_Abfrage().prüfen_ausführen(Syntax, Verbindung, "Systemuser");
 				}
 			}
 			catch (Exception)
@@ -938,12 +925,12 @@ namespace pelraVik
 		}
 
 
-		public void ändern(string Tabellenwertfunktionsname, bool ÜberschreibenWennVorhanden, string TempTabellenname, string TempTabellenDeklaration, string Parameterzeile, string TabellenwertfunktionSyntax, bool WithEncryption, SqlConnection Verbindungsstring)
+		public void ändern(string Tabellenwertfunktionsname, bool ÜberschreibenWennVorhanden, string TempTabellenname, string TempTabellenDeklaration, string Parameterzeile, string TabellenwertfunktionSyntax, bool WithEncryption, SqlConnection Verbindung)
 		{
 
 			try
 			{
-				bool existiertinDB = this.existiert(Tabellenwertfunktionsname, Verbindungsstring);
+				bool existiertinDB = this.existiert(Tabellenwertfunktionsname, Verbindung);
 
 				// wenn vorhanden, dann Funktion ändern?
 				if (existiertinDB == true)
@@ -966,7 +953,7 @@ namespace pelraVik
 						"AS \r\nBEGIN \r\n" + TabellenwertfunktionSyntax + " \r\nRETURN; \r\nEND \r\n";
 
 					//ausführen
-					new pelraVik_Abfrage().prüfen_ausführen(Syntax, Verbindungsstring, "Systemuser");
+					new pelraVik_Abfrage().prüfen_ausführen(Syntax, Verbindung, "Systemuser");
 				}
 			}
 			catch (Exception)
@@ -994,7 +981,7 @@ namespace pelraVik
 		{
 			return (Text ?? "").Replace("'", "''");
 		}
-		public bool existiert(string Datenbankname, SqlConnection VerbindungsstringMasterDB)
+		public bool existiert(string Datenbankname, SqlConnection VerbindungMasterDB)
 		{
 
 			bool existiertinDB = false;
@@ -1005,7 +992,7 @@ namespace pelraVik
 					"name " +
 					"FROM sys.databases " + 
 					"WHERE name = N'" + Literal(Datenbankname) + "'";
-				string Abfrageergebnis = new pelraVik_Abfrage().prüfen_ausführen_ReturnString(Syntax, VerbindungsstringMasterDB, "Systemuser");
+				string Abfrageergebnis = new pelraVik_Abfrage().prüfen_ausführen_ReturnString(Syntax, VerbindungMasterDB, "Systemuser");
 
 
 				if (Abfrageergebnis != "")
@@ -1022,12 +1009,12 @@ namespace pelraVik
 			return existiertinDB;
 		}
 
-		public void erzeugen(string Datenbankname, bool ÜberschreibenWennVorhanden, SqlConnection VerbindungsstringMasterDB)
+		public void erzeugen(string Datenbankname, bool ÜberschreibenWennVorhanden, SqlConnection VerbindungMasterDB)
 		{
 
 			try
 			{
-				bool existiertinDB = this.existiert(Datenbankname, VerbindungsstringMasterDB);
+				bool existiertinDB = this.existiert(Datenbankname, VerbindungMasterDB);
 
 				// wenn vorhanden, dann Datenbank löschen?
 				if (existiertinDB == true)
@@ -1035,7 +1022,7 @@ namespace pelraVik
 					if (ÜberschreibenWennVorhanden == true)
 					{
 						// löschen
-						löschen(Datenbankname, VerbindungsstringMasterDB);
+						löschen(Datenbankname, VerbindungMasterDB);
 					}
 					else
 					{
@@ -1049,7 +1036,7 @@ namespace pelraVik
 				"FROM   master.sys.master_files \r\n" +
 				"WHERE  database_id = 1 AND FILE_ID = 1 \r\n" + 
 				"";
-				string DateipfadnameDatenbank = new pelraVik_Abfrage().prüfen_ausführen_ReturnString(Syntax, VerbindungsstringMasterDB, "Systemuser");
+				string DateipfadnameDatenbank = new pelraVik_Abfrage().prüfen_ausführen_ReturnString(Syntax, VerbindungMasterDB, "Systemuser");
 
                 // Ermitteln des LOGDatenbankspfadnames
 				Syntax = "SELECT \r\n" +
@@ -1057,13 +1044,13 @@ namespace pelraVik
 				"FROM   master.sys.master_files \r\n" +
 				"WHERE  database_id = 1 AND FILE_ID = 2 \r\n" +
 				"";
-				string DateipfadnameLOGDatenbank = new pelraVik_Abfrage().prüfen_ausführen_ReturnString(Syntax, VerbindungsstringMasterDB, "Systemuser");
+				string DateipfadnameLOGDatenbank = new pelraVik_Abfrage().prüfen_ausführen_ReturnString(Syntax, VerbindungMasterDB, "Systemuser");
 
 
 				// Ermitteln der initialen Datenbankgröße in KB
 				Syntax = "select size*( select low/1024 from spt_values  where number=1 and type='E') " + 
 				" from sysfiles  where fileid = 1 ";
-				int DatenbankGröße = new pelraVik_Abfrage().prüfen_ausführen_ReturnInt(Syntax, VerbindungsstringMasterDB, "Systemuser");
+				int DatenbankGröße = new pelraVik_Abfrage().prüfen_ausführen_ReturnInt(Syntax, VerbindungMasterDB, "Systemuser");
 
 				// The text form is quote-escaped for the logical and file names, and the
 				// identifier form is bracket-escaped for [ ].
@@ -1144,18 +1131,18 @@ namespace pelraVik
 
 
 				//ausführen
-				new pelraVik_Abfrage().prüfen_ausführen(Syntax, VerbindungsstringMasterDB, "Systemuser");
+				new pelraVik_Abfrage().prüfen_ausführen(Syntax, VerbindungMasterDB, "Systemuser");
 			}
 			catch (Exception)
 			{
 				throw;
 			}
 		}
-		public void löschen(string Datenbankname, SqlConnection VerbindungsstringMasterDB)
+		public void löschen(string Datenbankname, SqlConnection VerbindungMasterDB)
 		{
 			try
 			{
-				bool existiertinDB = this.existiert(Datenbankname, VerbindungsstringMasterDB);
+				bool existiertinDB = this.existiert(Datenbankname, VerbindungMasterDB);
 
 				// wenn vorhanden, dann Datenbank löschen
 				if (existiertinDB == true)
@@ -1169,7 +1156,7 @@ namespace pelraVik
 
 
 					//ausführen
-					new pelraVik_Abfrage().prüfen_ausführen(Syntax, VerbindungsstringMasterDB, "Systemuser");
+					new pelraVik_Abfrage().prüfen_ausführen(Syntax, VerbindungMasterDB, "Systemuser");
 				}
 			}
 			catch (Exception)

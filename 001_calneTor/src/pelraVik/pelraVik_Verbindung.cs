@@ -132,24 +132,20 @@ namespace pelraVik
             // No test is made here, despite the name. A malformed string fails in the
             // SqlConnection constructor, and a bad login only fails when the caller opens the
             // connection.
-            System.Data.SqlClient.SqlConnection erstellteConnection = null;
-
             // Verbindung erstellen
-            erstellteConnection = new System.Data.SqlClient.SqlConnection(Verbindungsstring);
-            return erstellteConnection;
+            return new System.Data.SqlClient.SqlConnection(Verbindungsstring);
         }
 
         // Methode prüft ob die angegebenen Anmeldedaten für das SQL-Server Login gültig sind und wirft bei fehlgeschlagenem
         // Verbindungsaufbau eine Exception.
-        public void Verbindunsstring_prüfen(System.Data.SqlClient.SqlConnection Verbindungsstring)
+        public void Verbindunsstring_prüfen(System.Data.SqlClient.SqlConnection Verbindung)
         {
             // The caller's own connection object is opened and closed. It must be closed on entry,
             // because Open throws on an already open connection.
             try
             {
-                System.Data.SqlClient.SqlConnection TestVerbindung = Verbindungsstring;
-                TestVerbindung.Open();
-                TestVerbindung.Close();
+                Verbindung.Open();
+                Verbindung.Close();
             }
             catch (System.Exception ex)
             {
