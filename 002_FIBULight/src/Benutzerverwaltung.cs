@@ -12,25 +12,25 @@ namespace FIBU_Light
     {
         //Parameter
         private string aktuellerbenutzername;
-        private int akutellebenutzerid;
+        private int aktuellebenutzerid;
 
-        private System.Data.SqlClient.SqlConnection verstring;
+        private System.Data.SqlClient.SqlConnection verbindung;
         private Color hintergrundfarbe;
         private Font schriftart;
 
-        private Form aususgangsform;
+        private Form ausgangsform;
 
         //Übernahmefelder
         public string AktuellerBenutzername { get => aktuellerbenutzername; set => aktuellerbenutzername = value; }
 
-        public int AktuelleBenutzerID { get => akutellebenutzerid; set => akutellebenutzerid = value; }
+        public int AktuelleBenutzerID { get => aktuellebenutzerid; set => aktuellebenutzerid = value; }
 
-        public System.Data.SqlClient.SqlConnection verString { get => verstring; set => verstring = value; }
+        public System.Data.SqlClient.SqlConnection Verbindung { get => verbindung; set => verbindung = value; }
 
         public Color Hintergrundfarbe { get => hintergrundfarbe; set => hintergrundfarbe = value; }
         public Font Schriftart { get => schriftart; set => schriftart = value; }
 
-        public Form AusgangsForm { get => aususgangsform; set => aususgangsform = value; }
+        public Form AusgangsForm { get => ausgangsform; set => ausgangsform = value; }
 
         //Konstruktoren
         public Benutzerverwaltung(Form Forminstanz)
@@ -44,7 +44,7 @@ namespace FIBU_Light
         //Events
         private void Benutzerverwaltung_Load(object sender, EventArgs e)
         {
-            verString = ((MainForm)AusgangsForm).verString;
+            Verbindung = ((MainForm)AusgangsForm).Verbindung;
             AktuellerBenutzername = ((MainForm)AusgangsForm).AktuellerBenutzername;
             ((MainForm)AusgangsForm).AktivesForm = this;
 
@@ -65,7 +65,7 @@ namespace FIBU_Light
                                                             FROM bsrBenutzerverwaltung AS BV
                                                             WHERE (Nachname like '%" + textBoxSuchbegriff.Text.Replace("'", "''") + "%' or Vorname  like '%" + textBoxSuchbegriff.Text.Replace("'", "''") + "%') OR Typ = 'Gruppe'" + @"
                                                             ORDER BY BV.Typ DESC
-                                                            ", verString,AktuellerBenutzername);
+                                                            ", Verbindung,AktuellerBenutzername);
 
                 //Benutzerbenutzergruppen auf die Letztere untersuchen
                 foreach (DataRow bn_bg_row in bn_bg.Rows)
@@ -139,7 +139,7 @@ namespace FIBU_Light
                     new pelraVik_Abfrage().prüfen_ausführen(@"
                                                             Update bsrBenutzerverwaltung
                                                             Set Nachname = '" + (e.Node.Tag.ToString() == "Benutzer" ? e.Label.Split(new[] { ", " }, StringSplitOptions.None)[0] : e.Label).Replace("'", "''") + "'" + @"
-                                                            WHERE ID = " + treeViewBenutzerBenutzergruppen.SelectedNode.Name + "", verString,AktuellerBenutzername);
+                                                            WHERE ID = " + treeViewBenutzerBenutzergruppen.SelectedNode.Name + "", Verbindung,AktuellerBenutzername);
                 }
             }
             catch(Exception ex)
@@ -160,7 +160,7 @@ namespace FIBU_Light
                                                             SELECT      *  
                                                             FROM            bsrBenutzerverwaltung
                                                             WHERE ID = " + treeViewBenutzerBenutzergruppen.SelectedNode.Name + @"
-                                                            ", verString, AktuellerBenutzername);
+                                                            ", Verbindung, AktuellerBenutzername);
 
                     if(bnUser.Rows.Count > 0)
                     {
@@ -285,7 +285,7 @@ namespace FIBU_Light
                             targetNode.Nodes.Add(draggedNode);
 
                             //nun noch die Zuordnung im SQL-Server updaten
-                            new pelraVik_Abfrage().prüfen_ausführen("UPDATE bsrBenutzerverwaltung SET ZugehörigeGruppenID = " + targetNode.Name.ToString() + " WHERE ID = " + draggedNode.Name, verString, AktuellerBenutzername);
+                            new pelraVik_Abfrage().prüfen_ausführen("UPDATE bsrBenutzerverwaltung SET ZugehörigeGruppenID = " + targetNode.Name.ToString() + " WHERE ID = " + draggedNode.Name, Verbindung, AktuellerBenutzername);
 
                         }
                         if (draggedNode.Tag.ToString() == "Benutzer" && targetNode.Tag.ToString() == "Benutzer")
@@ -294,7 +294,7 @@ namespace FIBU_Light
                             this.treeViewBenutzerBenutzergruppen.Nodes.Add(draggedNode);
 
                             //nun noch die Zuordnung im SQL-Server updaten
-                            new pelraVik_Abfrage().prüfen_ausführen("UPDATE bsrBenutzerverwaltung SET ZugehörigeGruppenID = 0 WHERE ID = " + draggedNode.Name, verString, AktuellerBenutzername);
+                            new pelraVik_Abfrage().prüfen_ausführen("UPDATE bsrBenutzerverwaltung SET ZugehörigeGruppenID = 0 WHERE ID = " + draggedNode.Name, Verbindung, AktuellerBenutzername);
                         }
                     }
                     else if (e.Effect == DragDropEffects.Copy)
@@ -337,7 +337,7 @@ namespace FIBU_Light
                     new pelraVik_Abfrage().prüfen_ausführen(@"
                                                             DELETE bsrBenutzerverwaltung
                                                             WHERE ID = " + treeViewBenutzerBenutzergruppen.SelectedNode.Name + @"
-                                                            OR ZugehörigeGruppenID = " + treeViewBenutzerBenutzergruppen.SelectedNode.Name + "", verString,AktuellerBenutzername);
+                                                            OR ZugehörigeGruppenID = " + treeViewBenutzerBenutzergruppen.SelectedNode.Name + "", Verbindung,AktuellerBenutzername);
                 }
                 BenutzerBenutzergruppen_laden();
             }
@@ -354,7 +354,7 @@ namespace FIBU_Light
                 int controllerid = 0;
 
                 //das SQL-Statement
-                new pelraVik_Abfrage().prüfen_ausführen("INSERT INTO bsrBenutzerverwaltung ([Benutzername], Vorname, Nachname, EMail, Inaktiv, Superuser, Typ, ZugehörigeGruppenID, Passwort)  VALUES\t\t\t\t\t(null, null, N'Neue Benutzergruppe', null, 0, 0, N'Gruppe'," + controllerid + ", null)",verString,AktuellerBenutzername);
+                new pelraVik_Abfrage().prüfen_ausführen("INSERT INTO bsrBenutzerverwaltung ([Benutzername], Vorname, Nachname, EMail, Inaktiv, Superuser, Typ, ZugehörigeGruppenID, Passwort)  VALUES\t\t\t\t\t(null, null, N'Neue Benutzergruppe', null, 0, 0, N'Gruppe'," + controllerid + ", null)",Verbindung,AktuellerBenutzername);
                
 
 
@@ -388,7 +388,7 @@ namespace FIBU_Light
                 }
 
                 //das SQL-Statement
-                new pelraVik_Abfrage().prüfen_ausführen("INSERT INTO bsrBenutzerverwaltung ([Benutzername], Vorname, Nachname, EMail, Inaktiv, Superuser, Typ, ZugehörigeGruppenID, Passwort) VALUES\t\t\t\t\t(null, null, N'Neuer Benutzer', null, 0, 0, N'Benutzer'," + controllerid + ", null)", verString, AktuellerBenutzername);
+                new pelraVik_Abfrage().prüfen_ausführen("INSERT INTO bsrBenutzerverwaltung ([Benutzername], Vorname, Nachname, EMail, Inaktiv, Superuser, Typ, ZugehörigeGruppenID, Passwort) VALUES\t\t\t\t\t(null, null, N'Neuer Benutzer', null, 0, 0, N'Benutzer'," + controllerid + ", null)", Verbindung, AktuellerBenutzername);
 
 
                 
@@ -440,7 +440,7 @@ namespace FIBU_Light
                                                             Superuser = '" + Convert.ToBoolean(checkBoxSuperUser.Checked).ToString() + "'," + @"
                                                             Passwort = " + kennwortspeichern + @"
                                                             WHERE ID = " + treeViewBenutzerBenutzergruppen.SelectedNode.Name + @"
-                                                            ", verString, AktuellerBenutzername);
+                                                            ", Verbindung, AktuellerBenutzername);
 
                 BenutzerBenutzergruppen_laden();
                 
@@ -458,7 +458,7 @@ namespace FIBU_Light
 
         private void buttonZurücksetzen_Click(object sender, EventArgs e)
         {
-            new pelraVik_Abfrage().prüfen_ausführen("UPDATE bsrBenutzerverwaltung SET Passwort = NULL WHERE ID = " + treeViewBenutzerBenutzergruppen.SelectedNode.Name, verString, AktuellerBenutzername);
+            new pelraVik_Abfrage().prüfen_ausführen("UPDATE bsrBenutzerverwaltung SET Passwort = NULL WHERE ID = " + treeViewBenutzerBenutzergruppen.SelectedNode.Name, Verbindung, AktuellerBenutzername);
 
             textBoxKennwort.Text = null;
 
@@ -471,7 +471,7 @@ namespace FIBU_Light
             string downloadUri = Convert.ToString(new pelraVik_Abfrage().prüfen_ausführen_ReturnString(@"
                                                        SELECT TOP(1) DownloadUri
                                                         FROM Systeminformationen
-                                                       ", verString,AktuellerBenutzername));
+                                                       ", Verbindung,AktuellerBenutzername));
 
             //Wir geben der Versandfunktion die E-Mail-Adresse des Userkontos
             if (textBoxEMeldung.Text != "" && textBoxEMeldung.Text != null)

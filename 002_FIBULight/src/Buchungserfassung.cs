@@ -20,34 +20,34 @@ namespace FIBU_Light
             set { aktuellerbenutzername = value; }
         }
 
-        int akutellebenutzerid;
+        int aktuellebenutzerid;
         /// <summary>
         /// ID des aktuellen Benutzers in der Datenbank.
         /// </summary>
         public int AktuelleBenutzerID
         {
-            get { return akutellebenutzerid; }
-            set { akutellebenutzerid = value; }
+            get { return aktuellebenutzerid; }
+            set { aktuellebenutzerid = value; }
         }
 
-        SqlConnection verstring;
+        SqlConnection verbindung;
         /// <summary>
-        /// Verbindungsstring zur Datenbank.
+        /// Verbindung zur Datenbank.
         /// </summary>
-        public SqlConnection verString
+        public SqlConnection Verbindung
         {
-            get { return verstring; }
-            set { verstring = value; }
+            get { return verbindung; }
+            set { verbindung = value; }
         }
 
-        Form aususgangsform;
+        Form ausgangsform;
         /// <summary>
         /// Form, von der diese Form ausgeführt wurde.
         /// </summary>
         public Form AusgangsForm
         {
-            get { return aususgangsform; }
-            set { aususgangsform = value; }
+            get { return ausgangsform; }
+            set { ausgangsform = value; }
         }
 
         int idverein;
@@ -87,7 +87,7 @@ namespace FIBU_Light
         private void Buchungserfassung_Shown(object sender, EventArgs e)
         {
             // Eigenschaften zuweisen:
-            verString = ((MainForm)AusgangsForm).verString;
+            Verbindung = ((MainForm)AusgangsForm).Verbindung;
             AktuellerBenutzername = ((MainForm)AusgangsForm).AktuellerBenutzername;
             AktuelleBenutzerID = ((MainForm)AusgangsForm).AktuelleBenutzerID;
             IDVerein = ((MainForm)AusgangsForm).IDVerein;
@@ -100,7 +100,7 @@ namespace FIBU_Light
                     SELECT Kontonummer, Kontonummer + ' - ' + Bezeichnung AS Anzeige, CAST(Zahlungsmittelkonto AS bit) AS Zahlungsmittelkonto
                     FROM Sachkontenstamm
                     WHERE IDVerein = @IDVerein AND Wirtschaftsjahr = @Wirtschaftsjahr AND (inaktiv IS NULL OR inaktiv = 0)
-                    ORDER BY Kontonummer", verString);
+                    ORDER BY Kontonummer", Verbindung);
                 abfrage.Parameters.AddWithValue("@IDVerein", IDVerein);
                 abfrage.Parameters.AddWithValue("@Wirtschaftsjahr", Wirtschaftsjahr);
                 sachkonten = new DataTable();
@@ -158,14 +158,14 @@ namespace FIBU_Light
                 DateTime datum = dateTimePickerBuchungsdatum.Value.Date;
 
                 // abgeschlossene Perioden dürfen nicht mehr bebucht werden
-                SqlCommand sperre = new SqlCommand("SELECT Abgeschlossen FROM Periodensperre WHERE IDVerein = @IDVerein AND Wirtschaftsjahr = @Wirtschaftsjahr AND Periode = @Periode AND Abgeschlossen = 1", verString);
+                SqlCommand sperre = new SqlCommand("SELECT Abgeschlossen FROM Periodensperre WHERE IDVerein = @IDVerein AND Wirtschaftsjahr = @Wirtschaftsjahr AND Periode = @Periode AND Abgeschlossen = 1", Verbindung);
                 sperre.Parameters.AddWithValue("@IDVerein", IDVerein);
                 sperre.Parameters.AddWithValue("@Wirtschaftsjahr", Wirtschaftsjahr);
                 sperre.Parameters.AddWithValue("@Periode", datum.Month);
 
                 SqlCommand buchung = new SqlCommand(@"
                     INSERT INTO Buchungsjournal (Datum, Periode, Zahlungsmittelkonto, [Aufwand/Erfolg-Konto], Betrag, Belegnummer, Buchungstext, IDVerein, Wirtschaftsjahr, IDBenutzer)
-                    VALUES (@Datum, @Periode, @Zahlungsmittelkonto, @Gegenkonto, @Betrag, @Belegnummer, @Buchungstext, @IDVerein, @Wirtschaftsjahr, @IDBenutzer)", verString);
+                    VALUES (@Datum, @Periode, @Zahlungsmittelkonto, @Gegenkonto, @Betrag, @Belegnummer, @Buchungstext, @IDVerein, @Wirtschaftsjahr, @IDBenutzer)", Verbindung);
                 buchung.Parameters.AddWithValue("@Datum", datum);
                 buchung.Parameters.AddWithValue("@Periode", datum.Month);
                 buchung.Parameters.AddWithValue("@Zahlungsmittelkonto", comboBoxZahlungsmittelkonto.SelectedValue);
@@ -179,7 +179,7 @@ namespace FIBU_Light
 
                 try
                 {
-                    verString.Open();
+                    Verbindung.Open();
                     if (sperre.ExecuteScalar() != null)
                     {
                         MessageBox.Show("Der Monat " + datum.ToString("MMMM yyyy") + " ist abgeschlossen und kann nicht mehr bebucht werden!", "Periode abgeschlossen", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -189,7 +189,7 @@ namespace FIBU_Light
                 }
                 finally
                 {
-                    verString.Close();
+                    Verbindung.Close();
                 }
 
                 textBoxBetrag.Text = null;

@@ -10,11 +10,11 @@ namespace FIBU_Light
     public partial class Buchungsjournal : Form
     {
         private string aktuellerbenutzername;
-        private int akutellebenutzerid;
-        private SqlConnection verstring;
+        private int aktuellebenutzerid;
+        private SqlConnection verbindung;
         private Color hintergrundfarbe;
         private Font schriftart;
-        private Form aususgangsform;
+        private Form ausgangsform;
 
         public string AktuellerBenutzername
         {
@@ -23,14 +23,14 @@ namespace FIBU_Light
         }
         public int AktuelleBenutzerID
         {
-            get { return akutellebenutzerid; }
-            set { akutellebenutzerid = value; }
+            get { return aktuellebenutzerid; }
+            set { aktuellebenutzerid = value; }
         }
 
-        public SqlConnection verString
+        public SqlConnection Verbindung
         {
-            get { return verstring; }
-            set { verstring = value; }
+            get { return verbindung; }
+            set { verbindung = value; }
         }
 
         public Color Hintergrundfarbe
@@ -47,8 +47,8 @@ namespace FIBU_Light
 
         public Form AusgangsForm
         {
-            get { return aususgangsform; }
-            set { aususgangsform = value; }
+            get { return ausgangsform; }
+            set { ausgangsform = value; }
         }
 
         /// <summary>
@@ -60,7 +60,7 @@ namespace FIBU_Light
         {
             InitializeComponent();
             AusgangsForm = Forminstanz;
-            verString = ((MainForm)AusgangsForm).verString;
+            Verbindung = ((MainForm)AusgangsForm).Verbindung;
             this.AktuellerBenutzername = ((MainForm)AusgangsForm).AktuellerBenutzername;
         }
 
@@ -143,7 +143,7 @@ namespace FIBU_Light
                             + ((MainForm)AusgangsForm).IDVerein +
                             " AND Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr
                         + @"
-                                                        ", this.verString, AktuellerBenutzername);
+                                                        ", this.Verbindung, AktuellerBenutzername);
 
                 //einzelne Periodentabellen dazu laden
                 foreach (DataRow row in monatsdt.Rows)
@@ -336,7 +336,7 @@ namespace FIBU_Light
                         ";
 
                 //DataTable befüllen
-                DataTable dt = new pelraVik_Abfrage().prüfen_ausführen_ReturnDataTable(SqlQuery, this.verString, AktuellerBenutzername);
+                DataTable dt = new pelraVik_Abfrage().prüfen_ausführen_ReturnDataTable(SqlQuery, this.Verbindung, AktuellerBenutzername);
                 // The output table has all-string columns, so amounts are stored as preformatted
                 // text. The ID of a booking ends up in the "Journalnummer" column. Column names
                 // here are the keys used by every row.Cells[...] lookup below.
@@ -405,7 +405,7 @@ namespace FIBU_Light
                         Kurzbezeichnung
                         FROM Vereinsstamm
                         WHERE ID = " + ((MainForm)AusgangsForm).IDVerein + @"
-                        ", this.verString, AktuellerBenutzername);
+                        ", this.Verbindung, AktuellerBenutzername);
                         row.Cells["Aufwand/Erfolg-Konto"].Value = Verein;
 
                         row.Cells["Datum"].Value = "";
@@ -607,7 +607,7 @@ namespace FIBU_Light
                                                         LEFT JOIN bsrBenutzerverwaltung AS BVK ON VS.IDKontrolleur = BVK.ID
                                                         WHERE  
                                                         VS.ID = " + ((MainForm)AusgangsForm).IDVerein + @"
-                                                        ", this.verString, AktuellerBenutzername);
+                                                        ", this.Verbindung, AktuellerBenutzername);
 
                         //Schriftart
                         row.Cells["Datum"].Style.Font = new Font("Segoe UI", 10, FontStyle.Bold);
@@ -646,7 +646,7 @@ namespace FIBU_Light
                                                         LEFT JOIN bsrBenutzerverwaltung AS BVK ON VS.IDKontrolleur = BVK.ID
                                                         WHERE 
                                                         VS.ID = " + ((MainForm)AusgangsForm).IDVerein + @"
-                                                        ", this.verString, AktuellerBenutzername);
+                                                        ", this.Verbindung, AktuellerBenutzername);
 
                         // The role labels are placed in the same three columns as the names in the
                         // Unterschriften row above. The query result in unterzeichnerdt is not

@@ -7,11 +7,11 @@ namespace FIBU_Light
     public partial class Cockpit : Form
     {
         private string aktuellerbenutzername;
-        private int akutellebenutzerid;
-        private System.Data.SqlClient.SqlConnection verstring;
+        private int aktuellebenutzerid;
+        private System.Data.SqlClient.SqlConnection verbindung;
         private System.Drawing.Color hintergrundfarbe;
         private System.Drawing.Font schriftart;
-        private System.Windows.Forms.Form aususgangsform;
+        private System.Windows.Forms.Form ausgangsform;
 
         #region "sonstige Variablen"
 
@@ -23,14 +23,14 @@ namespace FIBU_Light
 
         public int AktuelleBenutzerID
         {
-            set { akutellebenutzerid = value; }
-            get { return akutellebenutzerid; }
+            set { aktuellebenutzerid = value; }
+            get { return aktuellebenutzerid; }
         }
 
-        public System.Data.SqlClient.SqlConnection verString
+        public System.Data.SqlClient.SqlConnection Verbindung
         {
-            set { verstring = value; }
-            get { return verstring; }
+            set { verbindung = value; }
+            get { return verbindung; }
         }
 
         public System.Drawing.Color Hintergrundfarbe
@@ -47,8 +47,8 @@ namespace FIBU_Light
 
         public System.Windows.Forms.Form AusgangsForm
         {
-            set { aususgangsform = value; }
-            get { return aususgangsform; }
+            set { ausgangsform = value; }
+            get { return ausgangsform; }
         }
 
         #endregion "sonstige Variablen"
@@ -67,7 +67,7 @@ namespace FIBU_Light
             // Connection and user data are read once here, so later changes on the MainForm do not
             // reach this form; it shares the MainForm's connection object rather than opening its
             // own.
-            this.verString = ((MainForm)AusgangsForm).verString;
+            this.Verbindung = ((MainForm)AusgangsForm).Verbindung;
             this.AktuellerBenutzername = ((MainForm)this.AusgangsForm).AktuellerBenutzername;
             this.AktuelleBenutzerID = ((MainForm)AusgangsForm).AktuelleBenutzerID;
         }

@@ -23,15 +23,15 @@ namespace FIBU_Light
         bool mandantenstammerzeugen = false;
 
         string aktuellerbenutzername;
-        int akutellebenutzerid = 0;
+        int aktuellebenutzerid = 0;
         bool superuser = false;
         Color hintergrundfarbe = new Color();
         Color komplimentärfarbe = new Color();
         Font schriftart;
 
-        SqlConnection verstring;
+        SqlConnection verbindung;
 
-        Form aususgangsform;
+        Form ausgangsform;
 
         #endregion
 
@@ -55,8 +55,8 @@ namespace FIBU_Light
 
         public int AktuelleBenutzerID
         {
-            set { akutellebenutzerid = value; }
-            get { return akutellebenutzerid; }
+            set { aktuellebenutzerid = value; }
+            get { return aktuellebenutzerid; }
         }
 
         public bool SuperUser
@@ -65,10 +65,10 @@ namespace FIBU_Light
             get { return superuser; }
         }
 
-        public SqlConnection verString
+        public SqlConnection Verbindung
         {
-            set { verstring = value; }
-            get { return verstring; }
+            set { verbindung = value; }
+            get { return verbindung; }
         }
 
         public Color Hintergrundfarbe
@@ -97,8 +97,8 @@ namespace FIBU_Light
 
         public Form AusgangsForm
         {
-            set { aususgangsform = value; }
-            get { return aususgangsform; }
+            set { ausgangsform = value; }
+            get { return ausgangsform; }
         }
         #endregion
         #endregion

@@ -20,24 +20,24 @@ namespace FIBU_Light
             set { aktuellerbenutzername = value; }
         }
 
-        int akutellebenutzerid;
+        int aktuellebenutzerid;
         /// <summary>
         /// ID des aktuellen Benutzers in der Datenbank.
         /// </summary>
         public int AktuelleBenutzerID
         {
-            get { return akutellebenutzerid; }
-            set { akutellebenutzerid = value; }
+            get { return aktuellebenutzerid; }
+            set { aktuellebenutzerid = value; }
         }
 
-        SqlConnection verstring;
+        SqlConnection verbindung;
         /// <summary>
-        /// Verbindungsstring zur Datenbank.
+        /// Verbindung zur Datenbank.
         /// </summary>
-        public SqlConnection verString
+        public SqlConnection Verbindung
         {
-            get { return verstring; }
-            set { verstring = value; }
+            get { return verbindung; }
+            set { verbindung = value; }
         }
 
         Color hintergrundfarbe;
@@ -60,14 +60,14 @@ namespace FIBU_Light
             set { schriftart = value; }
         }
 
-        Form aususgangsform;
+        Form ausgangsform;
         /// <summary>
         /// Form, von der diese Form ausgeführt wurde.
         /// </summary>
         public Form AusgangsForm
         {
-            get { return aususgangsform; }
-            set { aususgangsform = value; }
+            get { return ausgangsform; }
+            set { ausgangsform = value; }
         }
 
 
@@ -132,7 +132,7 @@ namespace FIBU_Light
         private void EVTADORMusterFormular_Shown(object sender, EventArgs e)
         {
             // Eigenschaften zuweisen:
-            verString = ((MainForm)AusgangsForm).verString;
+            Verbindung = ((MainForm)AusgangsForm).Verbindung;
             // Both values are taken once when the form is shown. Changes made in the main window
             // afterwards do not reach this form.
             AktuellerBenutzername = ((MainForm)AusgangsForm).AktuellerBenutzername;

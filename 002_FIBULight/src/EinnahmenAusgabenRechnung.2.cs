@@ -36,7 +36,7 @@ namespace FIBU_Light
                                                                     FROM Periodensperre
                                                                     WHERE IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @" 
                                                                     AND Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr +
-                                                                    @" AND Periode = " + comboBoxPeriode.SelectedValue + @"", verString, AktuellerBenutzername);
+                                                                    @" AND Periode = " + comboBoxPeriode.SelectedValue + @"", Verbindung, AktuellerBenutzername);
 
                 // Only the first Periodensperre row for club, year and period is read. When no
                 // such row exists, neither label is touched, so both keep the image and visibility
@@ -1184,7 +1184,7 @@ namespace FIBU_Light
                 '' AS [Saldo " + (((MainForm)AusgangsForm).Wirtschaftjahr - 1) + @"]
                 FROM Buchungsjournal
 
-                ", verString, AktuellerBenutzername);
+                ", Verbindung, AktuellerBenutzername);
 
                 // The grid is fed from this table, not from Konten_DT, so that every cell can hold
                 // finished text: a formatted amount such as "1,234.50 €", an empty layout cell or
@@ -1494,7 +1494,7 @@ namespace FIBU_Light
                                                         LEFT JOIN bsrBenutzerverwaltung AS BVB ON VS.IDBenutzer = BVB.ID
                                                         LEFT JOIN bsrBenutzerverwaltung AS BVK ON VS.IDKontrolleur = BVK.ID
                                                         WHERE VS.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr + @" AND 
-                                                        VS.ID = " + ((MainForm)AusgangsForm).IDVerein + @"", verString, AktuellerBenutzername);
+                                                        VS.ID = " + ((MainForm)AusgangsForm).IDVerein + @"", Verbindung, AktuellerBenutzername);
 
                         // The names are Vorname + ' ' + Nachname through LEFT JOINs. When no user
                         // is linked, the concatenation yields NULL under SQL Server's default
@@ -1531,7 +1531,7 @@ namespace FIBU_Light
                                                         LEFT JOIN bsrBenutzerverwaltung AS BVB ON VS.IDBenutzer = BVB.ID
                                                         LEFT JOIN bsrBenutzerverwaltung AS BVK ON VS.IDKontrolleur = BVK.ID
                                                         WHERE VS.Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr + @" AND 
-                                                        VS.ID = " + ((MainForm)AusgangsForm).IDVerein + @"", verString, AktuellerBenutzername);
+                                                        VS.ID = " + ((MainForm)AusgangsForm).IDVerein + @"", Verbindung, AktuellerBenutzername);
 
                         // Rechnungsprüfer sits under the Kontrolleur name, Vorsitzender under the
                         // chair's name, and Finanzreferent under the Benutzer name.

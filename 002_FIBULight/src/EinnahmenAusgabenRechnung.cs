@@ -9,14 +9,14 @@ namespace FIBU_Light
     {
         // Verbindungstringgröße
         private string aktuellerbenutzername = null;
-        private int akutellebenutzerid = 0;
-        private SqlConnection verstring = null;
+        private int aktuellebenutzerid = 0;
+        private SqlConnection verbindung = null;
         //Variable hintergrundfarbe als Instanz der Color-Klasse deklarieren
         private Color hintergrundfarbe;
         //Variable schriftart als Instanz der Font-Klasse deklarieren
         private Font schriftart;
         //Variablen der Ausgangsform für die Übergabe parameteriseren
-        private Form aususgangsform = null;
+        private Form ausgangsform = null;
         //Variable die steuert wann in CellEditChange der Eintrag von ! zu x geändert wird
         private bool ausgabeladen = false;
         //Um die komplette Seite zu skalieren wird bmp nur einmal bearbeitet
@@ -44,13 +44,13 @@ namespace FIBU_Light
         }
         public int AktuelleBenutzerID
         {
-            get { return akutellebenutzerid; }
-            set { akutellebenutzerid = value; }
+            get { return aktuellebenutzerid; }
+            set { aktuellebenutzerid = value; }
         }
-        public SqlConnection verString
+        public SqlConnection Verbindung
         {
-            get { return verstring; }
-            set { verstring = value; }
+            get { return verbindung; }
+            set { verbindung = value; }
         }
         public Color Hintergrundfarbe
         {
@@ -64,8 +64,8 @@ namespace FIBU_Light
         }
         public Form AusgangsForm
         {
-            get { return aususgangsform; }
-            set { aususgangsform = value; }
+            get { return ausgangsform; }
+            set { ausgangsform = value; }
         }
         public bool AusgabeLaden
         {
@@ -82,7 +82,7 @@ namespace FIBU_Light
             AusgangsForm = Forminstanz;
             // The passed form must be a MainForm, otherwise the cast throws InvalidCastException.
             // Connection and user name are taken from it once here.
-            verString = ((MainForm)AusgangsForm).verString;
+            Verbindung = ((MainForm)AusgangsForm).Verbindung;
             AktuellerBenutzername = ((MainForm)AusgangsForm).AktuellerBenutzername;
         }
 
@@ -133,7 +133,7 @@ namespace FIBU_Light
                                                                     SELECT Periode,Monat
                                                                     FROM Periodensperre
                                                                     WHERE IDVerein = " + ((MainForm)AusgangsForm).IDVerein + @" 
-                                                                    AND Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr, verString, AktuellerBenutzername);
+                                                                    AND Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr, Verbindung, AktuellerBenutzername);
             // These names must match the column aliases Monat and Periode of both SELECT parts of
             // the query above.
             comboBoxPeriode.DisplayMember = "Monat";

@@ -25,18 +25,18 @@ namespace FIBU_Light
 
             AusgangsForm = Forminstanz;
 
-            verString = ((MainForm)AusgangsForm).verString;
+            Verbindung = ((MainForm)AusgangsForm).Verbindung;
             AktuellerBenutzername = ((MainForm)AusgangsForm).AktuellerBenutzername;
         }
 
         string aktuellerbenutzername;
         public string AktuellerBenutzername { get { return aktuellerbenutzername; } set { aktuellerbenutzername = value; } }
 
-        int akutellebenutzerid;
-        public int AktuelleBenutzerID { get { return akutellebenutzerid; } set { akutellebenutzerid = value; } }
+        int aktuellebenutzerid;
+        public int AktuelleBenutzerID { get { return aktuellebenutzerid; } set { aktuellebenutzerid = value; } }
 
-        SqlConnection verstring;
-        public SqlConnection verString { get { return verstring; } set { verstring = value; } }
+        SqlConnection verbindung;
+        public SqlConnection Verbindung { get { return verbindung; } set { verbindung = value; } }
 
         Color hintergrundfarbe;
         public Color Hintergrundfarbe { get { return hintergrundfarbe; } set { hintergrundfarbe = value; } }
@@ -44,11 +44,11 @@ namespace FIBU_Light
         Font schriftart;
         public Font Schriftart { get { return schriftart; } set { schriftart = value; } }
 
-        Form aususgangsform;
+        Form ausgangsform;
         public Form AusgangsForm
         {
-            get { return aususgangsform; }
-            set { aususgangsform = value; }
+            get { return ausgangsform; }
+            set { ausgangsform = value; }
         }
 
         void Kassabuch_Load(object sender, EventArgs e)
@@ -99,7 +99,7 @@ namespace FIBU_Light
                                                                     FROM Sachkontenstamm AS SK
                                                                     WHERE SK.Zahlungsmittelkonto = 1 AND 
                                                                     IDVerein = " + ((MainForm)AusgangsForm).IDVerein.ToString() + @" AND 
-                                                                    Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr.ToString() + @"", verString, AktuellerBenutzername);
+                                                                    Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr.ToString() + @"", Verbindung, AktuellerBenutzername);
             comboBoxZK.DisplayMember = "Anzeige";
             comboBoxZK.ValueMember = "Kontonummer";
 
@@ -183,7 +183,7 @@ namespace FIBU_Light
                                                         from Periodensperre
                                                         WHERE IDVerein = " + ((MainForm)AusgangsForm).IDVerein.ToString() + @" 
                                                         AND Wirtschaftsjahr = " + ((MainForm)AusgangsForm).Wirtschaftjahr.ToString() + @"
-                                                        ", verString, AktuellerBenutzername);
+                                                        ", Verbindung, AktuellerBenutzername);
                 // Outer loop over lock rows, inner loop over checkboxes: a month is added once per
                 // matching lock row, so two Periodensperre rows with the same Monat would print
                 // that month twice.
@@ -482,7 +482,7 @@ namespace FIBU_Light
                         FROM Vereinsstamm
                         WHERE ID = " + ((MainForm)AusgangsForm).IDVerein.ToString() + @"
                         ";
-                DataTable stammdaten = new pelraVik.pelraVik_Abfrage().prüfen_ausführen_ReturnDataTable(sqlabfrage, verString, AktuellerBenutzername);
+                DataTable stammdaten = new pelraVik.pelraVik_Abfrage().prüfen_ausführen_ReturnDataTable(sqlabfrage, Verbindung, AktuellerBenutzername);
 
                 // All columns are text, because filler rows carry '' in the amount columns and
                 // amounts are shown as already formatted strings.
@@ -717,7 +717,7 @@ namespace FIBU_Light
                                                         LEFT JOIN bsrBenutzerverwaltung AS BVB ON VS.IDBenutzer = BVB.ID
                                                         LEFT JOIN bsrBenutzerverwaltung AS BVK ON VS.IDKontrolleur = BVK.ID
                                                         WHERE  
-                                                        VS.ID = " + ((MainForm)AusgangsForm).IDVerein.ToString() + @"", verString, AktuellerBenutzername);
+                                                        VS.ID = " + ((MainForm)AusgangsForm).IDVerein.ToString() + @"", Verbindung, AktuellerBenutzername);
 
                         // Reviewer, chairman and user take the first, middle and right-hand
                         // columns, matching the role captions in the row below.
@@ -752,7 +752,7 @@ namespace FIBU_Light
                                                         LEFT JOIN bsrBenutzerverwaltung AS BVB ON VS.IDBenutzer = BVB.ID
                                                         LEFT JOIN bsrBenutzerverwaltung AS BVK ON VS.IDKontrolleur = BVK.ID
                                                         WHERE 
-                                                        VS.ID = " + ((MainForm)AusgangsForm).IDVerein.ToString() + @"", verString, AktuellerBenutzername);
+                                                        VS.ID = " + ((MainForm)AusgangsForm).IDVerein.ToString() + @"", Verbindung, AktuellerBenutzername);
 
                         row.Cells["Buchungsdatum"].Value = "Rechnungsprüfer";
                         row.Cells["Gegenkonto"].Value = "";

@@ -31,20 +31,20 @@ namespace FIBU_Light
             set { aktuellerbenutzername = value; }
         }
 
-        private int akutellebenutzerid;
+        private int aktuellebenutzerid;
 
         public int AktuelleBenutzerID
         {
-            get { return akutellebenutzerid; }
-            set { akutellebenutzerid = value; }
+            get { return aktuellebenutzerid; }
+            set { aktuellebenutzerid = value; }
         }
 
-        private SqlConnection verstring;
+        private SqlConnection verbindung;
 
-        public SqlConnection verString
+        public SqlConnection Verbindung
         {
-            get { return verstring; }
-            set { verstring = value; }
+            get { return verbindung; }
+            set { verbindung = value; }
         }
 
         //Haintergrundfarbe
@@ -66,12 +66,12 @@ namespace FIBU_Light
         }
 
         //Formular aus dem aufgerufen wird
-        private Form aususgangsform;
+        private Form ausgangsform;
 
         public Form AusgangsForm
         {
-            get { return aususgangsform; }
-            set { aususgangsform = value; }
+            get { return ausgangsform; }
+            set { ausgangsform = value; }
         }
 
 
@@ -125,7 +125,7 @@ namespace FIBU_Light
                     // The new password goes through verschlüsseln before it is stored, and SqlText
                     // doubles every single quote so a quote in the cipher text cannot end the SQL
                     // string literal. The ID is an int, so it needs no quoting.
-                    new pelraVik_Abfrage().prüfen_ausführen("Update bsrBenutzerverwaltung SET Passwort = '" + SqlText(new calneTor_Schlüsselung().verschlüsseln(textBoxNeuesPasswort.Text)) + "' WHERE ID = " + AktuelleBenutzerID + " ", verString, "Systemuser");
+                    new pelraVik_Abfrage().prüfen_ausführen("Update bsrBenutzerverwaltung SET Passwort = '" + SqlText(new calneTor_Schlüsselung().verschlüsseln(textBoxNeuesPasswort.Text)) + "' WHERE ID = " + AktuelleBenutzerID + " ", Verbindung, "Systemuser");
 
                     //StandardDesign und Benutzerinformationem im mainForm aktualisieren
                     ((MainForm)AusgangsForm).StandardDesign_laden();
@@ -139,9 +139,9 @@ namespace FIBU_Light
 
                     //Angemeldeten Benutzern Zugangsdaten für Programmzugriff zuweisen
                     ((MainForm)AusgangsForm).AktuellerBenutzername = AktuellerBenutzername;
-                    ((MainForm)AusgangsForm).AktuelleBenutzerID = new pelraVik_Abfrage().prüfen_ausführen_ReturnInt("SELECT ID AS ID FROM bsrBenutzerverwaltung WHERE Benutzername = '" + SqlText(AktuellerBenutzername) + "' ", verString, "Systemuser");
+                    ((MainForm)AusgangsForm).AktuelleBenutzerID = new pelraVik_Abfrage().prüfen_ausführen_ReturnInt("SELECT ID AS ID FROM bsrBenutzerverwaltung WHERE Benutzername = '" + SqlText(AktuellerBenutzername) + "' ", Verbindung, "Systemuser");
 
-                    ((MainForm)AusgangsForm).SuperUser = new pelraVik_Abfrage().prüfen_ausführen_ReturnBool("SELECT Superuser AS Superuser FROM bsrBenutzerverwaltung WHERE Benutzername = '" + SqlText(AktuellerBenutzername) + "'", verString, "Systemuser");
+                    ((MainForm)AusgangsForm).SuperUser = new pelraVik_Abfrage().prüfen_ausführen_ReturnBool("SELECT Superuser AS Superuser FROM bsrBenutzerverwaltung WHERE Benutzername = '" + SqlText(AktuellerBenutzername) + "'", Verbindung, "Systemuser");
 
                     ((MainForm)AusgangsForm).Formular_Öffnen("Cockpit", DockStyle.Fill, FormBorderStyle.None);
 
@@ -217,7 +217,7 @@ namespace FIBU_Light
             // The connection, user ID and name are copied from the main window here rather than in
             // the constructor or Load. Saving before this point would run the update with a null
             // connection and ID 0.
-            verString = ((MainForm)AusgangsForm).verString;
+            Verbindung = ((MainForm)AusgangsForm).Verbindung;
 
             AktuelleBenutzerID = ((MainForm)AusgangsForm).AktuelleBenutzerID;
             AktuellerBenutzername = ((MainForm)AusgangsForm).AktuellerBenutzername;
@@ -233,7 +233,7 @@ namespace FIBU_Light
         private void ButtonSchließen_Click(object sender, EventArgs e)
         {
             //Von Login geöffnet --> rausschmeißen
-            if (((MainForm)aususgangsform).VonLoginGeöffnet == true)
+            if (((MainForm)ausgangsform).VonLoginGeöffnet == true)
             {
                 Application.Exit();
             }

@@ -12,14 +12,14 @@ namespace FIBU_Light
     {
         private string pfadusersettings;
         private string aktuellerbenutzername;
-        private int akutellebenutzerid;
+        private int aktuellebenutzerid;
 
-        private SqlConnection verstring;
+        private SqlConnection verbindung;
 
         private Color hintergrundfarbe;
         private Font schriftart;
 
-        private Form aususgangsform;
+        private Form ausgangsform;
 
         private bool superuser;
 
@@ -37,13 +37,13 @@ namespace FIBU_Light
         }
         public int AktuelleBenutzerID
         {
-            get { return akutellebenutzerid; }
-            set { akutellebenutzerid = value; }
+            get { return aktuellebenutzerid; }
+            set { aktuellebenutzerid = value; }
         }
-        public SqlConnection verString
+        public SqlConnection Verbindung
         {
-            get { return verstring; }
-            set { verstring = value; }
+            get { return verbindung; }
+            set { verbindung = value; }
         }
         public Color Hintergrundfarbe
         {
@@ -57,8 +57,8 @@ namespace FIBU_Light
         }
         public Form AusgangsForm
         {
-            get { return aususgangsform; }
-            set { aususgangsform = value; }
+            get { return ausgangsform; }
+            set { ausgangsform = value; }
         }
         public bool SuperUser
         {
@@ -98,14 +98,14 @@ namespace FIBU_Light
 
                 if (AktuellerBenutzername != null)
                 {
-                    if (new pelraVik_Abfrage().prüfen_ausführen_ReturnBool(@"SELECT Inaktiv AS Inaktiv FROM bsrBenutzerverwaltung WHERE Benutzername = '" + SqlWert(AktuellerBenutzername) + @"'", verString, @"Systemuser") == true)
+                    if (new pelraVik_Abfrage().prüfen_ausführen_ReturnBool(@"SELECT Inaktiv AS Inaktiv FROM bsrBenutzerverwaltung WHERE Benutzername = '" + SqlWert(AktuellerBenutzername) + @"'", Verbindung, @"Systemuser") == true)
                     {
                         MessageBox.Show(@"Der von Ihnen gewählte Benutzer: " + AktuellerBenutzername + @" ist inaktiv." + Environment.NewLine + Environment.NewLine + @"Bitte schalten Sie Ihren Benutzer frei oder melden Sie sich mit einem anderen aktiven Benutzer an! ", @"Benutzer inaktiv", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         return;
                     }
                 }
 
-                bool benutzer = new pelraVik_Abfrage().prüfen_ausführen_ReturnInt("SELECT COUNT_BIG(ID) AS Anzahl FROM bsrBenutzerverwaltung WHERE Benutzername = '" + SqlWert(AktuellerBenutzername) + @"' ", verString, @"Systemuser") == 0;
+                bool benutzer = new pelraVik_Abfrage().prüfen_ausführen_ReturnInt("SELECT COUNT_BIG(ID) AS Anzahl FROM bsrBenutzerverwaltung WHERE Benutzername = '" + SqlWert(AktuellerBenutzername) + @"' ", Verbindung, @"Systemuser") == 0;
                 if (benutzer)
                 {
                     MessageBox.Show(@"Der aktuelle Benutzer: " + AktuellerBenutzername + @" ist nicht berechtigt das Programm zu starten! ", @"Keine Berechtigung", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -116,7 +116,7 @@ namespace FIBU_Light
                     string gespeichertesPasswort = null;
                     try
                     {
-                        gespeichertesPasswort = new pelraVik_Abfrage().prüfen_ausführen_ReturnString("SELECT Passwort FROM bsrBenutzerverwaltung WHERE Benutzername = '" + SqlWert(AktuellerBenutzername) + @"' ", verString, @"Systemuser");
+                        gespeichertesPasswort = new pelraVik_Abfrage().prüfen_ausführen_ReturnString("SELECT Passwort FROM bsrBenutzerverwaltung WHERE Benutzername = '" + SqlWert(AktuellerBenutzername) + @"' ", Verbindung, @"Systemuser");
                     }
                     catch
                     {
@@ -131,8 +131,8 @@ namespace FIBU_Light
                     {
                         MessageBox.Show(@"Für den angegebenen Benutzer: " + AktuellerBenutzername + @" ist wurde noch kein Paswwort vergeben bzw. das Passwort wurde durch den Administrator zurück gesetzt. Bitte vergeben Sie nun ein Passwort. ", @"Kein Passwort vergeben oder zurückgesetzt", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         (AusgangsForm as MainForm).AktuellerBenutzername = AktuellerBenutzername;
-                        (AusgangsForm as MainForm).AktuelleBenutzerID = new pelraVik_Abfrage().prüfen_ausführen_ReturnInt("SELECT ID AS ID FROM bsrBenutzerverwaltung WHERE Benutzername = '" + SqlWert(AktuellerBenutzername) + @"' ", verString, @"Systemuser");
-                        (AusgangsForm as MainForm).SuperUser = new pelraVik_Abfrage().prüfen_ausführen_ReturnBool("SELECT Superuser AS Superuser FROM bsrBenutzerverwaltung WHERE Benutzername = '" + SqlWert(AktuellerBenutzername) + @"'", verString, @"Systemuser");
+                        (AusgangsForm as MainForm).AktuelleBenutzerID = new pelraVik_Abfrage().prüfen_ausführen_ReturnInt("SELECT ID AS ID FROM bsrBenutzerverwaltung WHERE Benutzername = '" + SqlWert(AktuellerBenutzername) + @"' ", Verbindung, @"Systemuser");
+                        (AusgangsForm as MainForm).SuperUser = new pelraVik_Abfrage().prüfen_ausführen_ReturnBool("SELECT Superuser AS Superuser FROM bsrBenutzerverwaltung WHERE Benutzername = '" + SqlWert(AktuellerBenutzername) + @"'", Verbindung, @"Systemuser");
 
                         System.IO.File.WriteAllText(this.PfadUserSettings, this.textBoxBenutzername.Text);
 
@@ -152,8 +152,8 @@ namespace FIBU_Light
                         {
                             //Programm ohne eine Passwortänderung starten
                             (AusgangsForm as MainForm).AktuellerBenutzername = AktuellerBenutzername;
-                            (AusgangsForm as MainForm).AktuelleBenutzerID = new pelraVik_Abfrage().prüfen_ausführen_ReturnInt("SELECT ID AS ID FROM bsrBenutzerverwaltung WHERE Benutzername = '" + SqlWert(AktuellerBenutzername) + @"' ", verString, @"Systemuser");
-                            (AusgangsForm as MainForm).SuperUser = new pelraVik_Abfrage().prüfen_ausführen_ReturnBool("SELECT Superuser AS Superuser FROM bsrBenutzerverwaltung WHERE Benutzername = '" + SqlWert(AktuellerBenutzername) + @"'", verString, @"Systemuser");
+                            (AusgangsForm as MainForm).AktuelleBenutzerID = new pelraVik_Abfrage().prüfen_ausführen_ReturnInt("SELECT ID AS ID FROM bsrBenutzerverwaltung WHERE Benutzername = '" + SqlWert(AktuellerBenutzername) + @"' ", Verbindung, @"Systemuser");
+                            (AusgangsForm as MainForm).SuperUser = new pelraVik_Abfrage().prüfen_ausführen_ReturnBool("SELECT Superuser AS Superuser FROM bsrBenutzerverwaltung WHERE Benutzername = '" + SqlWert(AktuellerBenutzername) + @"'", Verbindung, @"Systemuser");
 
                             System.IO.File.WriteAllText(this.PfadUserSettings, this.textBoxBenutzername.Text);
 
@@ -189,7 +189,7 @@ namespace FIBU_Light
 
         private void Login_Shown(object sender, EventArgs e)
         {
-            this.verString = (AusgangsForm as MainForm).verString;
+            this.Verbindung = (AusgangsForm as MainForm).Verbindung;
             this.PfadUserSettings = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\FIBU_Light_User_Settings.txt";
 
             //Auslesen des letzten Benutzers
@@ -207,7 +207,7 @@ namespace FIBU_Light
             string benutzer = null;
             try
             {
-                benutzer = new pelraVik_Abfrage().prüfen_ausführen_ReturnString("SELECT Benutzername FROM bsrBenutzerverwaltung WHERE Benutzername = '" + SqlWert(AktuellerBenutzername) + @"' ", verString, @"Systemuser");
+                benutzer = new pelraVik_Abfrage().prüfen_ausführen_ReturnString("SELECT Benutzername FROM bsrBenutzerverwaltung WHERE Benutzername = '" + SqlWert(AktuellerBenutzername) + @"' ", Verbindung, @"Systemuser");
             }
             catch
             {
@@ -252,7 +252,7 @@ namespace FIBU_Light
             string passwortverschlüsselt = null;
             try
             {
-                benutzer = new pelraVik_Abfrage().prüfen_ausführen_ReturnString("SELECT Benutzername FROM bsrBenutzerverwaltung WHERE Benutzername = '" + SqlWert(AktuellerBenutzername) + @"' ", verString, @"Systemuser");
+                benutzer = new pelraVik_Abfrage().prüfen_ausführen_ReturnString("SELECT Benutzername FROM bsrBenutzerverwaltung WHERE Benutzername = '" + SqlWert(AktuellerBenutzername) + @"' ", Verbindung, @"Systemuser");
             }
             catch
             {
@@ -260,7 +260,7 @@ namespace FIBU_Light
             string gespeichertesPasswort = null;
             try
             {
-                gespeichertesPasswort = new pelraVik_Abfrage().prüfen_ausführen_ReturnString("SELECT Passwort FROM bsrBenutzerverwaltung WHERE Benutzername = '" + SqlWert(AktuellerBenutzername) + @"' ", verString, @"Systemuser");
+                gespeichertesPasswort = new pelraVik_Abfrage().prüfen_ausführen_ReturnString("SELECT Passwort FROM bsrBenutzerverwaltung WHERE Benutzername = '" + SqlWert(AktuellerBenutzername) + @"' ", Verbindung, @"Systemuser");
             }
             catch (Exception ex)
             {
@@ -280,12 +280,12 @@ namespace FIBU_Light
                 }
             }
 
-            if (passwortverschlüsselt == null && (benutzer != null && benutzer != "") && !new pelraVik_Abfrage().prüfen_ausführen_ReturnBool(@"SELECT Inaktiv AS Inaktiv FROM bsrBenutzerverwaltung WHERE Benutzername = '" + SqlWert(AktuellerBenutzername) + @"'", verString, @"Systemuser"))
+            if (passwortverschlüsselt == null && (benutzer != null && benutzer != "") && !new pelraVik_Abfrage().prüfen_ausführen_ReturnBool(@"SELECT Inaktiv AS Inaktiv FROM bsrBenutzerverwaltung WHERE Benutzername = '" + SqlWert(AktuellerBenutzername) + @"'", Verbindung, @"Systemuser"))
             {
                 //Screen öffnen in den ein neues Password eigegeben werden kann
                 (AusgangsForm as MainForm).AktuellerBenutzername = AktuellerBenutzername;
-                (AusgangsForm as MainForm).AktuelleBenutzerID = new pelraVik_Abfrage().prüfen_ausführen_ReturnInt("SELECT ID AS ID FROM bsrBenutzerverwaltung WHERE Benutzername = '" + SqlWert(AktuellerBenutzername) + @"' ", verString, @"Systemuser");
-                (AusgangsForm as MainForm).SuperUser = new pelraVik_Abfrage().prüfen_ausführen_ReturnBool("SELECT Superuser AS Superuser FROM bsrBenutzerverwaltung WHERE Benutzername = '" + SqlWert(AktuellerBenutzername) + @"'", verString, @"Systemuser");
+                (AusgangsForm as MainForm).AktuelleBenutzerID = new pelraVik_Abfrage().prüfen_ausführen_ReturnInt("SELECT ID AS ID FROM bsrBenutzerverwaltung WHERE Benutzername = '" + SqlWert(AktuellerBenutzername) + @"' ", Verbindung, @"Systemuser");
+                (AusgangsForm as MainForm).SuperUser = new pelraVik_Abfrage().prüfen_ausführen_ReturnBool("SELECT Superuser AS Superuser FROM bsrBenutzerverwaltung WHERE Benutzername = '" + SqlWert(AktuellerBenutzername) + @"'", Verbindung, @"Systemuser");
 
                 System.IO.File.WriteAllText(this.PfadUserSettings, AktuellerBenutzername);
 

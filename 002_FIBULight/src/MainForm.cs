@@ -22,24 +22,24 @@ namespace FIBU_Light
             set { aktuellerbenutzername = value; }
         }
 
-        int akutellebenutzerid;
+        int aktuellebenutzerid;
         /// <summary>
         /// ID des aktuellen Benutzers in der Datenbank.
         /// </summary>
         public int AktuelleBenutzerID
         {
-            get { return akutellebenutzerid; }
-            set { akutellebenutzerid = value; }
+            get { return aktuellebenutzerid; }
+            set { aktuellebenutzerid = value; }
         }
 
-        SqlConnection verstring;
+        SqlConnection verbindung;
         /// <summary>
-        /// Verbindungsstring zur Datenbank.
+        /// Verbindung zur Datenbank.
         /// </summary>
-        public SqlConnection verString
+        public SqlConnection Verbindung
         {
-            get { return verstring; }
-            set { verstring = value; }
+            get { return verbindung; }
+            set { verbindung = value; }
         }
 
         Color hintergrundfarbe;
@@ -224,7 +224,7 @@ namespace FIBU_Light
                     AND (@Superuser = 1 OR VS.IDBenutzer = @IDBenutzer OR VS.IDKontrolleur = @IDBenutzer
                     OR EXISTS (SELECT ID FROM Benutzer AS BN WHERE BN.IDVerein = VS.ID AND BN.Wirtschaftsjahr = VS.Wirtschaftsjahr AND BN.IDBenutzer = @IDBenutzer)
                     OR EXISTS (SELECT ID FROM Kontrolleure AS KT WHERE KT.IDVerein = VS.ID AND KT.Wirtschaftsjahr = VS.Wirtschaftsjahr AND KT.IDBenutzer = @IDBenutzer))
-                    ORDER BY VS.Kurzbezeichnung, VS.Wirtschaftsjahr DESC", verString);
+                    ORDER BY VS.Kurzbezeichnung, VS.Wirtschaftsjahr DESC", Verbindung);
                 abfrage.Parameters.AddWithValue("@Superuser", SuperUser ? 1 : 0);
                 abfrage.Parameters.AddWithValue("@IDBenutzer", AktuelleBenutzerID);
 
@@ -273,9 +273,9 @@ namespace FIBU_Light
         {
             try
             {
-                SqlCommand abfrage = new SqlCommand("SELECT Hintergrundfarbe FROM bsrBenutzerverwaltung WHERE ID = @ID", verString);
+                SqlCommand abfrage = new SqlCommand("SELECT Hintergrundfarbe FROM bsrBenutzerverwaltung WHERE ID = @ID", Verbindung);
                 abfrage.Parameters.AddWithValue("@ID", AktuelleBenutzerID);
-                verString.Open();
+                Verbindung.Open();
                 object farbe = abfrage.ExecuteScalar();
                 if (farbe != null && farbe != DBNull.Value)
                 {
@@ -289,7 +289,7 @@ namespace FIBU_Light
             }
             finally
             {
-                verString.Close();
+                Verbindung.Close();
             }
         }
 

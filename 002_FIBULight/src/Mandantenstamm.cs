@@ -13,12 +13,12 @@ namespace FIBU_Light
         public string AktuellerBenutzername { get { return this.aktuellerbenutzername; } set { this.aktuellerbenutzername = value; } }
         int mandantenid;
         public int MandantenID { get { return this.mandantenid; } set { this.mandantenid = value; } }
-        int akutellebenutzerid;
-        public int AktuelleBenutzerID { get { return this.akutellebenutzerid; } set { this.akutellebenutzerid = value; } }
+        int aktuellebenutzerid;
+        public int AktuelleBenutzerID { get { return this.aktuellebenutzerid; } set { this.aktuellebenutzerid = value; } }
 
-        System.Data.SqlClient.SqlConnection verstring;
-        public System.Data.SqlClient.SqlConnection verString
-        { get { return this.verstring; } set { this.verstring = value; } }
+        System.Data.SqlClient.SqlConnection verbindung;
+        public System.Data.SqlClient.SqlConnection Verbindung
+        { get { return this.verbindung; } set { this.verbindung = value; } }
 
 
         System.Drawing.Color hintergrundfarbe;
@@ -28,9 +28,9 @@ namespace FIBU_Light
         public System.Drawing.Font Schriftart
         { get { return this.schriftart; } set { this.schriftart = value; } }
 
-        System.Windows.Forms.Form aususgangsform;
+        System.Windows.Forms.Form ausgangsform;
         public System.Windows.Forms.Form AusgangsForm
-        { get { return this.aususgangsform; } set { this.aususgangsform = value; } }
+        { get { return this.ausgangsform; } set { this.ausgangsform = value; } }
 
 
         public Mandantenstamm(Form Forminstanz)
@@ -42,8 +42,8 @@ namespace FIBU_Light
         private void Mandantenstamm_Load(object sender, EventArgs e)
         {
 
-            verString = ((MainForm)AusgangsForm).verString;
-            verString = ((MainForm)AusgangsForm).verString;
+            Verbindung = ((MainForm)AusgangsForm).Verbindung;
+            Verbindung = ((MainForm)AusgangsForm).Verbindung;
             AktuellerBenutzername = ((MainForm)AusgangsForm).AktuellerBenutzername;
 
             ((MainForm)AusgangsForm).AktivesForm = this;
@@ -69,7 +69,7 @@ namespace FIBU_Light
                 System.Data.DataTable dtMandnaten = new pelraVik_Abfrage().prüfen_ausführen_ReturnDataTable(
 
                                        "SELECT * FROM bsrMandantenstamm" ?? "",
-                                       verString,
+                                       Verbindung,
                                            AktuellerBenutzername);
 
                 foreach (DataRow Zeile in dtMandnaten.Rows)
@@ -102,7 +102,7 @@ namespace FIBU_Light
                 System.Data.DataTable dtMandnaten = new pelraVik_Abfrage().prüfen_ausführen_ReturnDataTable(
 
                           "SELECT * FROM bsrMandantenstamm"+" WHERE ID = " + MandantenID ?? "",
-                                    verString,
+                                    Verbindung,
                                         AktuellerBenutzername);
 
 
@@ -168,7 +168,7 @@ namespace FIBU_Light
                     }
                     // Mandantendatensatz löschen
                     new pelraVik_Abfrage().prüfen_ausführen("DELETE bsrMandantenstamm"+" WHERE Mandantennummer = '" + SqlText(TextBoxMandantennummer.Text) +"' AND mesoyear = " + pMesoyear ?? "",
-                                       verString,
+                                       Verbindung,
                                            AktuellerBenutzername);
 
                     TextBoxServerbezeichnung.Text = null;
@@ -186,7 +186,7 @@ namespace FIBU_Light
                     System.Data.DataTable dtMandnaten = new pelraVik_Abfrage().prüfen_ausführen_ReturnDataTable(
 
                                            "SELECT * FROM bsrMandantenstamm" ?? "",
-                                           verString,
+                                           Verbindung,
                                                AktuellerBenutzername);
                     if (dtMandnaten.Rows.Count == 0)
                     {
@@ -251,7 +251,7 @@ namespace FIBU_Light
                    
                 string pVerschlüsselungsstring = new calneTor.calneTor_Schlüsselung().verschlüsseln("Data Source=" + TextBoxServerbezeichnung.Text + ";Initial Catalog= " + TextboxDatenbankbezeichnung.Text + " ;User Id=" + TextBoxBenutzername.Text + ";Password=" + TextBoxPasswort.Text + ";");
 
-                System.Data.SqlClient.SqlConnection pverstring = new pelraVik_Verbindung().prüfen_erstellen(
+                System.Data.SqlClient.SqlConnection pverbindung = new pelraVik_Verbindung().prüfen_erstellen(
                                      TextBoxServerbezeichnung.Text, TextboxDatenbankbezeichnung.Text,  false, TextBoxBenutzername.Text,  TextBoxPasswort.Text);
 
 
@@ -281,7 +281,7 @@ namespace FIBU_Light
                     string pMandant = new pelraVik_Abfrage().prüfen_ausführen_ReturnString(
 
                                            "SELECT c000 FROM T001 where mesocomp = N'"+SqlText(TextBoxMandantennummer.Text) +"' AND mesoyear = "+ pMesoYear+"" ?? "",
-                                               pverstring,
+                                               pverbindung,
                                                    AktuellerBenutzername);
 
                     if (pMandant == "")
@@ -292,12 +292,12 @@ namespace FIBU_Light
                     else { 
                         //Mandantendatensatz neu eintragen
                         new pelraVik_Abfrage().prüfen_ausführen("IF NOT EXISTS (SELECT * FROM bsrMandantenstamm WHERE Mandantennummer = N'" + SqlText(TextBoxMandantennummer.Text) + "' AND mesoyear = " + pMesoYear + ") INSERT INTO bsrMandantenstamm (Mandantennummer, Mandantenbezeichnung, Periode, Wirtschaftsjahr, mesoyear, Servername, Datenbankname, Benutzer, Kennwort, Mandantenfarbe) VALUES     ( N'" + SqlText(TextBoxMandantennummer.Text) + "', N'" + SqlText(pMandant) + "', " + comboBoxPeriode.Text + ", " + comboBoxWirtschaftsjahr.Text + ", " + pMesoYear + ", N'" + SqlText(TextBoxServerbezeichnung.Text) + "', N'" + SqlText(TextboxDatenbankbezeichnung.Text) + "',N'" + SqlText(TextBoxBenutzername.Text) + "',N'" + SqlText(new calneTor.calneTor_Schlüsselung().verschlüsseln(TextBoxPasswort.Text)) + "', " + buttonMandantenfarbe.BackColor.ToArgb() + ") " ?? "",
-                                   verString,
+                                   Verbindung,
                                        AktuellerBenutzername);
 
                         //Wenn der Mandant schon eingetroffen ist, dann werden die Daten geupgraded
                         new pelraVik_Abfrage().prüfen_ausführen("IF EXISTS (SELECT * FROM bsrMandantenstamm WHERE Mandantennummer = N'" + SqlText(TextBoxMandantennummer.Text) + "' AND mesoyear = " + pMesoYear + ") UPDATE bsrMandantenstamm SET      Mandantennummer = N'" + SqlText(TextBoxMandantennummer.Text) + "', Mandantenbezeichnung = N'" + SqlText(pMandant) + "', Periode = " + comboBoxPeriode.Text + ", Wirtschaftsjahr = " + comboBoxWirtschaftsjahr.Text + ", mesoyear = " + pMesoYear + ", Servername = N'" + SqlText(TextBoxServerbezeichnung.Text) + "', Datenbankname = N'" + SqlText(TextboxDatenbankbezeichnung.Text) + "', Benutzer = N'" + SqlText(TextBoxBenutzername.Text) + "', Kennwort = N'" + SqlText(new calneTor.calneTor_Schlüsselung().verschlüsseln(TextBoxPasswort.Text)) + "', Mandantenfarbe = " + buttonMandantenfarbe.BackColor.ToArgb() + " WHERE Mandantennummer = N'" + SqlText(TextBoxMandantennummer.Text) + "'  AND mesoyear = " + pMesoYear ?? "",
-                                   verString,
+                                   Verbindung,
                                        AktuellerBenutzername);
 
 
@@ -306,7 +306,7 @@ namespace FIBU_Light
                         new pelraVik_Abfrage().prüfen_ausführen(
                                  
                                     "UPDATE bsrMandantenstamm SET Mandantenfarbe = " + mandantenfarbe + " WHERE Mandantennummer = N'" + SqlText(TextBoxMandantennummer.Text) + "' AND mesoyear = " + pMesoYear ?? "",
-                                                verString,
+                                                Verbindung,
                                                    AktuellerBenutzername);
 
 
@@ -348,7 +348,7 @@ namespace FIBU_Light
             new pelraVik_Abfrage().prüfen_ausführen(
 
                      "UPDATE bsrMandantenstamm SET Mandantenfarbe = " + mandantenfarbe + " WHERE ID = " + MandantenID ?? "",
-                                verString,
+                                Verbindung,
                                     AktuellerBenutzername);
         }
 

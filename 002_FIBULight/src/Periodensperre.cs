@@ -12,12 +12,12 @@ namespace FIBU_Light
     public partial class Periodensperre : Form
     {
         private string aktuellerbenutzername;
-        private int akutellebenutzerid;
-        private SqlConnection verstring;
+        private int aktuellebenutzerid;
+        private SqlConnection verbindung;
         private Color hintergrundfarbe;
         private Font schriftart;
-        private Form aususgangsform;
-        private SqlConnection mandantenverstring;
+        private Form ausgangsform;
+        private SqlConnection mandantenverbindung;
         private int mandantenmesoyear;
         private int wirtschaftsjahr;
         private int idverein;
@@ -29,13 +29,13 @@ namespace FIBU_Light
         }
         public int AktuelleBenutzerID
         {
-            get { return akutellebenutzerid; }
-            set { akutellebenutzerid = value; }
+            get { return aktuellebenutzerid; }
+            set { aktuellebenutzerid = value; }
         }
-        public SqlConnection verString
+        public SqlConnection Verbindung
         {
-            get { return verstring; }
-            set { verstring = value; }
+            get { return verbindung; }
+            set { verbindung = value; }
         }
         public Color Hintergrundfarbe
         {
@@ -49,13 +49,13 @@ namespace FIBU_Light
         }
         public Form AusgangsForm
         {
-            get { return aususgangsform; }
-            set { aususgangsform = value; }
+            get { return ausgangsform; }
+            set { ausgangsform = value; }
         }
-        public SqlConnection MandantenverString
+        public SqlConnection MandantenVerbindung
         {
-            get { return mandantenverstring; }
-            set { mandantenverstring = value; }
+            get { return mandantenverbindung; }
+            set { mandantenverbindung = value; }
         }
         public int MandantenMesoyear
         {
@@ -114,7 +114,7 @@ namespace FIBU_Light
         private void Periodensperre_Shown(object sender, EventArgs e)
         {
             // Füllen Variablen aus Ausgangsform
-            this.verString = ((MainForm)this.AusgangsForm).verString;
+            this.Verbindung = ((MainForm)this.AusgangsForm).Verbindung;
             // All values come from the owning form, which must be a MainForm, or the cast throws.
             // They are read in Shown, after Load, so the association and fiscal year are known
             // before the queries below run.
@@ -141,14 +141,14 @@ namespace FIBU_Light
 								   LEFT JOIN Benutzer BN ON BN.IDVerein = " + this.IDVerein + " AND BN.Wirtschaftsjahr =" + this.Wirtschaftsjahr + @" AND BN.IDBenutzer = BV.ID
 								   LEFT JOIN Kontrolleure KT ON KT.IDVerein = " + this.IDVerein + " AND KT.Wirtschaftsjahr = " + this.Wirtschaftsjahr + @" AND KT.IDBenutzer = BV.ID
                                    WHERE BV.ID = " + this.AktuelleBenutzerID + @"
-                                    ", verString, "Systemuser");
+                                    ", Verbindung, "Systemuser");
 
             // Datatable Periodensperre füllen
             DataTable oMusterdatatable = new pelraVik_Abfrage().prüfen_ausführen_ReturnDataTable(@"
                                                                     SELECT Monat, (CASE WHEN Abgeschlossen IS NULL THEN CAST(0 AS bit) ELSE  CAST(Abgeschlossen AS bit) END) AS Abgeschlossen,
                                                                     Periode, ID,(CASE WHEN Freigabe IS NULL THEN  CAST(0 AS bit) ELSE  CAST(Freigabe AS bit) END) AS Freigabe
                                                                     FROM Periodensperre
-                                                                    WHERE IDVerein = N'" + this.IDVerein + "' AND Wirtschaftsjahr = " + this.Wirtschaftsjahr + " ORDER BY Periode", verString, this.AktuellerBenutzername);
+                                                                    WHERE IDVerein = N'" + this.IDVerein + "' AND Wirtschaftsjahr = " + this.Wirtschaftsjahr + " ORDER BY Periode", Verbindung, this.AktuellerBenutzername);
 
             // Datagridview Füllen
             dataGridViewKOREPeriodensperre.DataSource = oMusterdatatable;
@@ -237,7 +237,7 @@ namespace FIBU_Light
                         new pelraVik_Abfrage().prüfen_ausführen(@"
                                     UPDATE Periodensperre
                                     SET Freigabe = " + Convert.ToInt32(ZuweisungHilfe) + @"
-                                    WHERE ID = " + (Convert.ToInt32(dataGridViewKOREPeriodensperre.Rows[e.RowIndex].Cells["ID"].Value)), verString, this.AktuellerBenutzername);
+                                    WHERE ID = " + (Convert.ToInt32(dataGridViewKOREPeriodensperre.Rows[e.RowIndex].Cells["ID"].Value)), Verbindung, this.AktuellerBenutzername);
                     }
 
                     // Same toggle as for Freigabe, but for the closing flag. Only one of the two
@@ -247,7 +247,7 @@ namespace FIBU_Light
                         new pelraVik_Abfrage().prüfen_ausführen(@"
                                     UPDATE Periodensperre
                                     SET Abgeschlossen = " + Convert.ToInt32(ZuweisungHilfe) + @"
-                                    WHERE ID = " + (Convert.ToInt32(dataGridViewKOREPeriodensperre.Rows[e.RowIndex].Cells["ID"].Value)), verString, this.AktuellerBenutzername);
+                                    WHERE ID = " + (Convert.ToInt32(dataGridViewKOREPeriodensperre.Rows[e.RowIndex].Cells["ID"].Value)), Verbindung, this.AktuellerBenutzername);
                     }
                 }
 

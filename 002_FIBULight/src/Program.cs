@@ -25,7 +25,7 @@ namespace FIBU_Light
             var config_öffnen = false;
             var login_öffnen = false;
             var update_wird_installiert = false;
-            SqlConnection verString = null;
+            SqlConnection verbindung = null;
             string bnr = null;
             var bid = 0;
             var superuser = false;
@@ -36,10 +36,10 @@ namespace FIBU_Light
 
             try
             {
-                //Verbindung aus der config.xml, ohne vollständige Werte zuerst die Datenbankkonfiguration öffnen
+                //verbindung aus der config.xml, ohne vollständige Werte zuerst die Datenbankkonfiguration öffnen
                 if (new calneTor_Config().Config_Werte_vorhanden())
                 {
-                    verString = new calneTor_Config().SystemDB_Verbindung_auslesen();
+                    verbindung = new calneTor_Config().SystemDB_Verbindung_auslesen();
                 }
                 else
                 {
@@ -48,7 +48,7 @@ namespace FIBU_Light
             }
             catch (Exception ex)
             {
-                MessageBox.Show(@"Es konnte keine Verbindung zur Datenbank aufgebaut werden. Bitte Prüfen Sie Ihre Internetverbindung! " + "\r\n\r\n\r\n" + ex.Message, @"Keine Verbindung zur Datenbank", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(@"Es konnte keine verbindung zur Datenbank aufgebaut werden. Bitte Prüfen Sie Ihre Internetverbindung! " + "\r\n\r\n\r\n" + ex.Message, @"Keine verbindung zur Datenbank", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 
                 return;
             }
@@ -66,7 +66,7 @@ namespace FIBU_Light
             //Verarbeitung
             try
             {
-                //Ohne Verbindung gleich zum Hauptfenster (finally), das die Datenbankkonfiguration öffnet
+                //Ohne verbindung gleich zum Hauptfenster (finally), das die Datenbankkonfiguration öffnet
                 if (config_öffnen)
                 {
                     return;
@@ -76,219 +76,219 @@ namespace FIBU_Light
 
                 string tabellenname = null;
                 tabellenname = "bsrBenutzerverwaltung";
-                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Passwort", "nvarchar(500)", true, verString);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Passwort", "nvarchar(500)", true, verbindung);
 
                 //Den in der Datenbankkonfiguration vorgemerkten Benutzer als Superuser anlegen
                 if (!string.IsNullOrEmpty(Properties.Settings.Default.anzulegenderBenutzer))
                 {
                     SqlCommand benutzeranlage = new SqlCommand(@"IF NOT EXISTS (SELECT ID FROM bsrBenutzerverwaltung WHERE Benutzername = @Benutzername)
                                                         INSERT INTO bsrBenutzerverwaltung (Benutzername, Nachname, Inaktiv, Superuser, Typ, ZugehörigeGruppenID)
-                                                        VALUES (@Benutzername, @Benutzername, 0, 1, N'Benutzer', 0)", verString);
+                                                        VALUES (@Benutzername, @Benutzername, 0, 1, N'Benutzer', 0)", verbindung);
                     benutzeranlage.Parameters.AddWithValue("@Benutzername", Properties.Settings.Default.anzulegenderBenutzer);
-                    verString.Open();
+                    verbindung.Open();
                     benutzeranlage.ExecuteNonQuery();
-                    verString.Close();
+                    verbindung.Close();
 
                     Properties.Settings.Default.anzulegenderBenutzer = "";
                     Properties.Settings.Default.Save();
                 }
 
                 tabellenname = "Periodensperre";
-                new pelraVik_Tabelle().erzeugen(tabellenname, false, verString);
-                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Periode", "bigint", true, verString);
-                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Monat", "nvarchar(255)", true, verString);
-                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Abgeschlossen", "bit", true, verString);
-                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Freigabe", "bit", true, verString);
-                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "IDVerein", "bigint", true, verString);
-                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Wirtschaftsjahr", "bigint", true, verString);
+                new pelraVik_Tabelle().erzeugen(tabellenname, false, verbindung);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Periode", "bigint", true, verbindung);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Monat", "nvarchar(255)", true, verbindung);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Abgeschlossen", "bit", true, verbindung);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Freigabe", "bit", true, verbindung);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "IDVerein", "bigint", true, verbindung);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Wirtschaftsjahr", "bigint", true, verbindung);
 
                 tabellenname = "Buchungsjournal";
-                new pelraVik_Tabelle().erzeugen(tabellenname, false, verString);
-                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Datum", "datetime", true, verString);
-                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Periode", "bigint", true, verString);
-                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Zahlungsmittelkonto", "nvarchar(500)", true, verString);
-                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Aufwand/Erfolg-Konto", "nvarchar(500)", true, verString);
-                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Betrag", "float", true, verString);
-                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Belegnummer", "nvarchar(500)", true, verString);
-                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Buchungstext", "nvarchar(max)", true, verString);
-                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "IDVerein", "bigint", true, verString);
-                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Wirtschaftsjahr", "bigint", true, verString);
-                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "IDBenutzer", "bigint", true, verString);
+                new pelraVik_Tabelle().erzeugen(tabellenname, false, verbindung);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Datum", "datetime", true, verbindung);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Periode", "bigint", true, verbindung);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Zahlungsmittelkonto", "nvarchar(500)", true, verbindung);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Aufwand/Erfolg-Konto", "nvarchar(500)", true, verbindung);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Betrag", "float", true, verbindung);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Belegnummer", "nvarchar(500)", true, verbindung);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Buchungstext", "nvarchar(max)", true, verbindung);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "IDVerein", "bigint", true, verbindung);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Wirtschaftsjahr", "bigint", true, verbindung);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "IDBenutzer", "bigint", true, verbindung);
 
                 tabellenname = "Sachkontengruppenstamm";
-                new pelraVik_Tabelle().erzeugen(tabellenname, false, verString);
-                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Bezeichnung", "nvarchar(500)", true, verString);
-                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "+/-", "nvarchar(500)", true, verString);
+                new pelraVik_Tabelle().erzeugen(tabellenname, false, verbindung);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Bezeichnung", "nvarchar(500)", true, verbindung);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "+/-", "nvarchar(500)", true, verbindung);
                 new pelraVik_Abfrage().prüfen_ausführen(@"
                                                        IF NOT EXISTS ( 
                                                       SELECT Bezeichnung FROM Sachkontengruppenstamm WHERE Bezeichnung = 'EINNAHMEN')
                                                         INSERT INTO Sachkontengruppenstamm 
                                                         (Bezeichnung,[+/-]) VALUES ('EINNAHMEN','+')
-                                                       ", verString, bnr);
+                                                       ", verbindung, bnr);
                 new pelraVik_Abfrage().prüfen_ausführen(@"
                                                        IF NOT EXISTS ( 
                                                       SELECT Bezeichnung FROM Sachkontengruppenstamm WHERE Bezeichnung = 'AUSGABEN')
                                                         INSERT INTO Sachkontengruppenstamm 
                                                         (Bezeichnung,[+/-]) VALUES ('AUSGABEN','-')
-                                                       ", verString, bnr);
+                                                       ", verbindung, bnr);
                 new pelraVik_Abfrage().prüfen_ausführen(@"
                                                        IF NOT EXISTS ( 
                                                       SELECT Bezeichnung FROM Sachkontengruppenstamm WHERE Bezeichnung = 'VERMÖGEN')
                                                         INSERT INTO Sachkontengruppenstamm 
                                                         (Bezeichnung,[+/-]) VALUES ('VERMÖGEN','+')
-                                                       ", verString, bnr);
+                                                       ", verbindung, bnr);
                 new pelraVik_Abfrage().prüfen_ausführen(@"
                                                        IF NOT EXISTS ( 
                                                       SELECT Bezeichnung FROM Sachkontengruppenstamm WHERE Bezeichnung = 'FORDERUNGEN')
                                                         INSERT INTO Sachkontengruppenstamm 
                                                         (Bezeichnung,[+/-]) VALUES ('FORDERUNGEN','+')
-                                                       ", verString, bnr);
+                                                       ", verbindung, bnr);
                 new pelraVik_Abfrage().prüfen_ausführen(@"
                                                        IF NOT EXISTS ( 
                                                       SELECT Bezeichnung FROM Sachkontengruppenstamm WHERE Bezeichnung = 'VERBINDLICHKEITEN')
                                                         INSERT INTO Sachkontengruppenstamm 
                                                         (Bezeichnung,[+/-]) VALUES ('VERBINDLICHKEITEN','-')
-                                                       ", verString, bnr);
+                                                       ", verbindung, bnr);
                 new pelraVik_Abfrage().prüfen_ausführen(@"
                                                        IF NOT EXISTS ( 
                                                       SELECT Bezeichnung FROM Sachkontengruppenstamm WHERE Bezeichnung = 'EB-GUTHABEN')
                                                         INSERT INTO Sachkontengruppenstamm 
                                                         (Bezeichnung,[+/-]) VALUES ('EB-GUTHABEN','+')
-                                                       ", verString, bnr);
+                                                       ", verbindung, bnr);
                 new pelraVik_Abfrage().prüfen_ausführen(@"
                                                        IF NOT EXISTS ( 
                                                       SELECT Bezeichnung FROM Sachkontengruppenstamm WHERE Bezeichnung = 'EB-VERLUST')
                                                         INSERT INTO Sachkontengruppenstamm 
                                                         (Bezeichnung,[+/-]) VALUES ('EB-VERLUST','-')
-                                                       ", verString, bnr);
+                                                       ", verbindung, bnr);
 
                 tabellenname = "Sachkontenstamm";
-                new pelraVik_Tabelle().erzeugen(tabellenname, false, verString);
-                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Kontonummer", "nvarchar(500)", true, verString);
-                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Bezeichnung", "nvarchar(500)", true, verString);
-                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "inaktiv", "bit", true, verString);
-                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "IDSachkontengruppen", "bigint", true, verString);
-                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Zahlungsmittelkonto", "bit", true, verString);
-                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "IDVerein", "bigint", true, verString);
-                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Wirtschaftsjahr", "bigint", true, verString);
+                new pelraVik_Tabelle().erzeugen(tabellenname, false, verbindung);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Kontonummer", "nvarchar(500)", true, verbindung);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Bezeichnung", "nvarchar(500)", true, verbindung);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "inaktiv", "bit", true, verbindung);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "IDSachkontengruppen", "bigint", true, verbindung);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Zahlungsmittelkonto", "bit", true, verbindung);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "IDVerein", "bigint", true, verbindung);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Wirtschaftsjahr", "bigint", true, verbindung);
 
                 tabellenname = "Vereinsstamm";
-                new pelraVik_Tabelle().erzeugen(tabellenname, false, verString);
-                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Kurzbezeichnung", "nvarchar(500)", true, verString);
-                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "inaktiv", "bit", true, verString);
-                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "IDBenutzer", "bigint", true, verString);
-                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "IDKontrolleur", "bigint", true, verString);
-                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Vorsitzender", "nvarchar(500)", true, verString);
-                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Wirtschaftsjahr", "bigint", true, verString);
+                new pelraVik_Tabelle().erzeugen(tabellenname, false, verbindung);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Kurzbezeichnung", "nvarchar(500)", true, verbindung);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "inaktiv", "bit", true, verbindung);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "IDBenutzer", "bigint", true, verbindung);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "IDKontrolleur", "bigint", true, verbindung);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Vorsitzender", "nvarchar(500)", true, verbindung);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Wirtschaftsjahr", "bigint", true, verbindung);
 
                 tabellenname = "Benutzer";
-                new pelraVik_Tabelle().erzeugen(tabellenname, false, verString);
-                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "IDBenutzer", "bigint", true, verString);
-                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "IDVerein", "bigint", true, verString);
-                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Wirtschaftsjahr", "bigint", true, verString);
+                new pelraVik_Tabelle().erzeugen(tabellenname, false, verbindung);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "IDBenutzer", "bigint", true, verbindung);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "IDVerein", "bigint", true, verbindung);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Wirtschaftsjahr", "bigint", true, verbindung);
 
                 tabellenname = "Kontrolleure";
-                new pelraVik_Tabelle().erzeugen(tabellenname, false, verString);
-                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "IDBenutzer", "bigint", true, verString);
-                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "IDVerein", "bigint", true, verString);
-                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Wirtschaftsjahr", "bigint", true, verString);
+                new pelraVik_Tabelle().erzeugen(tabellenname, false, verbindung);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "IDBenutzer", "bigint", true, verbindung);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "IDVerein", "bigint", true, verbindung);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Wirtschaftsjahr", "bigint", true, verbindung);
 
                 tabellenname = "Wirtschaftsjahre";
-                new pelraVik_Tabelle().erzeugen(tabellenname, false, verString);
-                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Wirtschaftsjahr", "bigint", true, verString);
+                new pelraVik_Tabelle().erzeugen(tabellenname, false, verbindung);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Wirtschaftsjahr", "bigint", true, verbindung);
                 new pelraVik_Abfrage().prüfen_ausführen(@"
                                                        IF NOT EXISTS ( 
                                                       SELECT Wirtschaftsjahr FROM Wirtschaftsjahre WHERE Wirtschaftsjahr = 2019)
                                                         INSERT INTO Wirtschaftsjahre
                                                         (Wirtschaftsjahr) VALUES        (2019)
-                                                       ", verString, bnr);
+                                                       ", verbindung, bnr);
 
                 tabellenname = "Monate";
-                new pelraVik_Tabelle().erzeugen(tabellenname, false, verString);
-                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Monat", "bigint", true, verString);
+                new pelraVik_Tabelle().erzeugen(tabellenname, false, verbindung);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Monat", "bigint", true, verbindung);
                 new pelraVik_Abfrage().prüfen_ausführen(@"
                                                        IF NOT EXISTS ( 
                                                       SELECT Monat FROM Monate WHERE Monat = 1)
                                                         INSERT INTO Monate
                                                         (Monat) VALUES        (1)
-                                                       ", verString, bnr);
+                                                       ", verbindung, bnr);
                 new pelraVik_Abfrage().prüfen_ausführen(@"
                                                        IF NOT EXISTS ( 
                                                       SELECT Monat FROM Monate WHERE Monat = 2)
                                                         INSERT INTO Monate
                                                         (Monat) VALUES        (2)
-                                                       ", verString, bnr);
+                                                       ", verbindung, bnr);
                 new pelraVik_Abfrage().prüfen_ausführen(@"
                                                        IF NOT EXISTS ( 
                                                       SELECT Monat FROM Monate WHERE Monat = 3)
                                                         INSERT INTO Monate
                                                         (Monat) VALUES        (3)
-                                                       ", verString, bnr);
+                                                       ", verbindung, bnr);
                 new pelraVik_Abfrage().prüfen_ausführen(@"
                                                        IF NOT EXISTS ( 
                                                       SELECT Monat FROM Monate WHERE Monat = 4)
                                                         INSERT INTO Monate
                                                         (Monat) VALUES        (4)
-                                                       ", verString, bnr);
+                                                       ", verbindung, bnr);
                 new pelraVik_Abfrage().prüfen_ausführen(@"
                                                        IF NOT EXISTS ( 
                                                       SELECT Monat FROM Monate WHERE Monat = 5)
                                                         INSERT INTO Monate
                                                         (Monat) VALUES        (5)
-                                                       ", verString, bnr);
+                                                       ", verbindung, bnr);
                 new pelraVik_Abfrage().prüfen_ausführen(@"
                                                        IF NOT EXISTS ( 
                                                       SELECT Monat FROM Monate WHERE Monat = 6)
                                                         INSERT INTO Monate
                                                         (Monat) VALUES        (6)
-                                                       ", verString, bnr);
+                                                       ", verbindung, bnr);
                 new pelraVik_Abfrage().prüfen_ausführen(@"
                                                        IF NOT EXISTS ( 
                                                       SELECT Monat FROM Monate WHERE Monat = 7)
                                                         INSERT INTO Monate
                                                         (Monat) VALUES        (7)
-                                                       ", verString, bnr);
+                                                       ", verbindung, bnr);
                 new pelraVik_Abfrage().prüfen_ausführen(@"
                                                        IF NOT EXISTS ( 
                                                       SELECT Monat FROM Monate WHERE Monat = 8)
                                                         INSERT INTO Monate
                                                         (Monat) VALUES        (8)
-                                                       ", verString, bnr);
+                                                       ", verbindung, bnr);
                 new pelraVik_Abfrage().prüfen_ausführen(@"
                                                        IF NOT EXISTS ( 
                                                       SELECT Monat FROM Monate WHERE Monat = 9)
                                                         INSERT INTO Monate
                                                         (Monat) VALUES        (9)
-                                                       ", verString, bnr);
+                                                       ", verbindung, bnr);
                 new pelraVik_Abfrage().prüfen_ausführen(@"
                                                        IF NOT EXISTS ( 
                                                       SELECT Monat FROM Monate WHERE Monat = 10)
                                                         INSERT INTO Monate
                                                         (Monat) VALUES        (10)
-                                                       ", verString, bnr);
+                                                       ", verbindung, bnr);
                 new pelraVik_Abfrage().prüfen_ausführen(@"
                                                        IF NOT EXISTS ( 
                                                       SELECT Monat FROM Monate WHERE Monat = 11)
                                                         INSERT INTO Monate
                                                         (Monat) VALUES        (11)
-                                                       ", verString, bnr);
+                                                       ", verbindung, bnr);
                 new pelraVik_Abfrage().prüfen_ausführen(@"
                                                        IF NOT EXISTS ( 
                                                       SELECT Monat FROM Monate WHERE Monat = 12)
                                                         INSERT INTO Monate
                                                         (Monat) VALUES        (12)
-                                                       ", verString, bnr);
+                                                       ", verbindung, bnr);
 
                 tabellenname = "Systeminformationen";
-                new pelraVik_Tabelle().erzeugen(tabellenname, false, verString);
-                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Programmversion", "nvarchar(255)", true, verString);
-                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "DownloadUri", "nvarchar(2000)", true, verString);
+                new pelraVik_Tabelle().erzeugen(tabellenname, false, verbindung);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "Programmversion", "nvarchar(255)", true, verbindung);
+                new pelraVik_Tabelle().spalte_anfügen(tabellenname, "DownloadUri", "nvarchar(2000)", true, verbindung);
                 
                 var version_aktuell = new Version(programmversion);
                 var version_text = new pelraVik_Abfrage().prüfen_ausführen_ReturnString(@"
                                                        SELECT TOP(1) Programmversion
                                                         FROM Systeminformationen
-                                                       ", verString, bnr);
+                                                       ", verbindung, bnr);
                 var version_datenbank = new Version(version_text == "" ? "0.0" : version_text);
 
 
@@ -302,7 +302,7 @@ namespace FIBU_Light
                 if (version_datenbank == new Version(0, 0))
                 {
                     new pelraVik_Abfrage().prüfen_ausführen(@"INSERT INTO Systeminformationen (Programmversion) VALUES ('" + programmversion + @"')
-                                                       ", verString, bnr);
+                                                       ", verbindung, bnr);
                 }
 
                 //Programm updaten, wenn die Datenbank eine neuere Version kennt und nicht aus dem Entwicklungsverzeichnis gestartet wurde
@@ -312,7 +312,7 @@ namespace FIBU_Light
                     var DownloadUri = Convert.ToString(new pelraVik_Abfrage().prüfen_ausführen_ReturnString(@"
                                                        SELECT TOP(1) DownloadUri
                                                         FROM Systeminformationen
-                                                       ", verString, bnr));
+                                                       ", verbindung, bnr));
 
                     if (DownloadUri != "")
                     {
@@ -346,7 +346,7 @@ namespace FIBU_Light
                 if (version_datenbank < version_aktuell)
                 {
                     new pelraVik_Abfrage().prüfen_ausführen(@"UPDATE Systeminformationen SET Programmversion = '" + programmversion + @"'
-                                                       ", verString, bnr);
+                                                       ", verbindung, bnr);
                     MessageBox.Show("Achtung!!! Bitte den Download-Pfad in der Tabelle Systeminformationen nach dem Hochladen updaten!!!");
                 }
 
@@ -369,7 +369,7 @@ namespace FIBU_Light
                         new calneTor_pelraVik().Login_Journaleintrag_setzen(true, bnr);
                     }
 
-                    var newForm = new MainForm {verString = verString, AktuellerBenutzername = bnr, AktuelleBenutzerID = bid, LoginÖffnen = login_öffnen, ConfigÖffnen = config_öffnen, SuperUser = superuser, MandantenstammErzeugen = mandantenstamm_erzeugen_wert};
+                    var newForm = new MainForm {Verbindung = verbindung, AktuellerBenutzername = bnr, AktuelleBenutzerID = bid, LoginÖffnen = login_öffnen, ConfigÖffnen = config_öffnen, SuperUser = superuser, MandantenstammErzeugen = mandantenstamm_erzeugen_wert};
                     newForm.ShowDialog();
                 }
             }

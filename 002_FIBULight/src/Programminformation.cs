@@ -21,24 +21,24 @@ namespace FIBU_Light
             set { aktuellerbenutzername = value; }
         }
 
-        int akutellebenutzerid;
+        int aktuellebenutzerid;
         /// <summary>
         /// ID des aktuellen Benutzers in der Datenbank.
         /// </summary>
         public int AktuelleBenutzerID
         {
-            get { return akutellebenutzerid; }
-            set { akutellebenutzerid = value; }
+            get { return aktuellebenutzerid; }
+            set { aktuellebenutzerid = value; }
         }
 
-        SqlConnection verstring;
+        SqlConnection verbindung;
         /// <summary>
-        /// Verbindungsstring zur Datenbank.
+        /// Verbindung zur Datenbank.
         /// </summary>
-        public SqlConnection verString
+        public SqlConnection Verbindung
         {
-            get { return verstring; }
-            set { verstring = value; }
+            get { return verbindung; }
+            set { verbindung = value; }
         }
 
         Color hintergrundfarbe;
@@ -61,14 +61,14 @@ namespace FIBU_Light
             set { schriftart = value; }
         }
 
-        Form aususgangsform;
+        Form ausgangsform;
         /// <summary>
         /// Form, von der diese Form ausgeführt wurde.
         /// </summary>
         public Form AusgangsForm
         {
-            get { return aususgangsform; }
-            set { aususgangsform = value; }
+            get { return ausgangsform; }
+            set { ausgangsform = value; }
         }
 
 
@@ -100,7 +100,7 @@ namespace FIBU_Light
         private void Programminformation_Shown(object sender, EventArgs e)
         {
             // Eigenschaften zuweisen:
-            verString = ((MainForm)AusgangsForm).verString;
+            Verbindung = ((MainForm)AusgangsForm).Verbindung;
             // The name is read once when the form is shown. Later changes in the main window do
             // not reach this dialog until it is opened again.
             AktuellerBenutzername = ((MainForm)AusgangsForm).AktuellerBenutzername;

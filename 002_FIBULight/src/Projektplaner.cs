@@ -12,12 +12,12 @@ namespace FIBU_Light
 
 
         string aktuellerbenutzername;
-        int akutellebenutzerid;
-        SqlConnection verstring;
+        int aktuellebenutzerid;
+        SqlConnection verbindung;
 
         Color hintergrundfarbe;
         Font schriftart;
-        Form aususgangsform;
+        Form ausgangsform;
 
 
 
@@ -32,14 +32,14 @@ namespace FIBU_Light
 
         public int AktuelleBenutzerID
         {
-            get { return (akutellebenutzerid); }
-            set { akutellebenutzerid = value; }
+            get { return (aktuellebenutzerid); }
+            set { aktuellebenutzerid = value; }
         }
 
-        public SqlConnection verString
+        public SqlConnection Verbindung
         {
-            get { return (verstring); }
-            set { verstring = value; }
+            get { return (verbindung); }
+            set { verbindung = value; }
         }
         public Color Hintergrundfarbe
         {
@@ -55,8 +55,8 @@ namespace FIBU_Light
 
         public Form AusgangsForm
         {
-            get { return aususgangsform; }
-            set { aususgangsform = value; }
+            get { return ausgangsform; }
+            set { ausgangsform = value; }
         }
 
         #endregion
@@ -125,7 +125,7 @@ namespace FIBU_Light
             // The connection and user name are read on Shown, not in the constructor, so values
             // the caller sets on MainForm after constructing this form are still picked up.
             // AktuelleBenutzerID is not copied here and stays 0 unless set from outside.
-            verString = ((MainForm)AusgangsForm).verString;
+            Verbindung = ((MainForm)AusgangsForm).Verbindung;
             AktuellerBenutzername = ((MainForm)AusgangsForm).AktuellerBenutzername;
         }
 

@@ -62,7 +62,7 @@ namespace FIBULight.Tests
         /// <summary>The main window with the club and year chosen, as after the login.</summary>
         public static MainForm Hauptfenster(int BenutzerID, string Name)
         {
-            var haupt = new MainForm { verString = Verbindung(), AktuellerBenutzername = Name, AktuelleBenutzerID = BenutzerID, IDVerein = 1, Wirtschaftjahr = Jahr };
+            var haupt = new MainForm { Verbindung = Verbindung(), AktuellerBenutzername = Name, AktuelleBenutzerID = BenutzerID, IDVerein = 1, Wirtschaftjahr = Jahr };
             haupt.Show();
             Warten(200);
             return haupt;

@@ -228,7 +228,7 @@ namespace FIBULight.Tests
         // the main window as the start opens it, with the login in it
         private static MainForm Loginfenster()
         {
-            var haupt = new MainForm { verString = Verbindung(), LoginÖffnen = true };
+            var haupt = new MainForm { Verbindung = Verbindung(), LoginÖffnen = true };
             haupt.Show();
             Warten(200);
             return haupt;

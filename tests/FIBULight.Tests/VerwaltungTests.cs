@@ -272,7 +272,7 @@ namespace FIBULight.Tests
 
         private static MainForm Hauptfenster()
         {
-            var haupt = new MainForm { verString = Verbindung(), AktuellerBenutzername = "chef", SuperUser = true };
+            var haupt = new MainForm { Verbindung = Verbindung(), AktuellerBenutzername = "chef", SuperUser = true };
             haupt.Show();
             Warten(200);
             return haupt;
