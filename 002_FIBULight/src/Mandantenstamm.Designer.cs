@@ -42,7 +42,7 @@ namespace FIBU_Light
             this.panelHeaderOben = new System.Windows.Forms.Panel();
             this.labelÜberschrift = new System.Windows.Forms.Label();
             this.colorDialogHintergrundfarbe = new System.Windows.Forms.ColorDialog();
-            this.buttonÄnderumgenVerwerfen = new System.Windows.Forms.Button();
+            this.buttonÄnderungenVerwerfen = new System.Windows.Forms.Button();
             this.buttonMandantSpeichern = new System.Windows.Forms.Button();
             this.ButtonSchließen = new System.Windows.Forms.Button();
             this.buttonMandantLöschen = new System.Windows.Forms.Button();
@@ -308,7 +308,7 @@ namespace FIBU_Light
             this.Header.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(153)))), ((int)(((byte)(25)))), ((int)(((byte)(20)))));
             this.Header.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.Header.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.Header.Controls.Add(this.buttonÄnderumgenVerwerfen);
+            this.Header.Controls.Add(this.buttonÄnderungenVerwerfen);
             this.Header.Controls.Add(this.buttonMandantSpeichern);
             this.Header.Controls.Add(this.panelHeaderUnten);
             this.Header.Controls.Add(this.ButtonSchließen);
@@ -355,23 +355,23 @@ namespace FIBU_Light
             this.labelÜberschrift.Text = "Mandantenstamm";
             this.labelÜberschrift.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             // 
-            // buttonÄnderumgenVerwerfen
+            // buttonÄnderungenVerwerfen
             // 
-            this.buttonÄnderumgenVerwerfen.BackColor = System.Drawing.Color.Transparent;
-            this.buttonÄnderumgenVerwerfen.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Black;
-            this.buttonÄnderumgenVerwerfen.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.buttonÄnderumgenVerwerfen.Font = new System.Drawing.Font("Segoe UI", 9F);
-            this.buttonÄnderumgenVerwerfen.ForeColor = System.Drawing.Color.White;
-            this.buttonÄnderumgenVerwerfen.Image = global::FIBU_Light.Properties.Resources.edit_undo_6;
-            this.buttonÄnderumgenVerwerfen.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
-            this.buttonÄnderumgenVerwerfen.Location = new System.Drawing.Point(326, 29);
-            this.buttonÄnderumgenVerwerfen.Name = "buttonÄnderumgenVerwerfen";
-            this.buttonÄnderumgenVerwerfen.Size = new System.Drawing.Size(102, 89);
-            this.buttonÄnderumgenVerwerfen.TabIndex = 27;
-            this.buttonÄnderumgenVerwerfen.Text = "Änderungen verwerfen";
-            this.buttonÄnderumgenVerwerfen.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
-            this.buttonÄnderumgenVerwerfen.UseVisualStyleBackColor = false;
-            this.buttonÄnderumgenVerwerfen.Click += new System.EventHandler(this.buttonÄnderumgenVerwerfen_Click);
+            this.buttonÄnderungenVerwerfen.BackColor = System.Drawing.Color.Transparent;
+            this.buttonÄnderungenVerwerfen.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Black;
+            this.buttonÄnderungenVerwerfen.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.buttonÄnderungenVerwerfen.Font = new System.Drawing.Font("Segoe UI", 9F);
+            this.buttonÄnderungenVerwerfen.ForeColor = System.Drawing.Color.White;
+            this.buttonÄnderungenVerwerfen.Image = global::FIBU_Light.Properties.Resources.edit_undo_6;
+            this.buttonÄnderungenVerwerfen.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
+            this.buttonÄnderungenVerwerfen.Location = new System.Drawing.Point(326, 29);
+            this.buttonÄnderungenVerwerfen.Name = "buttonÄnderungenVerwerfen";
+            this.buttonÄnderungenVerwerfen.Size = new System.Drawing.Size(102, 89);
+            this.buttonÄnderungenVerwerfen.TabIndex = 27;
+            this.buttonÄnderungenVerwerfen.Text = "Änderungen verwerfen";
+            this.buttonÄnderungenVerwerfen.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.buttonÄnderungenVerwerfen.UseVisualStyleBackColor = false;
+            this.buttonÄnderungenVerwerfen.Click += new System.EventHandler(this.buttonÄnderungenVerwerfen_Click);
             // 
             // buttonMandantSpeichern
             // 
@@ -502,7 +502,7 @@ namespace FIBU_Light
         private System.Windows.Forms.Button buttonMandantLöschen;
         private System.Windows.Forms.Button buttonMandantHinzufügen;
         private System.Windows.Forms.Button buttonMandantSpeichern;
-        private System.Windows.Forms.Button buttonÄnderumgenVerwerfen;
+        private System.Windows.Forms.Button buttonÄnderungenVerwerfen;
         private System.Windows.Forms.Button buttonMandantenfarbe;
         private System.Windows.Forms.ColorDialog colorDialogHintergrundfarbe;
         private System.Windows.Forms.Button buttonFarbenRückgängig;

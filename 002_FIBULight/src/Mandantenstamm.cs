@@ -43,7 +43,6 @@ namespace FIBU_Light
         {
 
             Verbindung = ((MainForm)AusgangsForm).Verbindung;
-            Verbindung = ((MainForm)AusgangsForm).Verbindung;
             AktuellerBenutzername = ((MainForm)AusgangsForm).AktuellerBenutzername;
 
             ((MainForm)AusgangsForm).AktivesForm = this;
@@ -66,13 +65,13 @@ namespace FIBU_Light
 
 
 
-                System.Data.DataTable dtMandnaten = new pelraVik_Abfrage().prüfen_ausführen_ReturnDataTable(
+                System.Data.DataTable dtMandanten = new pelraVik_Abfrage().prüfen_ausführen_ReturnDataTable(
 
-                                       "SELECT * FROM bsrMandantenstamm" ?? "",
+                                       "SELECT * FROM bsrMandantenstamm",
                                        Verbindung,
                                            AktuellerBenutzername);
 
-                foreach (DataRow Zeile in dtMandnaten.Rows)
+                foreach (DataRow Zeile in dtMandanten.Rows)
                 {
 
                     System.Windows.Forms.ListViewItem Auswahl = new ListViewItem();
@@ -99,23 +98,23 @@ namespace FIBU_Light
 
                 MandantenID = Convert.ToInt32(ListViewMandantenauswahl.Items[ListViewMandantenauswahl.SelectedItems[0].Index].Tag);
 
-                System.Data.DataTable dtMandnaten = new pelraVik_Abfrage().prüfen_ausführen_ReturnDataTable(
+                System.Data.DataTable dtMandanten = new pelraVik_Abfrage().prüfen_ausführen_ReturnDataTable(
 
-                          "SELECT * FROM bsrMandantenstamm"+" WHERE ID = " + MandantenID ?? "",
+                          "SELECT * FROM bsrMandantenstamm"+" WHERE ID = " + MandantenID,
                                     Verbindung,
                                         AktuellerBenutzername);
 
 
-                TextBoxMandantennummer.Text = dtMandnaten.Rows[0]["Mandantennummer"].ToString();
-                comboBoxPeriode.Text = dtMandnaten.Rows[0]["Periode"].ToString();
-                comboBoxWirtschaftsjahr.Text = dtMandnaten.Rows[0]["Wirtschaftsjahr"].ToString();
+                TextBoxMandantennummer.Text = dtMandanten.Rows[0]["Mandantennummer"].ToString();
+                comboBoxPeriode.Text = dtMandanten.Rows[0]["Periode"].ToString();
+                comboBoxWirtschaftsjahr.Text = dtMandanten.Rows[0]["Wirtschaftsjahr"].ToString();
 
-                TextBoxServerbezeichnung.Text = dtMandnaten.Rows[0]["Servername"].ToString();
-                TextboxDatenbankbezeichnung.Text = dtMandnaten.Rows[0]["Datenbankname"].ToString();
-                TextBoxBenutzername.Text = dtMandnaten.Rows[0]["Benutzer"].ToString();
-                TextBoxPasswort.Text = new calneTor.calneTor_Schlüsselung().entschlüsseln(dtMandnaten.Rows[0]["Kennwort"].ToString());
-                MandantenID = Convert.ToInt32(dtMandnaten.Rows[0]["ID"]);
-                this.buttonMandantenfarbe.BackColor = System.Drawing.Color.FromArgb( Convert.ToInt32(dtMandnaten.Rows[0]["Mandantenfarbe"])); 
+                TextBoxServerbezeichnung.Text = dtMandanten.Rows[0]["Servername"].ToString();
+                TextboxDatenbankbezeichnung.Text = dtMandanten.Rows[0]["Datenbankname"].ToString();
+                TextBoxBenutzername.Text = dtMandanten.Rows[0]["Benutzer"].ToString();
+                TextBoxPasswort.Text = new calneTor.calneTor_Schlüsselung().entschlüsseln(dtMandanten.Rows[0]["Kennwort"].ToString());
+                MandantenID = Convert.ToInt32(dtMandanten.Rows[0]["ID"]);
+                this.buttonMandantenfarbe.BackColor = System.Drawing.Color.FromArgb( Convert.ToInt32(dtMandanten.Rows[0]["Mandantenfarbe"])); 
             }
             catch (Exception ex)
             {
@@ -167,7 +166,7 @@ namespace FIBU_Light
                         pMesoyear = (Convert.ToInt32(comboBoxWirtschaftsjahr.Text) - 1900) * 12 + (Convert.ToInt32(comboBoxPeriode.Text)-1);
                     }
                     // Mandantendatensatz löschen
-                    new pelraVik_Abfrage().prüfen_ausführen("DELETE bsrMandantenstamm"+" WHERE Mandantennummer = '" + SqlText(TextBoxMandantennummer.Text) +"' AND mesoyear = " + pMesoyear ?? "",
+                    new pelraVik_Abfrage().prüfen_ausführen("DELETE bsrMandantenstamm"+" WHERE Mandantennummer = '" + SqlText(TextBoxMandantennummer.Text) +"' AND mesoyear = " + pMesoyear,
                                        Verbindung,
                                            AktuellerBenutzername);
 
@@ -183,12 +182,12 @@ namespace FIBU_Light
 
                     TextBoxMandantennummer.Text = null;
                     //wenn keine Mandanten vorhanden sind -> app neustarten
-                    System.Data.DataTable dtMandnaten = new pelraVik_Abfrage().prüfen_ausführen_ReturnDataTable(
+                    System.Data.DataTable dtMandanten = new pelraVik_Abfrage().prüfen_ausführen_ReturnDataTable(
 
-                                           "SELECT * FROM bsrMandantenstamm" ?? "",
+                                           "SELECT * FROM bsrMandantenstamm",
                                            Verbindung,
                                                AktuellerBenutzername);
-                    if (dtMandnaten.Rows.Count == 0)
+                    if (dtMandanten.Rows.Count == 0)
                     {
                         Application.Restart();
                     }
@@ -219,7 +218,7 @@ namespace FIBU_Light
 
         }
 
-        private void buttonÄnderumgenVerwerfen_Click(object sender, EventArgs e)
+        private void buttonÄnderungenVerwerfen_Click(object sender, EventArgs e)
         {
             try
             {
@@ -249,8 +248,6 @@ namespace FIBU_Light
             {
                 int pMesoYear = 0;
                    
-                string pVerschlüsselungsstring = new calneTor.calneTor_Schlüsselung().verschlüsseln("Data Source=" + TextBoxServerbezeichnung.Text + ";Initial Catalog= " + TextboxDatenbankbezeichnung.Text + " ;User Id=" + TextBoxBenutzername.Text + ";Password=" + TextBoxPasswort.Text + ";");
-
                 System.Data.SqlClient.SqlConnection pverbindung = new pelraVik_Verbindung().prüfen_erstellen(
                                      TextBoxServerbezeichnung.Text, TextboxDatenbankbezeichnung.Text,  false, TextBoxBenutzername.Text,  TextBoxPasswort.Text);
 
@@ -280,7 +277,7 @@ namespace FIBU_Light
                     //prüfen ob tatsächlich ein Mandant in der Datenbank vorhanden ist mit der angegebenen Mandantennummer
                     string pMandant = new pelraVik_Abfrage().prüfen_ausführen_ReturnString(
 
-                                           "SELECT c000 FROM T001 where mesocomp = N'"+SqlText(TextBoxMandantennummer.Text) +"' AND mesoyear = "+ pMesoYear+"" ?? "",
+                                           "SELECT c000 FROM T001 where mesocomp = N'"+SqlText(TextBoxMandantennummer.Text) +"' AND mesoyear = "+ pMesoYear,
                                                pverbindung,
                                                    AktuellerBenutzername);
 
@@ -291,21 +288,21 @@ namespace FIBU_Light
 
                     else { 
                         //Mandantendatensatz neu eintragen
-                        new pelraVik_Abfrage().prüfen_ausführen("IF NOT EXISTS (SELECT * FROM bsrMandantenstamm WHERE Mandantennummer = N'" + SqlText(TextBoxMandantennummer.Text) + "' AND mesoyear = " + pMesoYear + ") INSERT INTO bsrMandantenstamm (Mandantennummer, Mandantenbezeichnung, Periode, Wirtschaftsjahr, mesoyear, Servername, Datenbankname, Benutzer, Kennwort, Mandantenfarbe) VALUES     ( N'" + SqlText(TextBoxMandantennummer.Text) + "', N'" + SqlText(pMandant) + "', " + comboBoxPeriode.Text + ", " + comboBoxWirtschaftsjahr.Text + ", " + pMesoYear + ", N'" + SqlText(TextBoxServerbezeichnung.Text) + "', N'" + SqlText(TextboxDatenbankbezeichnung.Text) + "',N'" + SqlText(TextBoxBenutzername.Text) + "',N'" + SqlText(new calneTor.calneTor_Schlüsselung().verschlüsseln(TextBoxPasswort.Text)) + "', " + buttonMandantenfarbe.BackColor.ToArgb() + ") " ?? "",
+                        new pelraVik_Abfrage().prüfen_ausführen("IF NOT EXISTS (SELECT * FROM bsrMandantenstamm WHERE Mandantennummer = N'" + SqlText(TextBoxMandantennummer.Text) + "' AND mesoyear = " + pMesoYear + ") INSERT INTO bsrMandantenstamm (Mandantennummer, Mandantenbezeichnung, Periode, Wirtschaftsjahr, mesoyear, Servername, Datenbankname, Benutzer, Kennwort, Mandantenfarbe) VALUES     ( N'" + SqlText(TextBoxMandantennummer.Text) + "', N'" + SqlText(pMandant) + "', " + comboBoxPeriode.Text + ", " + comboBoxWirtschaftsjahr.Text + ", " + pMesoYear + ", N'" + SqlText(TextBoxServerbezeichnung.Text) + "', N'" + SqlText(TextboxDatenbankbezeichnung.Text) + "',N'" + SqlText(TextBoxBenutzername.Text) + "',N'" + SqlText(new calneTor.calneTor_Schlüsselung().verschlüsseln(TextBoxPasswort.Text)) + "', " + buttonMandantenfarbe.BackColor.ToArgb() + ") ",
                                    Verbindung,
                                        AktuellerBenutzername);
 
                         //Wenn der Mandant schon eingetroffen ist, dann werden die Daten geupgraded
-                        new pelraVik_Abfrage().prüfen_ausführen("IF EXISTS (SELECT * FROM bsrMandantenstamm WHERE Mandantennummer = N'" + SqlText(TextBoxMandantennummer.Text) + "' AND mesoyear = " + pMesoYear + ") UPDATE bsrMandantenstamm SET      Mandantennummer = N'" + SqlText(TextBoxMandantennummer.Text) + "', Mandantenbezeichnung = N'" + SqlText(pMandant) + "', Periode = " + comboBoxPeriode.Text + ", Wirtschaftsjahr = " + comboBoxWirtschaftsjahr.Text + ", mesoyear = " + pMesoYear + ", Servername = N'" + SqlText(TextBoxServerbezeichnung.Text) + "', Datenbankname = N'" + SqlText(TextboxDatenbankbezeichnung.Text) + "', Benutzer = N'" + SqlText(TextBoxBenutzername.Text) + "', Kennwort = N'" + SqlText(new calneTor.calneTor_Schlüsselung().verschlüsseln(TextBoxPasswort.Text)) + "', Mandantenfarbe = " + buttonMandantenfarbe.BackColor.ToArgb() + " WHERE Mandantennummer = N'" + SqlText(TextBoxMandantennummer.Text) + "'  AND mesoyear = " + pMesoYear ?? "",
+                        new pelraVik_Abfrage().prüfen_ausführen("IF EXISTS (SELECT * FROM bsrMandantenstamm WHERE Mandantennummer = N'" + SqlText(TextBoxMandantennummer.Text) + "' AND mesoyear = " + pMesoYear + ") UPDATE bsrMandantenstamm SET      Mandantennummer = N'" + SqlText(TextBoxMandantennummer.Text) + "', Mandantenbezeichnung = N'" + SqlText(pMandant) + "', Periode = " + comboBoxPeriode.Text + ", Wirtschaftsjahr = " + comboBoxWirtschaftsjahr.Text + ", mesoyear = " + pMesoYear + ", Servername = N'" + SqlText(TextBoxServerbezeichnung.Text) + "', Datenbankname = N'" + SqlText(TextboxDatenbankbezeichnung.Text) + "', Benutzer = N'" + SqlText(TextBoxBenutzername.Text) + "', Kennwort = N'" + SqlText(new calneTor.calneTor_Schlüsselung().verschlüsseln(TextBoxPasswort.Text)) + "', Mandantenfarbe = " + buttonMandantenfarbe.BackColor.ToArgb() + " WHERE Mandantennummer = N'" + SqlText(TextBoxMandantennummer.Text) + "'  AND mesoyear = " + pMesoYear,
                                    Verbindung,
                                        AktuellerBenutzername);
 
 
                         //Mandantenfarbe einmal neuschreiben, da unten wo Nvarchar steht funktioniert es nicht
-                        int mandantenfarbe = Convert.ToInt32(buttonMandantenfarbe.BackColor.ToArgb());
+                        int mandantenfarbe = buttonMandantenfarbe.BackColor.ToArgb();
                         new pelraVik_Abfrage().prüfen_ausführen(
                                  
-                                    "UPDATE bsrMandantenstamm SET Mandantenfarbe = " + mandantenfarbe + " WHERE Mandantennummer = N'" + SqlText(TextBoxMandantennummer.Text) + "' AND mesoyear = " + pMesoYear ?? "",
+                                    "UPDATE bsrMandantenstamm SET Mandantenfarbe = " + mandantenfarbe + " WHERE Mandantennummer = N'" + SqlText(TextBoxMandantennummer.Text) + "' AND mesoyear = " + pMesoYear,
                                                 Verbindung,
                                                    AktuellerBenutzername);
 
@@ -344,10 +341,10 @@ namespace FIBU_Light
         private void buttonFarbenRückgängig_Click(object sender, EventArgs e)
         {
             buttonMandantenfarbe.BackColor = System.Drawing.Color.FromArgb(64,64,64);
-            int mandantenfarbe = Convert.ToInt32(buttonMandantenfarbe.BackColor.ToArgb());
+            int mandantenfarbe = buttonMandantenfarbe.BackColor.ToArgb();
             new pelraVik_Abfrage().prüfen_ausführen(
 
-                     "UPDATE bsrMandantenstamm SET Mandantenfarbe = " + mandantenfarbe + " WHERE ID = " + MandantenID ?? "",
+                     "UPDATE bsrMandantenstamm SET Mandantenfarbe = " + mandantenfarbe + " WHERE ID = " + MandantenID,
                                 Verbindung,
                                     AktuellerBenutzername);
         }
