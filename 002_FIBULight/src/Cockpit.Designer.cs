@@ -38,7 +38,7 @@ namespace FIBU_Light
             this.panel1 = new System.Windows.Forms.Panel();
             this.buttonBuchungsjournal = new System.Windows.Forms.Button();
             this.buttonKassabuch = new System.Windows.Forms.Button();
-            this.buttonBuchungsjournalÖffnen = new System.Windows.Forms.Button();
+            this.buttonPeriodensperreÖffnen = new System.Windows.Forms.Button();
             this.buttonEinnahmenAusgabenRechnung = new System.Windows.Forms.Button();
             this.buttonEinnahmenAusgabenErfassen = new System.Windows.Forms.Button();
             this.Header.SuspendLayout();
@@ -130,7 +130,7 @@ namespace FIBU_Light
             this.panel1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.panel1.Controls.Add(this.buttonBuchungsjournal);
             this.panel1.Controls.Add(this.buttonKassabuch);
-            this.panel1.Controls.Add(this.buttonBuchungsjournalÖffnen);
+            this.panel1.Controls.Add(this.buttonPeriodensperreÖffnen);
             this.panel1.Controls.Add(this.buttonEinnahmenAusgabenRechnung);
             this.panel1.Controls.Add(this.buttonEinnahmenAusgabenErfassen);
             this.panel1.Location = new System.Drawing.Point(483, 107);
@@ -179,25 +179,25 @@ namespace FIBU_Light
             this.buttonKassabuch.UseVisualStyleBackColor = false;
             this.buttonKassabuch.Click += new System.EventHandler(this.buttonKassabuch_Click);
             // 
-            // buttonBuchungsjournalÖffnen
+            // buttonPeriodensperreÖffnen
             // 
-            this.buttonBuchungsjournalÖffnen.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            this.buttonPeriodensperreÖffnen.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.buttonBuchungsjournalÖffnen.BackColor = System.Drawing.Color.DarkGray;
-            this.buttonBuchungsjournalÖffnen.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(153)))), ((int)(((byte)(25)))), ((int)(((byte)(20)))));
-            this.buttonBuchungsjournalÖffnen.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.buttonBuchungsjournalÖffnen.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Bold);
-            this.buttonBuchungsjournalÖffnen.ForeColor = System.Drawing.Color.White;
-            this.buttonBuchungsjournalÖffnen.Image = global::FIBU_Light.Properties.Resources.lock_pink;
-            this.buttonBuchungsjournalÖffnen.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.buttonBuchungsjournalÖffnen.Location = new System.Drawing.Point(26, 18);
-            this.buttonBuchungsjournalÖffnen.Name = "buttonBuchungsjournalÖffnen";
-            this.buttonBuchungsjournalÖffnen.Size = new System.Drawing.Size(459, 84);
-            this.buttonBuchungsjournalÖffnen.TabIndex = 33;
-            this.buttonBuchungsjournalÖffnen.Text = "Periodenabschluß";
-            this.buttonBuchungsjournalÖffnen.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.buttonBuchungsjournalÖffnen.UseVisualStyleBackColor = false;
-            this.buttonBuchungsjournalÖffnen.Click += new System.EventHandler(this.buttonBuchungsjournalÖffnen_Click);
+            this.buttonPeriodensperreÖffnen.BackColor = System.Drawing.Color.DarkGray;
+            this.buttonPeriodensperreÖffnen.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(153)))), ((int)(((byte)(25)))), ((int)(((byte)(20)))));
+            this.buttonPeriodensperreÖffnen.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.buttonPeriodensperreÖffnen.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Bold);
+            this.buttonPeriodensperreÖffnen.ForeColor = System.Drawing.Color.White;
+            this.buttonPeriodensperreÖffnen.Image = global::FIBU_Light.Properties.Resources.lock_pink;
+            this.buttonPeriodensperreÖffnen.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.buttonPeriodensperreÖffnen.Location = new System.Drawing.Point(26, 18);
+            this.buttonPeriodensperreÖffnen.Name = "buttonPeriodensperreÖffnen";
+            this.buttonPeriodensperreÖffnen.Size = new System.Drawing.Size(459, 84);
+            this.buttonPeriodensperreÖffnen.TabIndex = 33;
+            this.buttonPeriodensperreÖffnen.Text = "Periodenabschluß";
+            this.buttonPeriodensperreÖffnen.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.buttonPeriodensperreÖffnen.UseVisualStyleBackColor = false;
+            this.buttonPeriodensperreÖffnen.Click += new System.EventHandler(this.buttonPeriodensperreÖffnen_Click);
             // 
             // buttonEinnahmenAusgabenRechnung
             // 
@@ -274,7 +274,7 @@ namespace FIBU_Light
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Button buttonEinnahmenAusgabenRechnung;
         private System.Windows.Forms.Button buttonEinnahmenAusgabenErfassen;
-        private System.Windows.Forms.Button buttonBuchungsjournalÖffnen;
+        private System.Windows.Forms.Button buttonPeriodensperreÖffnen;
         private System.Windows.Forms.Button buttonKassabuch;
         private System.Windows.Forms.Button buttonAnleitungÖffnen;
         private System.Windows.Forms.Button buttonBuchungsjournal;

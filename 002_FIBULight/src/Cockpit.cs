@@ -134,9 +134,9 @@ namespace FIBU_Light
         }
 
         /// <summary>
-        /// Despite the button name, this opens the period closing as a tool window.
+        /// Opens the period closing as a tool window.
         /// </summary>
-        private void buttonBuchungsjournalÖffnen_Click(object sender, EventArgs e)
+        private void buttonPeriodensperreÖffnen_Click(object sender, EventArgs e)
         {
             ((MainForm)AusgangsForm).Formular_Öffnen("Periodensperre", DockStyle.None, FormBorderStyle.FixedToolWindow);
         }
