@@ -2,7 +2,6 @@ using pelraVik;
 using calneTor;
 using System;
 using System.Data.SqlClient;
-using System.Data.SqlTypes;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -105,14 +104,14 @@ namespace FIBU_Light
                     }
                 }
 
-                bool benutzer = new pelraVik_Abfrage().prüfen_ausführen_ReturnInt("SELECT COUNT_BIG(ID) AS Anzahl FROM bsrBenutzerverwaltung WHERE Benutzername = '" + SqlWert(AktuellerBenutzername) + @"' ", Verbindung, @"Systemuser") == 0;
-                if (benutzer)
+                bool unbekannterBenutzer = new pelraVik_Abfrage().prüfen_ausführen_ReturnInt("SELECT COUNT_BIG(ID) AS Anzahl FROM bsrBenutzerverwaltung WHERE Benutzername = '" + SqlWert(AktuellerBenutzername) + @"' ", Verbindung, @"Systemuser") == 0;
+                if (unbekannterBenutzer)
                 {
                     MessageBox.Show(@"Der aktuelle Benutzer: " + AktuellerBenutzername + @" ist nicht berechtigt das Programm zu starten! ", @"Keine Berechtigung", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 else
                 {
-                    string passwortverschlüsselt = null;
+                    string passwortentschlüsselt = null;
                     string gespeichertesPasswort = null;
                     try
                     {
@@ -124,10 +123,10 @@ namespace FIBU_Light
                     }
                     if (!string.IsNullOrEmpty(gespeichertesPasswort))
                     {
-                        passwortverschlüsselt = new calneTor_Schlüsselung().entschlüsseln(gespeichertesPasswort);
+                        passwortentschlüsselt = new calneTor_Schlüsselung().entschlüsseln(gespeichertesPasswort);
                     }
 
-                    if (passwortverschlüsselt == null)
+                    if (passwortentschlüsselt == null)
                     {
                         MessageBox.Show(@"Für den angegebenen Benutzer: " + AktuellerBenutzername + @" ist wurde noch kein Paswwort vergeben bzw. das Passwort wurde durch den Administrator zurück gesetzt. Bitte vergeben Sie nun ein Passwort. ", @"Kein Passwort vergeben oder zurückgesetzt", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         (AusgangsForm as MainForm).AktuellerBenutzername = AktuellerBenutzername;
@@ -143,7 +142,7 @@ namespace FIBU_Light
                     }
                     else
                     {
-                        if (passwortverschlüsselt != this.textBoxPasswort.Text)
+                        if (passwortentschlüsselt != this.textBoxPasswort.Text)
                         {
                             //Passwortanmeldung war nicht erfolgreich
                             MessageBox.Show(@"Das angegebene Passwort für den Benutzer: " + AktuellerBenutzername + @" ist nicht korrekt! Die Anmeldung ist fehlgeschlagen. ", @"Anmeldung fehlgeschlagen", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -249,7 +248,7 @@ namespace FIBU_Light
             //Prüfung ob der Benutzer existiert
             AktuellerBenutzername = this.textBoxBenutzername.Text;
             string benutzer = null;
-            string passwortverschlüsselt = null;
+            string passwortentschlüsselt = null;
             try
             {
                 benutzer = new pelraVik_Abfrage().prüfen_ausführen_ReturnString("SELECT Benutzername FROM bsrBenutzerverwaltung WHERE Benutzername = '" + SqlWert(AktuellerBenutzername) + @"' ", Verbindung, @"Systemuser");
@@ -271,7 +270,7 @@ namespace FIBU_Light
             {
                 try
                 {
-                    passwortverschlüsselt = new calneTor_Schlüsselung().entschlüsseln(gespeichertesPasswort);
+                    passwortentschlüsselt = new calneTor_Schlüsselung().entschlüsseln(gespeichertesPasswort);
                 }
                 catch (Exception ex)
                 {
@@ -280,7 +279,7 @@ namespace FIBU_Light
                 }
             }
 
-            if (passwortverschlüsselt == null && (benutzer != null && benutzer != "") && !new pelraVik_Abfrage().prüfen_ausführen_ReturnBool(@"SELECT Inaktiv AS Inaktiv FROM bsrBenutzerverwaltung WHERE Benutzername = '" + SqlWert(AktuellerBenutzername) + @"'", Verbindung, @"Systemuser"))
+            if (passwortentschlüsselt == null && (benutzer != null && benutzer != "") && !new pelraVik_Abfrage().prüfen_ausführen_ReturnBool(@"SELECT Inaktiv AS Inaktiv FROM bsrBenutzerverwaltung WHERE Benutzername = '" + SqlWert(AktuellerBenutzername) + @"'", Verbindung, @"Systemuser"))
             {
                 //Screen öffnen in den ein neues Password eigegeben werden kann
                 (AusgangsForm as MainForm).AktuellerBenutzername = AktuellerBenutzername;
