@@ -20,11 +20,9 @@ namespace FIBU_Light
             {
                 decimal Ergebnis = 0;
 
-                String Wert = Prüfwert;
-
                 // TryParse follows the current culture, so whether "1,5" or "1.5" is accepted
                 // depends on the system locale; null or empty input gives false.
-                bool IstDezimal = decimal.TryParse(Wert, out Ergebnis);
+                bool IstDezimal = decimal.TryParse(Prüfwert, out Ergebnis);
 
                 if (IstDezimal)
                 {

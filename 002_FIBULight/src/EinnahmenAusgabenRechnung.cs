@@ -144,7 +144,6 @@ namespace FIBU_Light
             AusgabeLaden = true;
             // The statement is loaded for the period the dropdown selects after binding.
             Ausgabe_Laden();
-            Dezimal_Check("27,fff5");
         }
     }
 }
