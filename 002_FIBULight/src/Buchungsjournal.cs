@@ -705,8 +705,7 @@ namespace FIBU_Light
             {
                 //Betragsfelder auf korrekten Typ prüfen
                 decimal resultBetrag;
-                string strwert = Prüfwert;
-                bool successBetrag = decimal.TryParse(strwert, out resultBetrag);
+                bool successBetrag = decimal.TryParse(Prüfwert, out resultBetrag);
                 if (successBetrag == true)
                 {
                     erfolg = true;

@@ -807,9 +807,7 @@ namespace FIBU_Light
                 decimal wert;
                 wert = 0;
                          
-                string werts;
-                werts = Prüfwert;                
-                bool parsedOkay = decimal.TryParse(werts, out wert);
+                bool parsedOkay = decimal.TryParse(Prüfwert, out wert);
 
                 if (parsedOkay)
                 {
@@ -849,9 +847,8 @@ namespace FIBU_Light
         {
             try
             {
-                string TitelHeder = "Kassabuch";
                 DGVPrinterHelper.DGVPrinter printer = new DGVPrinterHelper.DGVPrinter();
-                printer.Title = TitelHeder;
+                printer.Title = "Kassabuch";
                 printer.PageNumbers = true;
                 printer.PageNumberInHeader = false;
                 // Columns are scaled to the page width; landscape gives room for the seven visible

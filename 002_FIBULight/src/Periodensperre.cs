@@ -144,14 +144,14 @@ namespace FIBU_Light
                                     ", Verbindung, "Systemuser");
 
             // Datatable Periodensperre füllen
-            DataTable oMusterdatatable = new pelraVik_Abfrage().prüfen_ausführen_ReturnDataTable(@"
+            DataTable Periodentabelle = new pelraVik_Abfrage().prüfen_ausführen_ReturnDataTable(@"
                                                                     SELECT Monat, (CASE WHEN Abgeschlossen IS NULL THEN CAST(0 AS bit) ELSE  CAST(Abgeschlossen AS bit) END) AS Abgeschlossen,
                                                                     Periode, ID,(CASE WHEN Freigabe IS NULL THEN  CAST(0 AS bit) ELSE  CAST(Freigabe AS bit) END) AS Freigabe
                                                                     FROM Periodensperre
                                                                     WHERE IDVerein = N'" + this.IDVerein + "' AND Wirtschaftsjahr = " + this.Wirtschaftsjahr + " ORDER BY Periode", Verbindung, this.AktuellerBenutzername);
 
             // Datagridview Füllen
-            dataGridViewKOREPeriodensperre.DataSource = oMusterdatatable;
+            dataGridViewKOREPeriodensperre.DataSource = Periodentabelle;
             // Monat is a label for every role and is never editable.
             dataGridViewKOREPeriodensperre.Columns["Monat"].ReadOnly = true;
             // Periode is only used for the sort order of the query, so it is hidden.
@@ -219,15 +219,15 @@ namespace FIBU_Light
                     // what the cell shows now, its edited value and not yet its committed Value: a
                     // checked cell writes 1 and an unchecked cell writes 0. The load query maps
                     // NULL to 0, so the cell always holds a bit.
-                    Boolean ZuweisungHilfe = false;
+                    Boolean Angehakt = false;
 
                     if (Convert.ToBoolean(dataGridViewKOREPeriodensperre.CurrentCell.EditedFormattedValue))
                     {
-                        ZuweisungHilfe = true;
+                        Angehakt = true;
                     }
                     if (!Convert.ToBoolean(dataGridViewKOREPeriodensperre.CurrentCell.EditedFormattedValue))
                     {
-                        ZuweisungHilfe = false;
+                        Angehakt = false;
                     }
 
                     // Each click writes straight to the database for this one row, keyed by its
@@ -236,7 +236,7 @@ namespace FIBU_Light
                     {
                         new pelraVik_Abfrage().prüfen_ausführen(@"
                                     UPDATE Periodensperre
-                                    SET Freigabe = " + Convert.ToInt32(ZuweisungHilfe) + @"
+                                    SET Freigabe = " + Convert.ToInt32(Angehakt) + @"
                                     WHERE ID = " + (Convert.ToInt32(dataGridViewKOREPeriodensperre.Rows[e.RowIndex].Cells["ID"].Value)), Verbindung, this.AktuellerBenutzername);
                     }
 
@@ -246,7 +246,7 @@ namespace FIBU_Light
                     {
                         new pelraVik_Abfrage().prüfen_ausführen(@"
                                     UPDATE Periodensperre
-                                    SET Abgeschlossen = " + Convert.ToInt32(ZuweisungHilfe) + @"
+                                    SET Abgeschlossen = " + Convert.ToInt32(Angehakt) + @"
                                     WHERE ID = " + (Convert.ToInt32(dataGridViewKOREPeriodensperre.Rows[e.RowIndex].Cells["ID"].Value)), Verbindung, this.AktuellerBenutzername);
                     }
                 }
