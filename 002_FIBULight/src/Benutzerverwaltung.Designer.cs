@@ -49,7 +49,7 @@ namespace FIBU_Light
             this.panelStammdaten = new System.Windows.Forms.Panel();
             this.textBoxKennwort = new System.Windows.Forms.TextBox();
             this.checkBoxInaktiv = new System.Windows.Forms.CheckBox();
-            this.textBoxEMeldung = new System.Windows.Forms.TextBox();
+            this.textBoxEMail = new System.Windows.Forms.TextBox();
             this.checkBoxSuperUser = new System.Windows.Forms.CheckBox();
             this.textBoxNachname = new System.Windows.Forms.TextBox();
             this.textBoxVorname = new System.Windows.Forms.TextBox();
@@ -257,7 +257,7 @@ namespace FIBU_Light
             this.panelStammdaten.Controls.Add(this.checkBoxInaktiv);
             this.panelStammdaten.Controls.Add(this.label2);
             this.panelStammdaten.Controls.Add(this.label8);
-            this.panelStammdaten.Controls.Add(this.textBoxEMeldung);
+            this.panelStammdaten.Controls.Add(this.textBoxEMail);
             this.panelStammdaten.Controls.Add(this.checkBoxSuperUser);
             this.panelStammdaten.Controls.Add(this.textBoxNachname);
             this.panelStammdaten.Controls.Add(this.textBoxVorname);
@@ -289,13 +289,13 @@ namespace FIBU_Light
             this.checkBoxInaktiv.TabIndex = 30;
             this.checkBoxInaktiv.UseVisualStyleBackColor = true;
             // 
-            // textBoxEMeldung
+            // textBoxEMail
             // 
-            this.textBoxEMeldung.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.textBoxEMeldung.Location = new System.Drawing.Point(285, 282);
-            this.textBoxEMeldung.Name = "textBoxEMeldung";
-            this.textBoxEMeldung.Size = new System.Drawing.Size(345, 25);
-            this.textBoxEMeldung.TabIndex = 5;
+            this.textBoxEMail.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.textBoxEMail.Location = new System.Drawing.Point(285, 282);
+            this.textBoxEMail.Name = "textBoxEMail";
+            this.textBoxEMail.Size = new System.Drawing.Size(345, 25);
+            this.textBoxEMail.TabIndex = 5;
             // 
             // checkBoxSuperUser
             // 
@@ -603,7 +603,7 @@ namespace FIBU_Light
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.CheckBox checkBoxSuperUser;
         private System.Windows.Forms.Label label8;
-        private System.Windows.Forms.TextBox textBoxEMeldung;
+        private System.Windows.Forms.TextBox textBoxEMail;
         private System.Windows.Forms.CheckBox checkBoxInaktiv;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.TextBox textBoxNachname;

@@ -105,11 +105,11 @@ namespace FIBU_Light
                     node.SelectedImageIndex = imageindex;                   
 
                     //Wenn die zugehörige Gruppe im Treeview gefunden wird, dann wird die Node direkt unter der Gruppe abgelegt
-                    TreeNode[] childnode = treeViewBenutzerBenutzergruppen.Nodes.Find(bn_bg_row["ZugehörigeGruppenID"].ToString(), true);
+                    TreeNode[] gruppennode = treeViewBenutzerBenutzergruppen.Nodes.Find(bn_bg_row["ZugehörigeGruppenID"].ToString(), true);
 
                     try
                     {
-                        treeViewBenutzerBenutzergruppen.SelectedNode = childnode[0];
+                        treeViewBenutzerBenutzergruppen.SelectedNode = gruppennode[0];
                         treeViewBenutzerBenutzergruppen.SelectedNode.Nodes.Add(node);
                     }
                     catch
@@ -179,7 +179,7 @@ namespace FIBU_Light
                         textBoxWindowsAuthentifizierung.Text = bnUser.Rows[0]["Benutzername"].ToString();
                         textBoxVorname.Text = bnUser.Rows[0]["Vorname"].ToString();
                         textBoxNachname.Text = bnUser.Rows[0]["Nachname"].ToString();
-                        textBoxEMeldung.Text = bnUser.Rows[0]["EMail"].ToString();
+                        textBoxEMail.Text = bnUser.Rows[0]["EMail"].ToString();
                         textBoxKennwort.Text = kennwort;
 
                         panelStammdaten.Enabled = true;
@@ -194,7 +194,7 @@ namespace FIBU_Light
                     textBoxWindowsAuthentifizierung.Text = null;
                     textBoxVorname.Text = null;
                     textBoxNachname.Text = null;
-                    textBoxEMeldung.Text = null;
+                    textBoxEMail.Text = null;
                     textBoxKennwort.Text = null;
 
                     panelStammdaten.Enabled = false;
@@ -214,7 +214,7 @@ namespace FIBU_Light
 
         private void textBoxSuchbegriff_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Return || e.KeyCode == Keys.Return)
+            if (e.KeyCode == Keys.Return)
             {
                 BenutzerBenutzergruppen_laden();
             }
@@ -285,7 +285,7 @@ namespace FIBU_Light
                             targetNode.Nodes.Add(draggedNode);
 
                             //nun noch die Zuordnung im SQL-Server updaten
-                            new pelraVik_Abfrage().prüfen_ausführen("UPDATE bsrBenutzerverwaltung SET ZugehörigeGruppenID = " + targetNode.Name.ToString() + " WHERE ID = " + draggedNode.Name, Verbindung, AktuellerBenutzername);
+                            new pelraVik_Abfrage().prüfen_ausführen("UPDATE bsrBenutzerverwaltung SET ZugehörigeGruppenID = " + targetNode.Name + " WHERE ID = " + draggedNode.Name, Verbindung, AktuellerBenutzername);
 
                         }
                         if (draggedNode.Tag.ToString() == "Benutzer" && targetNode.Tag.ToString() == "Benutzer")
@@ -351,10 +351,10 @@ namespace FIBU_Light
         {
             try
             {
-                int controllerid = 0;
+                int gruppenid = 0;
 
                 //das SQL-Statement
-                new pelraVik_Abfrage().prüfen_ausführen("INSERT INTO bsrBenutzerverwaltung ([Benutzername], Vorname, Nachname, EMail, Inaktiv, Superuser, Typ, ZugehörigeGruppenID, Passwort)  VALUES\t\t\t\t\t(null, null, N'Neue Benutzergruppe', null, 0, 0, N'Gruppe'," + controllerid + ", null)",Verbindung,AktuellerBenutzername);
+                new pelraVik_Abfrage().prüfen_ausführen("INSERT INTO bsrBenutzerverwaltung ([Benutzername], Vorname, Nachname, EMail, Inaktiv, Superuser, Typ, ZugehörigeGruppenID, Passwort)  VALUES\t\t\t\t\t(null, null, N'Neue Benutzergruppe', null, 0, 0, N'Gruppe'," + gruppenid + ", null)",Verbindung,AktuellerBenutzername);
                
 
 
@@ -373,13 +373,13 @@ namespace FIBU_Light
             //Hier wird ein Benutzer neu angelegt
             try
             {
-                int controllerid = 0;
+                int gruppenid = 0;
 
                 try
                 {
                     if (treeViewBenutzerBenutzergruppen.SelectedNode.Tag.ToString() == "Gruppe") //dann wurde eine Gruppe markiert
                     {
-                        controllerid = Convert.ToInt32(treeViewBenutzerBenutzergruppen.SelectedNode.Name);
+                        gruppenid = Convert.ToInt32(treeViewBenutzerBenutzergruppen.SelectedNode.Name);
                     }
                 }
                 catch
@@ -388,7 +388,7 @@ namespace FIBU_Light
                 }
 
                 //das SQL-Statement
-                new pelraVik_Abfrage().prüfen_ausführen("INSERT INTO bsrBenutzerverwaltung ([Benutzername], Vorname, Nachname, EMail, Inaktiv, Superuser, Typ, ZugehörigeGruppenID, Passwort) VALUES\t\t\t\t\t(null, null, N'Neuer Benutzer', null, 0, 0, N'Benutzer'," + controllerid + ", null)", Verbindung, AktuellerBenutzername);
+                new pelraVik_Abfrage().prüfen_ausführen("INSERT INTO bsrBenutzerverwaltung ([Benutzername], Vorname, Nachname, EMail, Inaktiv, Superuser, Typ, ZugehörigeGruppenID, Passwort) VALUES\t\t\t\t\t(null, null, N'Neuer Benutzer', null, 0, 0, N'Benutzer'," + gruppenid + ", null)", Verbindung, AktuellerBenutzername);
 
 
                 
@@ -435,9 +435,9 @@ namespace FIBU_Light
                                                             Benutzername = '" + textBoxWindowsAuthentifizierung.Text.Replace("'", "''") + "'," + @"
                                                             Vorname = '" + textBoxVorname.Text.Replace("'", "''") + "'," + @"
                                                             Nachname = '" + textBoxNachname.Text.Replace("'", "''") + "'," + @"
-                                                            EMail = '" + textBoxEMeldung.Text.Replace("'", "''") + "'," + @"
-                                                            Inaktiv = '" + Convert.ToBoolean(checkBoxInaktiv.Checked).ToString() + "'," + @"
-                                                            Superuser = '" + Convert.ToBoolean(checkBoxSuperUser.Checked).ToString() + "'," + @"
+                                                            EMail = '" + textBoxEMail.Text.Replace("'", "''") + "'," + @"
+                                                            Inaktiv = '" + checkBoxInaktiv.Checked.ToString() + "'," + @"
+                                                            Superuser = '" + checkBoxSuperUser.Checked.ToString() + "'," + @"
                                                             Passwort = " + kennwortspeichern + @"
                                                             WHERE ID = " + treeViewBenutzerBenutzergruppen.SelectedNode.Name + @"
                                                             ", Verbindung, AktuellerBenutzername);
@@ -468,20 +468,20 @@ namespace FIBU_Light
         private void buttonUserDownloadEinladung_Click(object sender, EventArgs e)
         {
             //zuerst einmal den Download-Link holen
-            string downloadUri = Convert.ToString(new pelraVik_Abfrage().prüfen_ausführen_ReturnString(@"
+            string downloadUri = new pelraVik_Abfrage().prüfen_ausführen_ReturnString(@"
                                                        SELECT TOP(1) DownloadUri
                                                         FROM Systeminformationen
-                                                       ", Verbindung,AktuellerBenutzername));
+                                                       ", Verbindung,AktuellerBenutzername);
 
             //Wir geben der Versandfunktion die E-Mail-Adresse des Userkontos
-            if (textBoxEMeldung.Text != "" && textBoxEMeldung.Text != null)
+            if (textBoxEMail.Text != "" && textBoxEMail.Text != null)
             {
                 //Die Absenderadresse festlegen
-                string empfaenger = System.Convert.ToString("info@beispielsoftware.example");
+                string absender = "info@beispielsoftware.example";
 
-                if (empfaenger != "")
+                if (absender != "")
                 {
-                    ((MainForm)AusgangsForm).EMail_senden(empfaenger, textBoxEMeldung.Text, textBoxWindowsAuthentifizierung.Text + ", herzlich Willkommen im Kreise der FIBU Light-Benutzer!\r\n"
+                    ((MainForm)AusgangsForm).EMail_senden(absender, textBoxEMail.Text, textBoxWindowsAuthentifizierung.Text + ", herzlich Willkommen im Kreise der FIBU Light-Benutzer!\r\n"
                     + "Sie wurden soeben für das Programm FIBU Light freigeschalten und sind nun berechtigt das Programm zu installieren und in der Folge auch selbstverständlich zu benutzen.\r\n"
                     + "\r\n"
                     + "Die Installation dieses Programms ist sehr einfach gehalten, sodass Sie dies unter Beachtung der folgenden Punkte einfach selbst durchführen können.\r\n"

@@ -43,7 +43,7 @@ namespace FIBULight.Tests
             Assert.Equal("Vorstand", Wert("SELECT Nachname FROM bsrBenutzerverwaltung WHERE ID = " + gruppe.Name));
 
             baum.SelectedNode = Knoten(baum, "Neuer Benutzer");
-            foreach (var (feld, wert) in new[] { ("WindowsAuthentifizierung", "anna"), ("Vorname", "Anna"), ("Nachname", "Muster"), ("EMeldung", "anna@verein.example"), ("Kennwort", "geheim") })
+            foreach (var (feld, wert) in new[] { ("WindowsAuthentifizierung", "anna"), ("Vorname", "Anna"), ("Nachname", "Muster"), ("EMail", "anna@verein.example"), ("Kennwort", "geheim") })
                 Element<TextBox>(bv, "textBox" + feld).Text = wert;
             Element<CheckBox>(bv, "checkBoxSuperUser").Checked = true;
             Assert.Empty(Klick(bv, "buttonSpeichern"));
