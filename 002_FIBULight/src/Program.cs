@@ -306,13 +306,13 @@ namespace FIBU_Light
                 }
 
                 //Programm updaten, wenn die Datenbank eine neuere Version kennt und nicht aus dem Entwicklungsverzeichnis gestartet wurde
-                if (version_datenbank > version_aktuell && !Application.StartupPath.ToString().Contains("Musterfirma Werkstatt"))
+                if (version_datenbank > version_aktuell && !Application.StartupPath.Contains("Musterfirma Werkstatt"))
                 {
                     //DownloadURI auslesen
-                    var DownloadUri = Convert.ToString(new pelraVik_Abfrage().prüfen_ausführen_ReturnString(@"
+                    var DownloadUri = new pelraVik_Abfrage().prüfen_ausführen_ReturnString(@"
                                                        SELECT TOP(1) DownloadUri
                                                         FROM Systeminformationen
-                                                       ", verbindung, bnr));
+                                                       ", verbindung, bnr);
 
                     if (DownloadUri != "")
                     {

@@ -107,7 +107,7 @@ namespace FIBU_Light
 
 
             // Informationen eintragen:
-            labelProgrammversion.Text = System.Reflection.Assembly.GetExecutingAssembly().GetName().Name.ToString() + " Version: " + System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString();
+            labelProgrammversion.Text = System.Reflection.Assembly.GetExecutingAssembly().GetName().Name + " Version: " + System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString();
             // A null or empty name leaves the label blank rather than showing a placeholder.
             labelAktuellerBenutzer.Text = AktuellerBenutzername;
 
