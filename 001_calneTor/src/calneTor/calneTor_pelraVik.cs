@@ -6,7 +6,7 @@ namespace calneTor
     public class calneTor_pelraVik
     {
         #region Datenbankverwaltung
-        //Test, ob Datenbank vorhanden ist. Wenn nicht, wird sie ereugt
+        //Test, ob Datenbank vorhanden ist. Wenn nicht, wird sie erzeugt
         public void Datenbank_prüfen_erzeugen()
         {
             try
@@ -14,7 +14,7 @@ namespace calneTor
                 SqlConnection VerbindungZUMaster = new calneTor_Config().SystemMasterDB_Verbindung_auslesen();
                 string ZielDatenbank = new calneTor_Config().Datenbank_auslesen();
 
-                //SystemDB prüfen, ob vorhanden und ggfs ezeugen
+                //SystemDB prüfen, ob vorhanden und ggfs. erzeugen
                 new pelraVik.pelraVik_Datenbank().erzeugen(ZielDatenbank, false, VerbindungZUMaster);
             }
             catch 
@@ -39,7 +39,7 @@ namespace calneTor
                     Eingabe = "Anmeldung";
                 }
 
-                //Schreibe Benutzereintrag in die Datenbankt
+                //Schreibe Benutzereintrag in die Datenbank
                 string BenutzernameSQL = (Benutzername ?? "").Replace("'", "''");
                 new pelraVik.pelraVik_Abfrage().prüfen_ausführen("INSERT INTO evtadorLoginJournal (Benutzername, [Log Art], [Zeitstempel]) VALUES ('" + BenutzernameSQL + "', '" + Eingabe + "', CURRENT_TIMESTAMP)" , VerbindungzurDB, "Systembenutzer");
 
