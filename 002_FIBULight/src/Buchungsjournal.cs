@@ -499,7 +499,7 @@ namespace FIBU_Light
                     if (row.Cells["Typ"].Value.ToString() == "Buchungszeile")
                     {
                         //Farbe der Zeile
-                        var RowFarbe = System.Drawing.Color.WhiteSmoke;
+                        var VorzeilenFarbe = System.Drawing.Color.WhiteSmoke;
                         try
                         {
                             // The row above decides the shade, so consecutive booking rows
@@ -508,7 +508,7 @@ namespace FIBU_Light
                             // the index is -1, the indexer throws and the catch keeps WhiteSmoke
                             // as the assumed predecessor colour, so that row would become
                             // LightGray.
-                            RowFarbe = this.dataGridViewAusgabe.Rows[row.Index - 1].DefaultCellStyle.BackColor;
+                            VorzeilenFarbe = this.dataGridViewAusgabe.Rows[row.Index - 1].DefaultCellStyle.BackColor;
                         }
                         catch (Exception)
                         {
@@ -516,7 +516,7 @@ namespace FIBU_Light
                         }
 
                         //Farbe einstellen
-                        if (RowFarbe != System.Drawing.Color.WhiteSmoke)
+                        if (VorzeilenFarbe != System.Drawing.Color.WhiteSmoke)
                         {
                             row.DefaultCellStyle.BackColor = Color.WhiteSmoke;
                             row.DefaultCellStyle.SelectionBackColor = Color.WhiteSmoke;

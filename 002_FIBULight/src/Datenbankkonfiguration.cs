@@ -26,7 +26,7 @@ namespace FIBU_Light
         int aktuellebenutzerid = 0;
         bool superuser = false;
         Color hintergrundfarbe = new Color();
-        Color komplimentärfarbe = new Color();
+        Color komplementärfarbe = new Color();
         Font schriftart;
 
         SqlConnection verbindung;
@@ -77,10 +77,10 @@ namespace FIBU_Light
             get { return hintergrundfarbe; }
         }
 
-        public Color Komplimentärfarbe
+        public Color Komplementärfarbe
         {
-            set { komplimentärfarbe = value; }
-            get { return komplimentärfarbe; }
+            set { komplementärfarbe = value; }
+            get { return komplementärfarbe; }
         }
 
         public Font Schriftart

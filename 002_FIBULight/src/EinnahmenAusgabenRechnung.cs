@@ -7,7 +7,6 @@ namespace FIBU_Light
 {
     public partial class EinnahmenAusgabenRechnung : Form
     {
-        // Verbindungstringgröße
         private string aktuellerbenutzername = null;
         private int aktuellebenutzerid = 0;
         private SqlConnection verbindung = null;
@@ -117,7 +116,7 @@ namespace FIBU_Light
 
         private void EinnahmenAusgabenRechnung_Shown(object sender, EventArgs e)
         {
-            // AusgabeLaden zu false umbennen
+            // AusgabeLaden auf false setzen
             AusgabeLaden = false;
             // Dropdown füllen
             pelraVik.pelraVik_Abfrage ProfilSQLabfrage = new pelraVik.pelraVik_Abfrage();

@@ -1,14 +1,9 @@
 using System;
 using System.Data;
 using System.Drawing;
-using System.Linq;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using System.Data.Common;
 using pelraVik;
-using System.IO.Compression;
-using System.Media;
-using System.Security.Cryptography;
 
 
 namespace FIBU_Light

@@ -47,7 +47,7 @@ namespace FIBU_Light
             set { verbindung = value; }
         }
 
-        //Haintergrundfarbe
+        //Hintergrundfarbe
         private Color hintergrundfarbe;
 
         public Color Hintergrundfarbe

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Microsoft.Win32;
 using System.Data.SqlClient;
 
 namespace FIBU_Light
@@ -26,19 +25,19 @@ namespace FIBU_Light
         #region Eigenschaften
         public string AktuellerBenutzername
         {
-            get { return (aktuellerbenutzername); }
+            get { return aktuellerbenutzername; }
             set { aktuellerbenutzername = value; }
         }
 
         public int AktuelleBenutzerID
         {
-            get { return (aktuellebenutzerid); }
+            get { return aktuellebenutzerid; }
             set { aktuellebenutzerid = value; }
         }
 
         public SqlConnection Verbindung
         {
-            get { return (verbindung); }
+            get { return verbindung; }
             set { verbindung = value; }
         }
         public Color Hintergrundfarbe
@@ -49,7 +48,7 @@ namespace FIBU_Light
 
         public Font Schriftart
         {
-            get { return (schriftart); }
+            get { return schriftart; }
             set { schriftart = value; }
         }
 
