@@ -7,13 +7,13 @@ set -euo pipefail
 cd "$(dirname "$0")"
 port=${FIBU_PORT:-1433}
 dotnet build stubs/SqlServerStandIn/SqlServerStandIn.csproj -c Release -v q -nologo
-dotnet build 002_FIBULight/FIBULight.csproj -c Release -v q -nologo
+dotnet build FIBULight/FIBULight.csproj -c Release -v q -nologo
 if ! (exec 3<>"/dev/tcp/127.0.0.1/$port") 2>/dev/null; then
   mkdir -p daten
   nohup dotnet stubs/SqlServerStandIn/bin/Release/net10.0/SqlServerStandIn.dll --port "$port" --data daten > daten/server.log 2>&1 &
   for i in $(seq 100); do grep -q listening daten/server.log && break; sleep 0.2; done
 fi
-cd 002_FIBULight/bin/Release/net48
+cd FIBULight/bin/Release/net48
 export MONO_IOMAP=all LANG=de_AT.UTF-8
 if [ -z "${DISPLAY:-}" ]; then
   export DISPLAY=:99
